@@ -1,0 +1,129 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+
+namespace abstraction.tattva.csv
+{
+    /// <summary>
+    /// Maps each CSV field to public properties carrying CsvAttribute, in the order reflection
+    /// returns them; this order is not guaranteed to match declaration order.
+    /// </summary>
+    public class CsvSerializer<T> : CsvConfig where T : new()
+    {
+        private bool mHeaderLine;
+        private PropertyInfo[] mCsvProps = new PropertyInfo[] { };
+        private Type pParseType = typeof(T);
+
+        public CsvSerializer()
+        {
+            PropertyInfo[] lArrPropInfo = typeof(T).GetProperties(BindingFlags.Instance | BindingFlags.Public);
+            List<PropertyInfo> lListCsvProps = new List<PropertyInfo>();
+            foreach (PropertyInfo lPropInfo in lArrPropInfo)
+            {
+                CsvAttribute lAttr = (CsvAttribute)Attribute.GetCustomAttribute(lPropInfo, typeof(CsvAttribute));
+                if(lAttr!=null) {
+                    lListCsvProps.Add(lPropInfo);
+                }
+                // Reassigned on every pass, so the array always ends up holding all matches.
+                mCsvProps = lListCsvProps.ToArray();
+            }
+        }
+
+        protected PropertyInfo[] CsvProps
+        {
+            get
+            {
+                return mCsvProps;
+            }
+        }
+
+        public Type ParseType {
+            get {
+                return pParseType;
+            }
+        }
+
+        public bool HeaderLine
+        {
+            get
+            {
+                return mHeaderLine;
+            }
+            set
+            {
+                mHeaderLine = value;
+            }
+        }
+
+        public void Serialize(T[] pItems, Stream pDstStream)
+        {
+        }
+
+        public T[] Deserialize(Stream pSrcStream)
+        {
+            List<T> lListResult = new List<T>();
+            // When HeaderLine is set, the first record is skipped.
+            iCsvStreamReader lCsvReader = new CsvStreamReader(pSrcStream, this);
+            if (mHeaderLine)
+            {
+                lCsvReader.ReadRecord();
+            }
+            while (lCsvReader.MoreRecords)
+            {
+                T lCurrRecord = new T();
+                bool lDescending = false;
+                string[] lCurrRecordAtts = lCsvReader.ReadRecord();
+                // Extra fields and extra properties are ignored; missing trailing fields leave
+                // those properties at their defaults.
+                int length = Math.Min(lCurrRecordAtts.Length, mCsvProps.Length);
+                for (int i = 0; i < length; i++)
+                {
+                    string lCurrRecordAtt = lCurrRecordAtts[i];
+                    PropertyInfo lCurrProp = mCsvProps[i];
+                    // An empty field becomes the type's default text, such as "0" for numbers or
+                    // the minimum date.
+                    if (lCurrRecordAtt.Equals(string.Empty))
+                    {
+                        lCurrRecordAtt = GetDefaultValueStringForType(lCurrProp);
+                    }
+                    try
+                    {
+                        // Converts using the current culture, so numbers and dates must be in its
+                        // format.
+                        lCurrProp.GetSetMethod().Invoke(lCurrRecord, new object[] {Convert.ChangeType(lCurrRecordAtt, lCurrProp.PropertyType)});
+                    }
+                    catch
+                    {
+                        // A record with any field that cannot be converted is dropped whole,
+                        // without reporting an error.
+                        lDescending = true;
+                        break;
+                    }
+                }
+                // Empty records are also dropped.
+                if (!lDescending && lCurrRecordAtts.Length > 0)
+                {
+                    lListResult.Add(lCurrRecord);
+                }
+            }
+            return lListResult.ToArray();
+        }
+
+        private string GetDefaultValueStringForType(PropertyInfo lProp)
+        {
+            if (lProp.PropertyType.Equals(typeof(int)) || lProp.PropertyType.Equals(typeof(double)) || lProp.PropertyType.Equals(typeof(long)))
+            {
+                return "0";
+            }
+            else if (lProp.PropertyType.Equals(typeof(DateTime)))
+            {
+                DateTime lDateTimeMin = DateTime.MinValue;
+                // Formatted in the current culture so that ChangeType can parse it back the same
+                // way.
+                return lDateTimeMin.ToString();
+            }
+            return string.Empty;
+        }
+    }
+}

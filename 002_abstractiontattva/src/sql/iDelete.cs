@@ -1,0 +1,15 @@
+namespace abstraction.tattva.sql
+{
+    /// <summary>
+    /// A relational database DELETE statement.
+    /// </summary>
+    public interface iDelete : iInsUpdDel, abstraction.tattva.sql.iSql
+    {
+        /// <summary>
+        /// Statement deletes from this table the rows matching the conditions.
+        /// </summary>
+        iTable        Table { get; }
+
+        Conditions    Conditions { get; }
+    }
+}

@@ -1,0 +1,22 @@
+using System;
+
+using cyraVel.Common0708;
+
+namespace cyraVel.Library0708 {
+	/// <summary>
+	/// Server operations. Calls with pSessionKey need an open session, and Backup and FileBackup
+	/// return raw bytes that Restore and FileRestore take back.
+	/// </summary>
+	public interface iBasicEnterpriseRemoteServer {
+		LicensedClient GetLicenseData();
+		Array RetrieveAllData(long pSessionKey, Type pType);
+		void SaveFileWithServer(string pName, byte[] pFileData, bool pOverwrite);
+		void DeleteOpFileFromServer(long pSessionKey, string sFileNm);
+		ServerFileInfo[] GetFilesSavedWithServer();
+		byte[] GetFileFromServer(string pName);
+		byte[] Backup(BackupOptions pOptions);
+		void Restore(RestoreOptions pOptions, byte[] pFileBytes);
+		byte[] FileBackup(long pSessionKey, long pCustId);
+		void FileRestore(long pSessionKey, FileRestoreOptions pOptions);
+	}
+}
