@@ -162,8 +162,8 @@ namespace RTFReportEngine
                 i = keyEndIndex + 2;
             }
 
-            // The key list is overwritten on every call and holds one key per line.
-            System.IO.StreamWriter tw = new System.IO.StreamWriter(@"D:\RTFReportEngine\keys.rtf");
+            // The key list, one key per line, is overwritten on every call in the temp folder.
+            System.IO.StreamWriter tw = new System.IO.StreamWriter(Path.Combine(Path.GetTempPath(), "keys.rtf"));
             tw.Write(tempBuilder.ToString());
             tw.Close();
 
@@ -234,7 +234,7 @@ namespace RTFReportEngine
             }
 
             // The value log is overwritten on every call.
-            System.IO.StreamWriter tw = new System.IO.StreamWriter(@"D:\RTFReportEngine\values.rtf");
+            System.IO.StreamWriter tw = new System.IO.StreamWriter(Path.Combine(Path.GetTempPath(), "values.rtf"));
             tw.Write(builder.ToString());
             tw.Close();
 
