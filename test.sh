@@ -5,7 +5,7 @@
 set -u
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
-dotnet build Enterprise.sln -v q -nologo -clp:ErrorsOnly || { echo "0 passed, 1 failed"; exit 1; }
+[ -n "${NO_BUILD:-}" ] || dotnet build Enterprise.sln -v q -nologo -clp:ErrorsOnly || { echo "0 passed, 1 failed"; exit 1; }
 
 work=$(mktemp -d /tmp/enterprise-test.XXXXXX)
 port=$(python3 -c 'import socket; s=socket.socket(); s.bind(("127.0.0.1",0)); print(s.getsockname()[1])')
