@@ -21,7 +21,7 @@ mariadb --no-defaults -S "$work/sock" -uroot -e \
 
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" tests/bin/Debug/Enterprise.Tests.dll \
-  -noappdomain -parallel none -xml "$work/results.xml" "$@" 2>&1 | tee "$work/out.txt"
+  -noshadow -parallel none -xml "$work/results.xml" "$@" 2>&1 | tee "$work/out.txt"
 total=$(grep -oE 'Total: [0-9]+' "$work/out.txt" | awk '{s+=$2} END {print s+0}')
 failed=$(grep -oE 'Failed: [0-9]+' "$work/out.txt" | awk '{s+=$2} END {print s+0}')
 errors=$(grep -oE 'Errors: [0-9]+' "$work/out.txt" | awk '{s+=$2} END {print s+0}')

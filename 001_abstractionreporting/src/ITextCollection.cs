@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Collections;
-using iw = abstraction.reporting.interfaces;
+using iw = abstraction.reporting;
 
 namespace abstraction.reporting
 {

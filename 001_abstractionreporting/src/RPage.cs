@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
-using iw = abstraction.reporting.interfaces;
+using iw = abstraction.reporting;
 
 namespace abstraction.reporting
 {

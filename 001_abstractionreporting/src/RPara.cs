@@ -1,5 +1,5 @@
 using System;
-using iw = abstraction.reporting.interfaces;
+using iw = abstraction.reporting;
 
 namespace abstraction.reporting
 {

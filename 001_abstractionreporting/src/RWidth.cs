@@ -1,5 +1,5 @@
 using System.Runtime.InteropServices;
-using iw = abstraction.reporting.interfaces;
+using iw = abstraction.reporting;
 
 namespace abstraction.reporting
 {

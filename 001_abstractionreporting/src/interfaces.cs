@@ -314,6 +314,14 @@ namespace abstraction.reporting
         iColumn[] ConstructColumns(int[] widths, RHAlignment[] rhas);
     }
 
+    /// <summary>
+    /// Starts a new page; carries nothing of its own.
+    /// </summary>
+    [ComVisible(true)]
+    public interface iPageBreak : iElement
+    {
+    }
+
     [ComVisible(true)]
     public interface iSectionBreak : iElement
     {

@@ -171,7 +171,8 @@ namespace cyraVel.Common0708
 
             // Every path below depends on the executable's folder, so moving the executable moves
             // the data and report folders with it.
-            PathAppHome = Application.StartupPath;
+            // The AppDomain's base folder, not Application.StartupPath: under mono-service that is Mono's own folder.
+            PathAppHome = System.AppDomain.CurrentDomain.BaseDirectory.TrimEnd(System.IO.Path.DirectorySeparatorChar);
             // Throws if the startup folder is a drive root, because GetParent returns null there.
             PathBase = System.IO.Directory.GetParent(PathAppHome).FullName;
             PathBackup = PathAppHome + System.IO.Path.DirectorySeparatorChar + "Backup";

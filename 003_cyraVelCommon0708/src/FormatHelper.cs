@@ -97,7 +97,7 @@ namespace cyraVel.Common0708 {
                 case 0: strFormat = "0"; break;
                 case 1: strFormat = "########','##0"; break;
                 case 2:
-                default: strFormat = "#######','##','##0"; break;
+                default: strFormat = "##','##','##','##0"; break;
             }
             
       	    
@@ -120,7 +120,7 @@ namespace cyraVel.Common0708 {
                 case 0: strFormat = "0.00"; break;
                 case 1: strFormat = "########','##0.00"; break;
                 case 2:
-                default: strFormat = "#######','##','##0.00"; break;
+                default: strFormat = "##','##','##','##0.00"; break;
             }
             
 
@@ -248,6 +248,7 @@ namespace cyraVel.Common0708 {
         /// </summary>
         public static double Rounding(double dValue, int iScale)
         {
+            if (dValue < 0) return -Rounding(-dValue, iScale);
             double dd = Math.Pow(10,iScale+1);
             dValue = Math.Floor(dValue * dd);
             // The long cast limits this to values whose scaled size fits in a long.

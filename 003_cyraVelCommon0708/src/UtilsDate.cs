@@ -91,10 +91,8 @@ namespace cyraVel.Common0708
             {
                 try
                 {
-                    // Parsing uses the current culture, so the order of day and month in the typed
-                    // text depends on system settings.
-                    DateTime ldt = DateTime.Parse(c.Text);
-                    c.Text = ldt.ToString(DateFormatFM_ddmmyyyy);
+                    DateTime ldt = DateTime.Parse(c.Text, DateFormatFI_ddmmyyyy);
+                    c.Text = ldt.ToString(DateFormatFM_ddmmyyyy, DateFormatFI_ddmmyyyy);
                 }
                 catch (FormatException)
                 {
@@ -127,7 +125,7 @@ MessageBoxButtons.OK, MessageBoxIcon.Error);
             string dateStr = DateFormatUI_ddmmyyyy;
             if (!DateBad.Equals(pDate))
             {
-                dateStr = pDate.ToString(pFormat);
+                dateStr = pDate.ToString(pFormat, DateFormatFI_ddmmyyyy);
             }
             return dateStr;
         }
@@ -145,7 +143,7 @@ MessageBoxButtons.OK, MessageBoxIcon.Error);
             {
                 try
                 {
-                    date = DateTime.Parse(pDateStr);
+                    date = DateTime.Parse(pDateStr, DateFormatFI_ddmmyyyy);
                 }
                 catch { }
             }

@@ -87,7 +87,7 @@ namespace cyraVel.EnterpriseGUI0708 {
 
 			// The controller is bound to the service name here, at runtime. Every start and stop
 			// below depends on this assignment running after InitializeComponent.
-			serviceController.ServiceName = Service.sServiceName;
+			SetServiceName(serviceController, Service.sServiceName);
 			dbcConfig.BindingForm.SetDataAttributes(dbcConfig);
 
 			lblVersion.Text = "Server Version : " + UtilsGeneral.AssemblyVersion;
@@ -115,6 +115,16 @@ namespace cyraVel.EnterpriseGUI0708 {
 					pProps.IpAddresses[i] = lIPAddresses[i].ToString();
 				}
 			}
+		}
+
+		/// <summary>
+		/// Names the controller. Mono on Linux keeps the name but then throws NotImplementedException,
+		/// as it has no service control manager; the window opens all the same.
+		/// </summary>
+		private static void SetServiceName(ServiceController pController, string pName) {
+			try {
+				pController.ServiceName = pName;
+			} catch (NotImplementedException) {}
 		}
 
 		private void ClickBtnSrvcInstall(object sender, EventArgs e) {
@@ -338,7 +348,7 @@ namespace cyraVel.EnterpriseGUI0708 {
 			lDbConfig.Username = "root";
 			lDbConfig.PortNo = Constants.PORTNO_MYSQL;
 			lDbConfig.Host = "127.0.0.1";
-			lDbConfig.DatabaseSystem = RDBMS.SQL_MYSQL;
+			lDbConfig.DatabaseSystem = RDBMS.MySQL5;
 			lDbConfig.DatabaseHome = lMysqlBinFolder;
 			lDbConfig.Password = pPassword;
 			UtilsGeneral.DbConfig = lDbConfig;
@@ -766,7 +776,7 @@ namespace cyraVel.EnterpriseGUI0708 {
 			// 
 			// srvcMysql
 			// 
-			srvcMysql.ServiceName = "CsMySql5_06";
+			SetServiceName(srvcMysql, "CsMySql5_06");
 			// 
 			// FrmEntSrvrMgr
 			// 

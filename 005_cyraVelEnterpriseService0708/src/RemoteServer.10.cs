@@ -6,7 +6,6 @@ using System.Runtime.Remoting.Channels.Tcp;
 using System.Runtime.Serialization.Formatters;
 
 using abstraction.tattva;
-using abstraction.tattva.generator;
 using abstraction.tattva.sql;
 using cyraVel.Migrate0708;
 using cyraVel.Library0708;
@@ -28,7 +27,7 @@ namespace cyraVel.EnterpriseService0708 {
         {
             iTable vTbl = exe.GetTable(typeof(Anx_Tax_Pd_Ast));
             iDelete vDlt = GetDeleteByCustIdDeletor(exe, typeof(Anx_Tax_Pd_Ast), pCustId);
-            vDlt.Conditions.Add(new Condition(vTbl.TableColumns["Module"], ConditionalOperator.Equality, 1));
+            vDlt.Conditions.Add(new Condition(vTbl.TableColumns["Module"], ConditionalOperator.Equal, 1));
             exe.ExecuteInsUpdDel(vDlt);
 
             List<object> vIns = new List<object>();
@@ -101,7 +100,7 @@ namespace cyraVel.EnterpriseService0708 {
         {
             iTable vTbl = exe.GetTable(typeof(Anx_Tax_Pd_Ast));
             iDelete vDlt = GetDeleteByCustIdDeletor(exe, typeof(Anx_Tax_Pd_Ast), pCustId);
-            vDlt.Conditions.Add(new Condition(vTbl.TableColumns["Module"], ConditionalOperator.Equality, pInfo.Chlln_Module));
+            vDlt.Conditions.Add(new Condition(vTbl.TableColumns["Module"], ConditionalOperator.Equal, pInfo.Chlln_Module));
             exe.ExecuteInsUpdDel(vDlt);
 
             List<object> vIns = new List<object>();
@@ -128,8 +127,8 @@ namespace cyraVel.EnterpriseService0708 {
             Conditions vCond = new Conditions(LogicalOperator.OR);
             vCond.Add(new Condition(new FnSubstring(vTbl.TableColumns["P_Fix_Cd"], 0, "009".Length), ConditionalOperator.NotLike, "009"));
             vCond.Add(new Condition(new FnSubstring(vTbl.TableColumns["P_Fix_Cd"], 0, "Fbt".Length), ConditionalOperator.NotLike, "Fbt"));
-            vCond.Add(new Condition(vTbl.TableColumns["P_Fix_Cd"], ConditionalOperator.Equality, "082_AdvTax"));
-            vCond.Add(new Condition(vTbl.TableColumns["P_Fix_Cd"], ConditionalOperator.Equality, "083_SaTax"));
+            vCond.Add(new Condition(vTbl.TableColumns["P_Fix_Cd"], ConditionalOperator.Equal, "082_AdvTax"));
+            vCond.Add(new Condition(vTbl.TableColumns["P_Fix_Cd"], ConditionalOperator.Equal, "083_SaTax"));
             vSlt.Conditions.Add(vCond);
             Anx_Tax_Pd_Ast[] vTxChln = (Anx_Tax_Pd_Ast[])exe.ExecuteSelect(vSlt);
             sLogger.Debug("got rows:" + vTxChln.Length);
@@ -149,9 +148,9 @@ namespace cyraVel.EnterpriseService0708 {
         {
             DocsInfo vDocls = new DocsInfo();
             vDocls.SetDocNo((Anx_Doc_Nos[])FindByCustId(exe, typeof(Anx_Doc_Nos), pCustId));
-            vDocls.AnxNoteDoc = GetAnxNotes(exe, pCustId, eModules.Docs.ToString());
-            vDocls.AnxNoteXmpt = GetAnxNotes(exe, pCustId, eModules.NoteXmpt.ToString());
-            vDocls.AnxNoteSi = GetAnxNotes(exe, pCustId, eModules.NoteSI.ToString());
+            vDocls.AnxNoteDoc = GetAnxNotes(exe, pCustId, eModules.LDocA.ToString());
+            vDocls.AnxNoteXmpt = GetAnxNotes(exe, pCustId, eModules.LXmtI.ToString());
+            vDocls.AnxNoteSi = GetAnxNotes(exe, pCustId, eModules.SofI.ToString());
 
             vDocls.MasterAnxNotes = FindMstAnxNotesByModule(exe, new int[] { 8, 1 });
 
@@ -206,12 +205,12 @@ namespace cyraVel.EnterpriseService0708 {
             {
                 vTbl = exe.GetTable(typeof(Misc_Appntmnt));
                 vSlt = exe.GetSelector(typeof(Misc_Appntmnt));
-                AddCondition(vSlt.Conditions, vTbl, "Staff_Id", ConditionalOperator.Equality, pStaffId);
+                AddCondition(vSlt.Conditions, vTbl, "Staff_Id", ConditionalOperator.Equal, pStaffId);
                 vAppInfo.AppMn = (Misc_Appntmnt[])exe.ExecuteSelect(vSlt);
             }
             vSlt = exe.GetSelector(typeof(Mst_Staff));
             vTbl = exe.GetTable(typeof(Mst_Staff));
-            vSlt.Conditions.Add(new Condition(vTbl.TableColumns["Staff_Cd"], ConditionalOperator.Inequality, "ADMIN"));
+            vSlt.Conditions.Add(new Condition(vTbl.TableColumns["Staff_Cd"], ConditionalOperator.NotEqual, "ADMIN"));
             vSlt.Sort.Add(vTbl.TableColumns["Staff_Cd"]);
             vAppInfo.Staffs = (Mst_Staff[])exe.ExecuteSelect(vSlt);
             return vAppInfo;
@@ -233,7 +232,7 @@ namespace cyraVel.EnterpriseService0708 {
             iTable vTbl = exe.GetTable(typeof(Misc_Appntmnt));
             iDelete vDlt = exe.GetDeletor(typeof(Misc_Appntmnt));
             if (pStaffId != 1) // if (pStaffId != 1), means not admin then delete only particular staffId related records
-                vDlt.Conditions.Add(new Condition(vTbl.TableColumns["Staff_Id"], ConditionalOperator.Equality, pStaffId));
+                vDlt.Conditions.Add(new Condition(vTbl.TableColumns["Staff_Id"], ConditionalOperator.Equal, pStaffId));
             exe.ExecuteInsUpdDel(vDlt);
             foreach (Misc_Appntmnt vItem in pInfo.AppMn)
             {
@@ -367,7 +366,7 @@ namespace cyraVel.EnterpriseService0708 {
             vSlt.Conditions.Add(
                         new Condition(
                             vTbl.TableColumns["Cust_Id"],
-                            ConditionalOperator.Equality,
+                            ConditionalOperator.Equal,
                             new Literal(pCustId)
                         )
                     );
@@ -387,7 +386,7 @@ namespace cyraVel.EnterpriseService0708 {
             vSlt.Conditions.Add(
                         new Condition(
                             vTbl.TableColumns["Cust_Id"],
-                            ConditionalOperator.Equality,
+                            ConditionalOperator.Equal,
                             new Literal(pCustId)
                         )
                     );
@@ -401,14 +400,14 @@ namespace cyraVel.EnterpriseService0708 {
             vSlt.Conditions.Add(
                         new Condition(
                             vTbl.TableColumns["Cust_Id"],
-                            ConditionalOperator.Equality,
+                            ConditionalOperator.Equal,
                             new Literal(pCustId)
                         )
                     );
             vSlt.Conditions.Add(
                         new Condition(
                             vTbl.TableColumns["Module"],
-                            ConditionalOperator.Equality,
+                            ConditionalOperator.Equal,
                             new Literal(pModule)
                         )
                     );

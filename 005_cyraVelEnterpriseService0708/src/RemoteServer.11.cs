@@ -26,8 +26,8 @@ namespace cyraVel.EnterpriseService0708
             Type TYP = typeof(Anx_Notes);
             _exp.iTable TBL = exe.GetTable(TYP);
             _exp.iSelect SEL = exe.GetSelector(TYP);
-            SEL.Conditions.Add(new _exp.Condition(TBL.TableColumns["Cust_Id"], _exp.ConditionalOperator.Equals, new _exp.Literal(pCustId)));
-            SEL.Conditions.Add(new _exp.Condition(TBL.TableColumns["Module"], _exp.ConditionalOperator.Equals, new _exp.Literal(pModule)));
+            SEL.Conditions.Add(new _exp.Condition(TBL.TableColumns["Cust_Id"], _exp.ConditionalOperator.Equal, new _exp.Literal(pCustId)));
+            SEL.Conditions.Add(new _exp.Condition(TBL.TableColumns["Module"], _exp.ConditionalOperator.Equal, new _exp.Literal(pModule)));
             Anx_Notes[] ANXS = (Anx_Notes[])exe.ExecuteSelect(SEL);
             if (ANXS == null || ANXS.Length <= 0) return new Anx_Notes();
             return ANXS[0];
@@ -37,18 +37,18 @@ namespace cyraVel.EnterpriseService0708
         {
             _exp.iTable TBL = exe.GetTable(pType);
             _exp.iSelect SEL = exe.GetSelector(pType);
-            SEL.Conditions.Add(new _exp.Condition(TBL.TableColumns["Cust_Id"], _exp.ConditionalOperator.Equals, new _exp.Literal(pCustId)));
-            SEL.Conditions.Add(new _exp.Condition(TBL.TableColumns["Module"], _exp.ConditionalOperator.Equals, new _exp.Literal(pModule)));
+            SEL.Conditions.Add(new _exp.Condition(TBL.TableColumns["Cust_Id"], _exp.ConditionalOperator.Equal, new _exp.Literal(pCustId)));
+            SEL.Conditions.Add(new _exp.Condition(TBL.TableColumns["Module"], _exp.ConditionalOperator.Equal, new _exp.Literal(pModule)));
             return exe.ExecuteSelect(SEL);
         }
-        private Mst_Anx_Notes[] FindMstAnxNotesByModule(exe exe, int[] pCategs)
+        private Mst_Anx_Notes[] FindMstAnxNotesByModule(exe exe, params int[] pCategs)
         {
             _exp.iTable TBL = exe.GetTable(typeof(Mst_Anx_Notes));
             _exp.iSelect SEL = exe.GetSelector(typeof(Mst_Anx_Notes));
             SEL.Conditions.Add(new _exp.InCondition(TBL.TableColumns["Anx_Module"], pCategs));
             return (Mst_Anx_Notes[])exe.ExecuteSelect(SEL);
         }
-        private Mst_Partic[] FindMstParticNotesByModule(exe exe, int[] pCategs)
+        private Mst_Partic[] FindMstParticNotesByModule(exe exe, params int[] pCategs)
         {
             _exp.iTable TBL = exe.GetTable(typeof(Mst_Partic));
             _exp.iSelect SEL = exe.GetSelector(typeof(Mst_Partic));
@@ -78,8 +78,8 @@ namespace cyraVel.EnterpriseService0708
         {
             sel lSel = pExe.GetSelector(typeof(T));
             _exp.iTable lTabCusts = pExe.GetTable(typeof(T));
-            lSel.Conditions.Add(new _exp.Condition(lTabCusts.TableColumns["Cust_Id"], _exp.ConditionalOperator.Equals, pCustId));
-            lSel.Conditions.Add(new _exp.Condition(lTabCusts.TableColumns["Year_CN"], _exp.ConditionalOperator.Equals, YearCN));
+            lSel.Conditions.Add(new _exp.Condition(lTabCusts.TableColumns["Cust_Id"], _exp.ConditionalOperator.Equal, pCustId));
+            lSel.Conditions.Add(new _exp.Condition(lTabCusts.TableColumns["Year_CN"], _exp.ConditionalOperator.Equal, YearCN));
             return (T[])pExe.ExecuteSelect(lSel);
         }
         #endregion
@@ -159,9 +159,9 @@ namespace cyraVel.EnterpriseService0708
         {
             MinorInfo lInfo = new MinorInfo();
             // Minor details are held in the general Anx_Misc_Prm table, told apart by the module
-            // name eModules.Minor.ToString(). The log line below reads lMinors.Length, so it
+            // name eModules.MNR.ToString(). The log line below reads lMinors.Length, so it
             // depends on ExecuteSelect returning an array and not null.
-            Anx_Misc_Prm[] lMinors = (Anx_Misc_Prm[])FindByCustIdModule(exe, typeof(Anx_Misc_Prm), pCustId, eModules.Minor.ToString());
+            Anx_Misc_Prm[] lMinors = (Anx_Misc_Prm[])FindByCustIdModule(exe, typeof(Anx_Misc_Prm), pCustId, eModules.MNR.ToString());
             lInfo.AddMinorData(lMinors);
             sLogger.Debug("found minor items count: " + lMinors.Length);
             return lInfo;
@@ -180,7 +180,7 @@ namespace cyraVel.EnterpriseService0708
         /// </summary>
         private void MinorSave(exe exe, long pCustId, MinorInfo pInfo)
         {
-            DeleteByCustIdModule(exe, typeof(Anx_Misc_Prm), pCustId, eModules.Minor.ToString());
+            DeleteByCustIdModule(exe, typeof(Anx_Misc_Prm), pCustId, eModules.MNR.ToString());
             exe.Insert(pInfo.SaveItems());
         }
         #endregion
@@ -241,7 +241,7 @@ namespace cyraVel.EnterpriseService0708
 
             _exp.iTable TabFh = exe.GetTable(typeof(Fbt_Anex));
             _exp.iSelect SelFh = GetFindByCustIdSelector(exe,typeof(Fbt_Anex), pCustId);
-            SelFh.Conditions.Add(new _exp.Condition(TabFh.TableColumns["Year_CN"], _exp.ConditionalOperator.Equals, new _exp.Literal(pYear_CN)));
+            SelFh.Conditions.Add(new _exp.Condition(TabFh.TableColumns["Year_CN"], _exp.ConditionalOperator.Equal, new _exp.Literal(pYear_CN)));
             lInfo.SplitFbtModules((Fbt_Anex[])exe.ExecuteSelect(SelFh));
             sLogger.Debug("retrieve FbtCur : " + lInfo.FbtMn.Length);
 
@@ -250,14 +250,14 @@ namespace cyraVel.EnterpriseService0708
             // Advance challans are stored in Anx_Tax_Pd_Ast under a P_Fix_Cd chosen by year:
             // Year_CN 1 reads "FbtChln_FbtCur", any other value reads "FbtChln_FbtNxt". The
             // self-assessment challans below use "FbtChln_FbtSa" whatever the year.
-            SelFh.Conditions.Add(new _exp.Condition(TabFh.TableColumns["P_Fix_Cd"], _exp.ConditionalOperator.Equals,
+            SelFh.Conditions.Add(new _exp.Condition(TabFh.TableColumns["P_Fix_Cd"], _exp.ConditionalOperator.Equal,
                 pYear_CN == 1 ? "FbtChln_FbtCur" : "FbtChln_FbtNxt"));
             lInfo.FbtChln_AdvCur = (Anx_Tax_Pd_Ast[])exe.ExecuteSelect(SelFh);
 
             // TabFh still refers to the Anx_Tax_Pd_Ast table from the step above, so its P_Fix_Cd
             // column belongs to the table this new selector reads.
             SelFh = GetFindByCustIdSelector(exe, typeof(Anx_Tax_Pd_Ast), pCustId);
-            SelFh.Conditions.Add(new _exp.Condition(TabFh.TableColumns["P_Fix_Cd"], _exp.ConditionalOperator.Equals, "FbtChln_FbtSa"));
+            SelFh.Conditions.Add(new _exp.Condition(TabFh.TableColumns["P_Fix_Cd"], _exp.ConditionalOperator.Equal, "FbtChln_FbtSa"));
             lInfo.FbtChln_Sa = (Anx_Tax_Pd_Ast[])exe.ExecuteSelect(SelFh);
 
             // This read is not filtered by Year_CN, and only the first returned row is kept; with
@@ -308,7 +308,7 @@ namespace cyraVel.EnterpriseService0708
             // however, are deleted for the customer across every year.
             _exp.iTable TabFh = exe.GetTable(typeof(Fbt_Anex));
             del delFh = GetDeleteByCustIdDeletor(exe, typeof(Fbt_Anex), pCustId);
-            delFh.Conditions.Add(new _exp.Condition(TabFh.TableColumns["Year_CN"], _exp.ConditionalOperator.Equals, pInfo.Year_CN));
+            delFh.Conditions.Add(new _exp.Condition(TabFh.TableColumns["Year_CN"], _exp.ConditionalOperator.Equal, pInfo.Year_CN));
             exe.ExecuteInsUpdDel(delFh);
             DeleteByCustId(exe, typeof(Fbt_Return_Filed), pCustId);
             List<object> lLtFiles = new List<object>();
@@ -343,7 +343,7 @@ namespace cyraVel.EnterpriseService0708
             _exp.iSelect lSel = GetFindByCustIdSelector(exe, typeof(Anx_Tax_Pd_Ast), pCustId);
             // Module 5 marks distributed-profit rows inside the shared Anx_Tax_Pd_Ast table; the
             // save path deletes under the same value, so the two must stay equal.
-            lSel.Conditions.Add(new _exp.Condition(TabFh.TableColumns["Module"], _exp.ConditionalOperator.Equals, 
+            lSel.Conditions.Add(new _exp.Condition(TabFh.TableColumns["Module"], _exp.ConditionalOperator.Equal, 
                 5));
             lInfo.TxDP = (Anx_Tax_Pd_Ast[])exe.ExecuteSelect(lSel);
             sLogger.Debug("-- Retrieve Co.DP : " + lInfo.TxDP.Length);
@@ -366,7 +366,7 @@ namespace cyraVel.EnterpriseService0708
         {
             _exp.iTable TabFh = exe.GetTable(typeof(Anx_Tax_Pd_Ast));
             del delFh = GetDeleteByCustIdDeletor(exe, typeof(Anx_Tax_Pd_Ast), pCustId);
-            delFh.Conditions.Add(new _exp.Condition(TabFh.TableColumns["Module"], _exp.ConditionalOperator.Equals, 5));
+            delFh.Conditions.Add(new _exp.Condition(TabFh.TableColumns["Module"], _exp.ConditionalOperator.Equal, 5));
             exe.ExecuteInsUpdDel(delFh);
 
             List<object> lLtFiles = new List<object>();
@@ -395,7 +395,7 @@ namespace cyraVel.EnterpriseService0708
             _exp.iSelect lSel = GetFindByCustIdSelector(exe, typeof(Anx_Tax_Pd_Ast), pCustId);
             // Module 6 marks salary tax-deduction rows in Anx_Tax_Pd_Ast and must match the value
             // TdsSal_Save deletes under.
-            lSel.Conditions.Add(new _exp.Condition(TabFh.TableColumns["Module"], _exp.ConditionalOperator.Equals,
+            lSel.Conditions.Add(new _exp.Condition(TabFh.TableColumns["Module"], _exp.ConditionalOperator.Equal,
                 6));
             lInfo.TxTdsS = (Anx_Tax_Pd_Ast[])exe.ExecuteSelect(lSel);
             sLogger.Debug("-- Retrieve Tds Salary : " + lInfo.TxTdsS.Length);
@@ -418,7 +418,7 @@ namespace cyraVel.EnterpriseService0708
         {
             _exp.iTable TabFh = exe.GetTable(typeof(Anx_Tax_Pd_Ast));
             del delFh = GetDeleteByCustIdDeletor(exe, typeof(Anx_Tax_Pd_Ast), pCustId);
-            delFh.Conditions.Add(new _exp.Condition(TabFh.TableColumns["Module"], _exp.ConditionalOperator.Equals, 6));
+            delFh.Conditions.Add(new _exp.Condition(TabFh.TableColumns["Module"], _exp.ConditionalOperator.Equal, 6));
             exe.ExecuteInsUpdDel(delFh);
 
             List<object> lLtFiles = new List<object>();

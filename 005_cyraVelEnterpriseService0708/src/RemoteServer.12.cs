@@ -171,8 +171,8 @@ namespace cyraVel.EnterpriseService0708
 		{
 			iTable lTbl = exe.GetTable(typeof(Session));
 			iDelete lDelete = exe.GetDeletor(typeof(Session));
-			AddCondition(lDelete.Conditions, lTbl, "Tyme", ConditionalOperator.GreaterThanOrEquals, pOptions.mFilterFromDate);
-			AddCondition(lDelete.Conditions, lTbl, "Tyme", ConditionalOperator.LessThanOrEquals, pOptions.mFilterToDate);
+			AddCondition(lDelete.Conditions, lTbl, "Tyme", ConditionalOperator.GreaterThanEqualTo, pOptions.mFilterFromDate);
+			AddCondition(lDelete.Conditions, lTbl, "Tyme", ConditionalOperator.LessThanEqualTo, pOptions.mFilterToDate);
 			if(pOptions.mFilterFiles .Length > 0)
 				AddInCondition(lTbl, lDelete.Conditions, pOptions.mFilterFiles, "Cust_Id", -1L);
 			if(pOptions.mFilterUsers .Length > 0)
@@ -227,7 +227,7 @@ namespace cyraVel.EnterpriseService0708
 					{
 						lSTax_Mst.Premise_Ctr = ++lMaxPremiseCtr;
 						sLogger.Debug("inserting: " + lSTax_Mst.Assee_Name + " as " + lSTax_Mst.Premise_Ctr);					
-						exe.Insert(lSTax_Mst);
+						exe.Insert(new object[] { lSTax_Mst });
 					}
 				}
 				else
@@ -235,7 +235,7 @@ namespace cyraVel.EnterpriseService0708
 					if(UtilsString.HasContent(lSTax_Mst.Assee_Name) && UtilsString.HasContent(lSTax_Mst.RegNo_Premise))
 					{
 					sLogger.Debug("updating: " + lSTax_Mst.Assee_Name + " as " + lSTax_Mst.Premise_Ctr);					
-						exe.Update(lSTax_Mst);
+						exe.Update(new object[] { lSTax_Mst });
 					}
 				}
 			}

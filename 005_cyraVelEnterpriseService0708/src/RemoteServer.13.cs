@@ -5,6 +5,7 @@ using System.IO;
 using System.Data;
 
 using cyraVel.Common0708;
+using Constants = cyraVel.Common0708.Constants;
 using cyraVel.Library0708;
 
 using abstraction.tattva;
@@ -242,7 +243,7 @@ namespace cyraVel.EnterpriseService0708 {
             this.PtnrBSave(exe, pOptions.CustId, lFileInfo.PntrBenf);
 
             if (lFileInfo.Spf == null) {
-                lFileInfo.Spf = new SpfInfo(eModules.incometax.ToString());
+                lFileInfo.Spf = new SpfInfo(eModules.BpSPF.ToString());
             }
             lFileInfo.Spf.SetCustIdModule(pOptions.CustId);
             this.SpfSave(exe, pOptions.CustId, lFileInfo.Spf);
@@ -499,7 +500,7 @@ namespace cyraVel.EnterpriseService0708 {
             
             //  Fa_Cly_Tran
             if (lFileInfo.FaClyTranCur != null && lFileInfo.FaClyTranCur.TranMns != null) {
-                lFileInfo.FaClyTranCur.SetDefaults(pOptions.CustId, eFaModule.financialcurrent);
+                lFileInfo.FaClyTranCur.SetDefaults(pOptions.CustId, (int)eYear.Current);
                 foreach (Fa_Cly_Tran_Mn lOneTranMn in lFileInfo.FaClyTranCur.TranMns) {
                     foreach (Fa_Cly_Tran_Othr lOneOther in lOneTranMn.OtherItems) {
                         lOneOther.Acc_Code = lAccTrkCur[lOneOther.Acc_Code];
@@ -509,7 +510,7 @@ namespace cyraVel.EnterpriseService0708 {
                 this.FaTranSave(exe, pOptions.CustId, lFileInfo.FaClyTranCur);
             }
             if (lFileInfo.FaClyTranNxt != null && lFileInfo.FaClyTranNxt.TranMns != null) {
-                lFileInfo.FaClyTranNxt.SetDefaults(pOptions.CustId, eFaModule.financialnext);
+                lFileInfo.FaClyTranNxt.SetDefaults(pOptions.CustId, (int)eYear.Next);
                 foreach (Fa_Cly_Tran_Mn lOneTranMn in lFileInfo.FaClyTranNxt.TranMns) {
                     foreach (Fa_Cly_Tran_Othr lOneOther in lOneTranMn.OtherItems) {
                         lOneOther.Acc_Code = lAccTrkNxt[lOneOther.Acc_Code];
@@ -521,7 +522,7 @@ namespace cyraVel.EnterpriseService0708 {
 
             //  Fa_Cly_Dpr
             if (lFileInfo.FaClyDprCur != null && lFileInfo.FaClyDprCur.DprMns != null) {
-                lFileInfo.FaClyDprCur.SetDefaults(pOptions.CustId, eFaModule.financialcurrent);
+                lFileInfo.FaClyDprCur.SetDefaults(pOptions.CustId, (int)eYear.Current);
                 foreach (Fa_Cly_DprMn lOneDprMn in lFileInfo.FaClyDprCur.DprMns) {
                     lOneDprMn.Acc_Code = lAccTrkCur[lOneDprMn.Acc_Code];
                 }
@@ -529,7 +530,7 @@ namespace cyraVel.EnterpriseService0708 {
             }
 
             if (lFileInfo.FaClyDprNxt != null && lFileInfo.FaClyDprNxt.DprMns != null) {
-                lFileInfo.FaClyDprNxt.SetDefaults(pOptions.CustId, eFaModule.financialnext);
+                lFileInfo.FaClyDprNxt.SetDefaults(pOptions.CustId, (int)eYear.Next);
                 foreach (Fa_Cly_DprMn lOneDprMn in lFileInfo.FaClyDprNxt.DprMns) {
                     lOneDprMn.Acc_Code = lAccTrkNxt[lOneDprMn.Acc_Code];
                 }

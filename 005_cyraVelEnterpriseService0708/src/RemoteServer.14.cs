@@ -7,6 +7,7 @@ using ICSharpCode.SharpZipLib.Zip;
 using log4net;
 
 using cyraVel.Common0708;
+using Constants = cyraVel.Common0708.Constants;
 using cyraVel.Library0708;
 using cs_Fa.Library0708;
 using sellaVex.Library;
@@ -565,11 +566,11 @@ namespace cyraVel.EnterpriseService0708
 			if (exe.CanBackup ()) {
 				ZipEntry ent = new ZipEntry (ZipItax);
 				zos.PutNextEntry (ent);
-				exe.Backup (eBackupMode.Structure, zos, typeof(cyraVel.Library0708.cs0708));
-				exe.Backup (eBackupMode.Data, zos, typeof(cyraVel.Library0708.cs0708));
-				exe.Backup (eBackupMode.Index, zos, typeof(cyraVel.Library0708.cs0708));
-				exe.Backup (eBackupMode.Data, zos, typeof(cs_Fa.Library0708.cs0708));
-				exe.Backup (eBackupMode.Index, zos, typeof(cs_Fa.Library0708.cs0708));
+				exe.Backup (eBackupMode.Schema, zos, typeof(cyraVel.Library0708.cs0708));
+				exe.Backup (eBackupMode.MasterData, zos, typeof(cyraVel.Library0708.cs0708));
+				exe.Backup (eBackupMode.TransactionData, zos, typeof(cyraVel.Library0708.cs0708));
+				exe.Backup (eBackupMode.MasterData, zos, typeof(cs_Fa.Library0708.cs0708));
+				exe.Backup (eBackupMode.TransactionData, zos, typeof(cs_Fa.Library0708.cs0708));
 			} else {
 				sLogger.Debug ("executor says i can not backup");
 			}
@@ -580,9 +581,9 @@ namespace cyraVel.EnterpriseService0708
 			if (exe.CanBackup ()) {
 				ZipEntry ent = new ZipEntry (ZipBill);
 				zos.PutNextEntry (ent);
-				exe.Backup (eBackupMode.Structure, zos, typeof(fendaVia));
-				exe.Backup (eBackupMode.Data, zos, typeof(fendaVia));
-				exe.Backup (eBackupMode.Index, zos, typeof(fendaVia));
+				exe.Backup (eBackupMode.Schema, zos, typeof(fendaVia));
+				exe.Backup (eBackupMode.MasterData, zos, typeof(fendaVia));
+				exe.Backup (eBackupMode.TransactionData, zos, typeof(fendaVia));
 			} else {
 				sLogger.Debug ("executor says i can not backup");
 			}

@@ -3,13 +3,11 @@ using System.Collections.Generic;
 using System.Runtime.Remoting;
 using cyraVel.Migrate0708;
 using cyraVel.Library0708;
-using abstraction.tattva.common;
 using abstraction.tattva.sql;
 using cyraVel.Common0708;
+using Constants = cyraVel.Common0708.Constants;
 using cs_Fa.Library0708;
 using sellaVex.Library;
-using sellaVex.Library0708;
-using cyraVel.datamigration;
 using ICSharpCode.SharpZipLib;
 using ICSharpCode.SharpZipLib.Zip;
 
@@ -70,7 +68,7 @@ namespace cyraVel.EnterpriseService0708
 
             sLogger.Debug("retrieving masters cly-off");
             GetMigrateManySelector<Mst_Cly_Off>(exe, out lSelect, out lTable, lCustIdAry);
-            loadResult = exe.ExecuteSelect(lSelect);
+            loadResult = (Array)exe.ExecuteSelect(lSelect);
             foreach (Mst_Cly_Off co in loadResult)
             {
                 // Every result row must belong to a requested customer, or the dictionary lookup
@@ -84,28 +82,28 @@ namespace cyraVel.EnterpriseService0708
             }
             
             GetMigrateManySelector<Mst_Cly_Ret>(exe, out lSelect, out lTable, lCustIdAry);
-            loadResult = exe.ExecuteSelect(lSelect);
+            loadResult = (Array)exe.ExecuteSelect(lSelect);
             foreach (Mst_Cly_Ret cs in loadResult)
             {
                 dicCv[cs.Cust_Id].ClyM_Data.ClyReturn = cs;
             }
 
             GetMigrateManySelector<Mst_Cly_Prsnl>(exe, out lSelect, out lTable, lCustIdAry);
-            loadResult = exe.ExecuteSelect(lSelect);
+            loadResult = (Array)exe.ExecuteSelect(lSelect);
             foreach (Mst_Cly_Prsnl cp in loadResult)
             {
                 dicCv[cp.Cust_Id].ClyM_Data.ClyPersonal = cp;
             }
 
             GetMigrateManySelector<Mst_Cly_Misc>(exe, out lSelect, out lTable, lCustIdAry);
-            loadResult = exe.ExecuteSelect(lSelect);
+            loadResult = (Array)exe.ExecuteSelect(lSelect);
             foreach (Mst_Cly_Misc cm in loadResult)
             {
                 dicCv[cm.Cust_Id].ClyM_Data.ClyMisc = cm;
             }
 
             GetMigrateManySelector<Mst_Cly_Category>(exe, out lSelect, out lTable, lCustIdAry);
-            loadResult = exe.ExecuteSelect(lSelect);
+            loadResult = (Array)exe.ExecuteSelect(lSelect);
             // Each customer's category rows are turned into their master groups, in the order the
             // rows were returned.
             foreach (List<Mst_Cly_Category> defParam in Classify<Mst_Cly_Category>((Mst_Cly_Category[])loadResult).Values)
@@ -118,14 +116,14 @@ namespace cyraVel.EnterpriseService0708
             }
 
             GetMigrateManySelector<Mst_Cly_Gi>(exe, out lSelect, out lTable, lCustIdAry);
-            loadResult = exe.ExecuteSelect(lSelect);
+            loadResult = (Array)exe.ExecuteSelect(lSelect);
             foreach (List<Mst_Cly_Gi> defParam in Classify<Mst_Cly_Gi>((Mst_Cly_Gi[])loadResult).Values) {
                 dicCv[defParam[0].Cust_Id].ClyM_Gi = defParam.ToArray();
             }
 
             GetMigrateManySelector<Anx_Notes>(exe, out lSelect, out lTable, lCustIdAry);
-            lSelect.Conditions.Add(new Condition(lTable.TableColumns["Module"], ConditionalOperator.Equal, Common0708.eModules.LETTER.ToString()));
-            loadResult = exe.ExecuteSelect(lSelect);
+            lSelect.Conditions.Add(new Condition(lTable.TableColumns["Module"], ConditionalOperator.Equal, Common0708.eModules.MCly.ToString()));
+            loadResult = (Array)exe.ExecuteSelect(lSelect);
             foreach (Anx_Notes cp in loadResult) {
                 dicCv[cp.Cust_Id].ClyM_Data.AnxNotes = cp;
             }
@@ -139,14 +137,14 @@ namespace cyraVel.EnterpriseService0708
 
             GetMigrateManySelector<Anx_Hp_Mn>(exe, out lSelect, out lTable, lCustIdAry);
             lSelect.Conditions.Add(new Condition(lTable.TableColumns["Hp_SO"], ConditionalOperator.Equal, new Literal(1)));
-            loadResult = exe.ExecuteSelect(lSelect);
+            loadResult = (Array)exe.ExecuteSelect(lSelect);
             foreach (List<Anx_Hp_Mn> defParam in Classify<Anx_Hp_Mn>((Anx_Hp_Mn[])loadResult).Values)
             {
                 dicCv[defParam[0].Cust_Id].Hp_SopMn = defParam.ToArray();
             }
 
             GetMigrateManySelector<Anx_BP_Mn>(exe, out lSelect, out lTable, lCustIdAry);
-            loadResult = exe.ExecuteSelect(lSelect);
+            loadResult = (Array)exe.ExecuteSelect(lSelect);
             foreach (List<Anx_BP_Mn> defParam in Classify<Anx_BP_Mn>((Anx_BP_Mn[])loadResult).Values)
             {
                 dicCv[defParam[0].Cust_Id].BpMn = defParam.ToArray();
@@ -154,7 +152,7 @@ namespace cyraVel.EnterpriseService0708
             }
 
             GetMigrateManySelector<Anx_Bp_Dpr_Mn>(exe, out lSelect, out lTable, lCustIdAry);
-            loadResult = exe.ExecuteSelect(lSelect);
+            loadResult = (Array)exe.ExecuteSelect(lSelect);
             foreach (List<Anx_Bp_Dpr_Mn> defParam in Classify<Anx_Bp_Dpr_Mn>((Anx_Bp_Dpr_Mn[])loadResult).Values)
             {
                 dicCv[defParam[0].Cust_Id].BpDprMn = defParam.ToArray();
@@ -162,7 +160,7 @@ namespace cyraVel.EnterpriseService0708
             }
 
             GetMigrateManySelector<Anx_Bp_Dpr_Othr>(exe, out lSelect, out lTable, lCustIdAry);
-            loadResult = exe.ExecuteSelect(lSelect);
+            loadResult = (Array)exe.ExecuteSelect(lSelect);
             foreach (List<Anx_Bp_Dpr_Othr> defParam in Classify<Anx_Bp_Dpr_Othr>((Anx_Bp_Dpr_Othr[])loadResult).Values)
             {
                 dicCv[defParam[0].Cust_Id].BpDprOthr = defParam.ToArray();
@@ -170,7 +168,7 @@ namespace cyraVel.EnterpriseService0708
 
             GetMigrateManySelector<Anx_Cg_Mn>(exe, out lSelect, out lTable, lCustIdAry);
             lSelect.Conditions.Add(new Condition(lTable.TableColumns["Year_CN"], ConditionalOperator.Equal, new Literal(2)));
-            loadResult = exe.ExecuteSelect(lSelect);
+            loadResult = (Array)exe.ExecuteSelect(lSelect);
             foreach (List<Anx_Cg_Mn> defParam in Classify<Anx_Cg_Mn>((Anx_Cg_Mn[])loadResult).Values)
             {
                 dicCv[defParam[0].Cust_Id].CgMn = defParam.ToArray();
@@ -179,7 +177,7 @@ namespace cyraVel.EnterpriseService0708
             GetMigrateManySelector<Anx_Cg_Othr>(exe, out lSelect, out lTable, lCustIdAry);
 
             lSelect.Conditions.Add(new Condition(lTable.TableColumns["Year_CN"], ConditionalOperator.Equal, new Literal(2)));
-            loadResult = exe.ExecuteSelect(lSelect);
+            loadResult = (Array)exe.ExecuteSelect(lSelect);
             foreach (List<Anx_Cg_Othr> defParam in Classify<Anx_Cg_Othr>((Anx_Cg_Othr[])loadResult).Values)
             {
                 dicCv[defParam[0].Cust_Id].CgOthr = defParam.ToArray();
@@ -188,8 +186,8 @@ namespace cyraVel.EnterpriseService0708
             GetMigrateManySelector<Anx_Ifos_Mn>(exe, out lSelect, out lTable, lCustIdAry);
             // With SYr-7, only rows dated from the 1st of April seven years before Constants.SYr
             // onward are kept. For example, an SYr of 2008 gives 1 April 2001.
-            lSelect.Conditions.Add(new Condition(lTable.TableColumns["Os_Date"], ConditionalOperator.GreaterThanOrEqualTo, new Literal(new DateTime(Constants.SYr-7,4,1))));
-            loadResult = exe.ExecuteSelect(lSelect);
+            lSelect.Conditions.Add(new Condition(lTable.TableColumns["Os_Date"], ConditionalOperator.GreaterThanEqualTo, new Literal(new DateTime(Constants.SYr-7,4,1))));
+            loadResult = (Array)exe.ExecuteSelect(lSelect);
             foreach (List<Anx_Ifos_Mn> defParam in Classify<Anx_Ifos_Mn>((Anx_Ifos_Mn[])loadResult).Values)
             {
                 dicCv[defParam[0].Cust_Id].Ifos = defParam.ToArray();
@@ -203,8 +201,8 @@ namespace cyraVel.EnterpriseService0708
 
                 // Excludes the LETTER notes, which were already attached to ClyM_Data in the
                 // masters section.
-                lSelect.Conditions.Add(new Condition(lTable.TableColumns["Module"], ConditionalOperator.NotEqual, Common0708.eModules.LETTER.ToString()));
-                loadResult = exe.ExecuteSelect(lSelect);
+                lSelect.Conditions.Add(new Condition(lTable.TableColumns["Module"], ConditionalOperator.NotEqual, Common0708.eModules.MCly.ToString()));
+                loadResult = (Array)exe.ExecuteSelect(lSelect);
                 foreach (List<Anx_Notes> defParam in Classify<Anx_Notes>((Anx_Notes[])loadResult).Values)
                 {
                     dicCv[defParam[0].Cust_Id].AnxNotes = defParam.ToArray();
@@ -213,7 +211,7 @@ namespace cyraVel.EnterpriseService0708
 
 
             GetMigrateManySelector<Anx_Ptnr_Benf_Mn>(exe, out lSelect, out lTable, lCustIdAry);
-            loadResult = exe.ExecuteSelect(lSelect);
+            loadResult = (Array)exe.ExecuteSelect(lSelect);
             foreach (List<Anx_Ptnr_Benf_Mn> defParam in Classify<Anx_Ptnr_Benf_Mn>((Anx_Ptnr_Benf_Mn[])loadResult).Values)
             {
                 dicCv[defParam[0].Cust_Id].BpPbMn = defParam.ToArray();
@@ -222,21 +220,21 @@ namespace cyraVel.EnterpriseService0708
             GetMigrateManySelector<Anx_Tax_Pd_Ast>(exe, out lSelect, out lTable, lCustIdAry);
             // Only these two fixed codes are carried over from the tax-paid rows.
             lSelect.Conditions.Add(new InCondition(lTable.TableColumns["P_Fix_Cd"], new string[] { "009Chln_AdvNxt", "FbtChln_FbtNxt" }));
-            loadResult = exe.ExecuteSelect(lSelect);
+            loadResult = (Array)exe.ExecuteSelect(lSelect);
             foreach (List<Anx_Tax_Pd_Ast> defParam in Classify<Anx_Tax_Pd_Ast>((Anx_Tax_Pd_Ast[])loadResult).Values)
             {
                 dicCv[defParam[0].Cust_Id].Chllns = defParam.ToArray();
             }
 
             GetMigrateManySelector<Anx_UAL_Mn>(exe, out lSelect, out lTable, lCustIdAry);
-            loadResult = exe.ExecuteSelect(lSelect);
+            loadResult = (Array)exe.ExecuteSelect(lSelect);
             foreach (List<Anx_UAL_Mn> defParam in Classify<Anx_UAL_Mn>((Anx_UAL_Mn[])loadResult).Values)
             {
                 dicCv[defParam[0].Cust_Id].UnAbsL = defParam.ToArray();
             }
 
             GetMigrateManySelector<Anx_Fnl_Vals>(exe, out lSelect, out lTable, lCustIdAry);
-            loadResult = exe.ExecuteSelect(lSelect);
+            loadResult = (Array)exe.ExecuteSelect(lSelect);
             foreach (List<Anx_Fnl_Vals> defParam in Classify<Anx_Fnl_Vals>((Anx_Fnl_Vals[])loadResult).Values)
             {
                 dicCv[defParam[0].Cust_Id].FnlVals = defParam.ToArray();
@@ -249,7 +247,7 @@ namespace cyraVel.EnterpriseService0708
             sLogger.Debug("retrieving Service Tax & FBT");
 
             GetMigrateManySelector<SrvcTax_Mst>(exe, out lSelect, out lTable, lCustIdAry);
-            loadResult = exe.ExecuteSelect(lSelect);
+            loadResult = (Array)exe.ExecuteSelect(lSelect);
             foreach (List<SrvcTax_Mst> defParam in Classify<SrvcTax_Mst>((SrvcTax_Mst[])loadResult).Values)
             {
                 dicCv[defParam[0].Cust_Id].MstSrvcTx = defParam.ToArray();
@@ -257,7 +255,7 @@ namespace cyraVel.EnterpriseService0708
 
             GetMigrateManySelector<Fbt_Anex>(exe, out lSelect, out lTable, lCustIdAry);
             lSelect.Conditions.Add(new Condition(lTable.TableColumns["Year_CN"],ConditionalOperator.Equal, new Literal(2)));
-            loadResult = exe.ExecuteSelect(lSelect);
+            loadResult = (Array)exe.ExecuteSelect(lSelect);
             foreach (List<Fbt_Anex> defParam in Classify<Fbt_Anex>((Fbt_Anex[])loadResult).Values)
             {
                 dicCv[defParam[0].Cust_Id].FbtData = defParam.ToArray();
@@ -271,7 +269,7 @@ namespace cyraVel.EnterpriseService0708
             List<long> cvRemainIds = new List<long>(lCustIdAry);
 
             GetMigrateManySelector<Fa_Cly_Misc>(exe, out lSelect, out lTable, lCustIdAry);
-            loadResult = exe.ExecuteSelect(lSelect);
+            loadResult = (Array)exe.ExecuteSelect(lSelect);
             foreach (List<Fa_Cly_Misc> cvClGrpl in Classify<Fa_Cly_Misc>((Fa_Cly_Misc[])loadResult).Values)
             {
                 bool found = false;
@@ -316,7 +314,7 @@ namespace cyraVel.EnterpriseService0708
                 long[] remainCustIdAry = cvRemainIds.ToArray();
                 GetMigrateManySelector<Fa_Cly_Misc>(exe, out lSelect, out lTable, remainCustIdAry);
                 lSelect.Conditions.Add(new Condition(lTable.TableColumns["Year_CN"], ConditionalOperator.Equal, new Literal(2)));
-                loadResult = exe.ExecuteSelect(lSelect);
+                loadResult = (Array)exe.ExecuteSelect(lSelect);
                 foreach (Fa_Cly_Misc fm in loadResult) {
                     dicCv[fm.Cust_Id].Fa_ClyMisc = fm;
                 }
@@ -324,28 +322,28 @@ namespace cyraVel.EnterpriseService0708
                 GetMigrateManySelector<Fa_Cly_Group>(exe, out lSelect, out lTable, remainCustIdAry);
                 lSelect.Conditions.Add(new Condition(lTable.TableColumns["Year_CN"], ConditionalOperator.Equal, new Literal(2)));
                 
-                loadResult = exe.ExecuteSelect(lSelect);
+                loadResult = (Array)exe.ExecuteSelect(lSelect);
                 foreach (List<Fa_Cly_Group> defParam in Classify<Fa_Cly_Group>((Fa_Cly_Group[])loadResult).Values) {
                     dicCv[defParam[0].Cust_Id].Fa_ClyGroup = defParam.ToArray();
                 }
 
                 GetMigrateManySelector<Fa_Cly_Acc>(exe, out lSelect, out lTable, remainCustIdAry);
                 lSelect.Conditions.Add(new Condition(lTable.TableColumns["Year_CN"], ConditionalOperator.Equal, new Literal(2)));
-                loadResult = exe.ExecuteSelect(lSelect);
+                loadResult = (Array)exe.ExecuteSelect(lSelect);
                 foreach (List<Fa_Cly_Acc> defParam in Classify<Fa_Cly_Acc>((Fa_Cly_Acc[])loadResult).Values) {
                     dicCv[defParam[0].Cust_Id].Fa_ClyAcc = defParam.ToArray();
                 }
 
                 GetMigrateManySelector<Fa_Cly_Tran_Mn>(exe, out lSelect, out lTable, remainCustIdAry);
                 lSelect.Conditions.Add(new Condition(lTable.TableColumns["Year_CN"], ConditionalOperator.Equal, new Literal(2)));
-                loadResult = exe.ExecuteSelect(lSelect);
+                loadResult = (Array)exe.ExecuteSelect(lSelect);
                 foreach (List<Fa_Cly_Tran_Mn> defParam in Classify<Fa_Cly_Tran_Mn>((Fa_Cly_Tran_Mn[])loadResult).Values) {
                     dicCv[defParam[0].Cust_Id].Fa_ClyTranMn = defParam.ToArray();
                 }
 
                 GetMigrateManySelector<Fa_Cly_Tran_Othr>(exe, out lSelect, out lTable, remainCustIdAry);
                 lSelect.Conditions.Add(new Condition(lTable.TableColumns["Year_CN"], ConditionalOperator.Equal, new Literal(2)));
-                loadResult = exe.ExecuteSelect(lSelect);
+                loadResult = (Array)exe.ExecuteSelect(lSelect);
                 foreach (List<Fa_Cly_Tran_Othr> defParam in Classify<Fa_Cly_Tran_Othr>((Fa_Cly_Tran_Othr[])loadResult).Values) {
                     dicCv[defParam[0].Cust_Id].Fa_ClyTranOthr = defParam.ToArray();
                 }
@@ -412,10 +410,10 @@ namespace cyraVel.EnterpriseService0708
                     tAc2.Year_CN = 2;
                     // Only groups of category A or L carry a balance forward. Every other group
                     // opens at zero and keeps its closing balance only as the previous balance.
-                    if (tGr.Grp_Catgory == (int)FaClyMiscConstants.eGrp_Catgory.A || tGr.Grp_Catgory == (int)FaClyMiscConstants.eGrp_Catgory.L)
+                    if (tGr.Grp_Catgory == GroupTypes.BA || tGr.Grp_Catgory == GroupTypes.BL)
                     {
                         double OpBal = tAc2.ClosingBalance;
-                        if (!AoPExempted && tAc2.Acc_Type == (int)FaClyMiscConstants.eAcc_Type.Capital)
+                        if (!AoPExempted && tAc2.Acc_Type == AccountTypes.CAP)
                         {
                             // Capital accounts give up their share of the current year's profit,
                             // so the opening balance is the closing balance less that share. For
@@ -423,7 +421,7 @@ namespace cyraVel.EnterpriseService0708
                             // Profit_Ratio 25 opens at 50000 - 5000 = 45000.
                             OpBal = OpBal - (oFaHelper.CurrYrProfit * tAc2.Profit_Ratio / 100);
                         }
-                        else if (AoPExempted && tAc2.Acc_Type == (int)FaClyMiscConstants.eAcc_Type.Profit)
+                        else if (AoPExempted && tAc2.Acc_Type == AccountTypes.SRP)
                         {
                             // When the status is exempted, the Profit account takes the whole
                             // current-year profit off its closing balance instead of it being

@@ -405,13 +405,13 @@ namespace cyraVel.EnterpriseService0708
 
             exe.Delete(new object[] { pClyOff.AnxNotes });
 
-            exe.Update(
+            exe.Update(new object[] {
                 pClyOff,
                 pClyOff.ClyReturn,
                 pClyOff.ClyPersonal,
                 pClyOff.ClyMisc,
                 pClyOff.ClyAo,
-                pClyOff.ClyAoN);
+                pClyOff.ClyAoN });
 
             List<object> toAdd = new List<object>();
             toAdd.AddRange(pClyOff.ClyCatgry);
@@ -434,6 +434,8 @@ namespace cyraVel.EnterpriseService0708
 
         void ClientDelete(iExecutor exe, Mst_Cly_Off pClyOff)
         {
+            // Mst_Cly_AoN's key restricts deletes of the client that ClientSave always gives it.
+            DeleteByCustId(exe, typeof(Mst_Cly_AoN), pClyOff.Cust_Id);
             exe.Delete(new object[] { pClyOff });
         }
 
@@ -501,7 +503,7 @@ namespace cyraVel.EnterpriseService0708
                 retVal.ClyAo = (Mst_Cly_AO)FindByCustId(exe, typeof(Mst_Cly_AO), pCustId).GetValue(0);
                 retVal.ClyAoN = (Mst_Cly_AoN)FindByCustId(exe, typeof(Mst_Cly_AoN), pCustId).GetValue(0);
                 retVal.ClyCatgry = (Mst_Cly_Category[])FindByCustId(exe, typeof(Mst_Cly_Category), pCustId);
-                retVal.AnxNotes = GetAnxNotes(exe, pCustId, eModules.Income_Tax.ToString());
+                retVal.AnxNotes = GetAnxNotes(exe, pCustId, eModules.MCly.ToString());
             }
 
             return retVal;
@@ -559,7 +561,7 @@ namespace cyraVel.EnterpriseService0708
         }
         void LockFileNo(iExecutor exe, Mst_Cly_Off pClient)
         {
-            exe.Update(pClient);
+            exe.Update(new object[] { pClient });
         }
 
         public Mst_Cly_Category[] ClyCategoryRetrieveByGroup(long pSessionKey, long pGroupId)

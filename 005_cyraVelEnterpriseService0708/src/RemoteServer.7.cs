@@ -76,7 +76,7 @@ namespace cyraVel.EnterpriseService0708 {
 			sLogger.Debug("retrieved salaries: " + lSallryInf.SalariesMn.Length);
             lSallryInf.AddSalariesOthr((Anx_Sal_Othr[])FindByCustId(exe, typeof(Anx_Sal_Othr), pCustId));
 
-			lSallryInf.AnxNotes = GetAnxNotes(exe, pCustId, eModules.Salary.ToString());
+			lSallryInf.AnxNotes = GetAnxNotes(exe, pCustId, eModules.SAL.ToString());
 			// Module codes pass the module's own code together with 1. Other modules use the same
 			// pairing, so 1 appears to select notes shared by all modules.
 			lSallryInf.MasterAnxNotes = FindMstAnxNotesByModule(exe, new int[] { 2, 1 });
@@ -98,7 +98,7 @@ namespace cyraVel.EnterpriseService0708 {
 		/// </summary>
 		private void SalarySave(iExecutor exe, long pCustId, SalaryInfo pInfo) {
             DeleteByCustId(exe, typeof(Anx_Sal_Mn), pCustId);
-			exe.Delete(pInfo.AnxNotes);
+			exe.Delete(new object[] { pInfo.AnxNotes });
 
             // Main rows go in before their child allowance, deduction and perquisite rows, and all
             // go in one Insert call. The loop assumes the three child collections are non-null for
@@ -134,7 +134,7 @@ namespace cyraVel.EnterpriseService0708 {
 				if(pUpdateIfXist) {
 					iTable lTblTds = exe.GetTable(typeof(Anx_Tax_Pd_Ast));
 					iDelete lDltr = GetDeleteByCustIdDeletor(exe, typeof(Anx_Tax_Pd_Ast), pCustId);
-					lDltr.Conditions.Add(new Condition(lTblTds.TableColumns["P_Fix_Cd"], ConditionalOperator.EqualTo, pPrmPFxCd));
+					lDltr.Conditions.Add(new Condition(lTblTds.TableColumns["P_Fix_Cd"], ConditionalOperator.Equal, pPrmPFxCd));
 					exe.ExecuteInsUpdDel(lDltr);
 				}
 				// Runs after the optional delete, so in update mode this finds nothing and a fresh
@@ -146,7 +146,7 @@ namespace cyraVel.EnterpriseService0708 {
 					// Ctr is fixed at 1, so each head holds at most one row written here. Drawn_On
 					// comes from the master parameter for the same prefix code.
 					lTxAsst.P_Fix_Cd = pPrmPFxCd; lTxAsst.Ctr = 1; lTxAsst.Cust_Id = pCustId; lTxAsst.Drawn_On = MasterParams.Instance.GetByPFixCd(pPrmPFxCd).P_Items; lTxAsst.Rs_Tax = pTdsAmt;
-					exe.Insert<object>(lTxAsst);
+					exe.Insert<object>(new object[] { lTxAsst });
 				}
 			}
 		}
@@ -170,12 +170,12 @@ namespace cyraVel.EnterpriseService0708 {
 		private HpInfo SopRetrieve(iExecutor exe, long pCustId) {
 			HpInfo lHpInfo = new HpInfo(1);
             iSelect lSlctr = GetFindByCustIdSelector(exe, typeof(Anx_Hp_Mn), pCustId); iTable lTblHpMn = exe.GetTable(typeof(Anx_Hp_Mn));
-			lSlctr.Conditions.Add(new Condition(lTblHpMn.TableColumns["Hp_SO"], ConditionalOperator.EqualTo, new Literal(1)));
+			lSlctr.Conditions.Add(new Condition(lTblHpMn.TableColumns["Hp_SO"], ConditionalOperator.Equal, new Literal(1)));
 			lHpInfo.HpsMn = (Anx_Hp_Mn[])exe.ExecuteSelect(lSlctr);
 			iSelect lSlctr2 = GetFindByCustIdSelector(exe, typeof(Anx_Hp_Othr), pCustId); iTable lTblHpMn2 = exe.GetTable(typeof(Anx_Hp_Othr));
-			lSlctr2.Conditions.Add(new Condition(lTblHpMn2.TableColumns["Hp_SO"], ConditionalOperator.EqualTo, new Literal(1)));
+			lSlctr2.Conditions.Add(new Condition(lTblHpMn2.TableColumns["Hp_SO"], ConditionalOperator.Equal, new Literal(1)));
 			lHpInfo.AddHpOthr((Anx_Hp_Othr[])exe.ExecuteSelect(lSlctr2));
-			lHpInfo.AnxNotes = GetAnxNotes(exe, pCustId, eModules.Hps_Hp.ToString());
+			lHpInfo.AnxNotes = GetAnxNotes(exe, pCustId, eModules.HpS.ToString());
 			lHpInfo.MasterAnxNotes = FindMstAnxNotesByModule(exe, new int[] { 3, 1 });
 			sLogger.Debug("retrieved Hps : " + lHpInfo.HpsMn.Length);
 			return lHpInfo;
@@ -195,11 +195,11 @@ namespace cyraVel.EnterpriseService0708 {
 		private void SopSave(iExecutor exe, long pCustId, HpInfo pInfo) {
 			iTable lTbl = exe.GetTable(typeof(Anx_Hp_Mn));
             iDelete lDltr = GetDeleteByCustIdDeletor(exe, typeof(Anx_Hp_Mn), pCustId); 
-			lDltr.Conditions.Add(new Condition(lTbl.TableColumns["Hp_SO"], ConditionalOperator.EqualTo, 1));
+			lDltr.Conditions.Add(new Condition(lTbl.TableColumns["Hp_SO"], ConditionalOperator.Equal, 1));
 			exe.ExecuteInsUpdDel(lDltr);
 			// Notes are deleted by the objects the client sends rather than by customer, so notes
 			// absent from pInfo.AnxNotes are not removed here.
-			exe.Delete(pInfo.AnxNotes);
+			exe.Delete(new object[] { pInfo.AnxNotes });
 			List<object> lAllHps = new List<object>();
 			lAllHps.AddRange(pInfo.HpsMn);
             foreach (Anx_Hp_Mn lHp in pInfo.HpsMn)
@@ -226,12 +226,12 @@ namespace cyraVel.EnterpriseService0708 {
 		private HpInfo OhpRetrieve(iExecutor exe, long pCustId) {
 			HpInfo lHpInfo = new HpInfo(2);
             iSelect lSlctr = GetFindByCustIdSelector(exe, typeof(Anx_Hp_Mn), pCustId); iTable lTblHpMn = exe.GetTable(typeof(Anx_Hp_Mn));
-			lSlctr.Conditions.Add(new Condition(lTblHpMn.TableColumns["Hp_SO"], ConditionalOperator.EqualTo, new Literal(2)));
+			lSlctr.Conditions.Add(new Condition(lTblHpMn.TableColumns["Hp_SO"], ConditionalOperator.Equal, new Literal(2)));
 			lHpInfo.HpsMn = (Anx_Hp_Mn[])exe.ExecuteSelect(lSlctr);
             iSelect lSlctr2 = GetFindByCustIdSelector(exe, typeof(Anx_Hp_Othr), pCustId); iTable lTblHpOh = exe.GetTable(typeof(Anx_Hp_Othr));
-			lSlctr2.Conditions.Add(new Condition(lTblHpOh.TableColumns["Hp_SO"], ConditionalOperator.EqualTo, new Literal(2)));
+			lSlctr2.Conditions.Add(new Condition(lTblHpOh.TableColumns["Hp_SO"], ConditionalOperator.Equal, new Literal(2)));
 			lHpInfo.AddHpOthr((Anx_Hp_Othr[])exe.ExecuteSelect(lSlctr2));
-			lHpInfo.AnxNotes = GetAnxNotes(exe, pCustId, eModules.Hps_OHp.ToString());
+			lHpInfo.AnxNotes = GetAnxNotes(exe, pCustId, eModules.HpO.ToString());
 			lHpInfo.MasterAnxNotes = FindMstAnxNotesByModule(exe, new int[] { 3, 1 });
 			sLogger.Debug("retrieved Hps (ohp) : " + lHpInfo.HpsMn.Length);
 			return lHpInfo;
@@ -249,9 +249,9 @@ namespace cyraVel.EnterpriseService0708 {
 			iDelete lDltr = GetDeleteByCustIdDeletor(exe, typeof(Anx_Hp_Mn), pCustId); // Anx_Hp_Mn
 			// Restricted to Hp_SO = 2 so that self-occupied rows survive. The TDS below never
 			// overwrites an existing row for this head.
-			lDltr.Conditions.Add(new Condition(lTbl.TableColumns["Hp_SO"], ConditionalOperator.EqualTo, 2));
+			lDltr.Conditions.Add(new Condition(lTbl.TableColumns["Hp_SO"], ConditionalOperator.Equal, 2));
 			exe.ExecuteInsUpdDel(lDltr);
-			exe.Delete(pInfo.AnxNotes);
+			exe.Delete(new object[] { pInfo.AnxNotes });
 			List<object> lAllHps = new List<object>();
 			lAllHps.AddRange(pInfo.HpsMn);
             foreach (Anx_Hp_Mn lHp in pInfo.HpsMn)
@@ -305,7 +305,7 @@ namespace cyraVel.EnterpriseService0708 {
 		/// </summary>
 		private void BpSave(iExecutor exe, long pCustId, BpInfo pInfo) {
             DeleteByCustId(exe, typeof(Anx_BP_Mn), pCustId);
-			exe.Delete(pInfo.AnxNotes);
+			exe.Delete(new object[] { pInfo.AnxNotes });
 
 			List<object> lAllBps = new List<object>();
 			lAllBps.AddRange(pInfo.BpsMn);
@@ -385,7 +385,7 @@ namespace cyraVel.EnterpriseService0708 {
 			sLogger.Debug("retrieve Ptnr/Benf : " + lPtnrBInfo.PbdMn.Length);
             iTable lTbl_MnTbl = exe.GetTable(typeof(Anx_Ptnr_Benf_Mn));
             iSelect lMnSelector = exe.GetSelector(typeof(Anx_Ptnr_Benf_Mn));
-            AddCondition(lMnSelector.Conditions, lTbl_MnTbl, "PCust_Id", ConditionalOperator.EqualTo, pPartnerCustId);
+            AddCondition(lMnSelector.Conditions, lTbl_MnTbl, "PCust_Id", ConditionalOperator.Equal, pPartnerCustId);
             lPtnrBInfo.FillModule((Anx_Ptnr_Benf_Mn[])exe.ExecuteSelect(lMnSelector));
 			return lPtnrBInfo;
 		}
@@ -403,7 +403,7 @@ namespace cyraVel.EnterpriseService0708 {
 		/// </summary>
 		private void PtnrBSave(iExecutor exe, long pCustId, PtnrBInfo pInfo) {
             DeleteByCustId(exe, typeof(Anx_Ptnr_Benf_Mn), pCustId);
-			exe.Delete(pInfo.AnxNotes);
+			exe.Delete(new object[] { pInfo.AnxNotes });
 			List<object> lAllBpds = new List<object>();
 			lAllBpds.AddRange(pInfo.PbdMn);
 			exe.Insert(lAllBpds.ToArray());

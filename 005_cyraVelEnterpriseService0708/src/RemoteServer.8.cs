@@ -92,22 +92,22 @@ namespace cyraVel.EnterpriseService0708
 		{
             // The module name given here is the same Spf_Ind key used to select rows and notes
             // below, and also by SpfSave.
-            SpfInfo lInfo = new SpfInfo(eModules.Spf_Ind.ToString());
+            SpfInfo lInfo = new SpfInfo(eModules.BpSPF.ToString());
             
             lInfo.SpfMn = ((Anx_Spf_Urf_Mn[])
-                    FindByCustIdModule(exe, typeof(Anx_Spf_Urf_Mn), pCustId, eModules.Spf_Ind.ToString()));
+                    FindByCustIdModule(exe, typeof(Anx_Spf_Urf_Mn), pCustId, eModules.BpSPF.ToString()));
             // Logging Length assumes FindByCustIdModule returns an array, which may be empty, for
             // a customer with no rows.
             sLogger.Debug("retrieved Spf : " + lInfo.SpfMn.Length);
 
             lInfo.AddSpfOthr(((Anx_Spf_Urf_Othr[])
-                    FindByCustIdModule(exe, typeof(Anx_Spf_Urf_Othr), pCustId, eModules.Spf_Ind.ToString())));
+                    FindByCustIdModule(exe, typeof(Anx_Spf_Urf_Othr), pCustId, eModules.BpSPF.ToString())));
             // The count is read from SpfDedn after AddSpfOthr has filled it, not from the array
             // passed in.
             sLogger.Debug("retrieved Spf othr: " + lInfo.SpfDedn.Length);
 
 
-            lInfo.AnxNotes = GetAnxNotes(exe, pCustId, eModules.Spf_Ind.ToString());
+            lInfo.AnxNotes = GetAnxNotes(exe, pCustId, eModules.BpSPF.ToString());
 
             // Master note lists are looked up by module numbers 4 and 1, while speculation and
             // capital gains use 5 and 1. These are shared reference data, not rows of this
@@ -154,7 +154,7 @@ namespace cyraVel.EnterpriseService0708
             iDelete deleteor = GetDeleteByCustIdDeletor(exe, typeof(Anx_Spf_Urf_Mn), pCustId);
             ((List<iWhereCondition>)deleteor.Conditions).Add(
                 new Condition(table.TableColumns["Module"]
-	                , ConditionalOperator.Equal, eModules.Spf_Ind.ToString()));
+	                , ConditionalOperator.Equal, eModules.BpSPF.ToString()));
 
             // The delete must run before the insert below. Otherwise the rows sent back by the
             // client would sit beside the old ones and be returned twice on the next retrieve. The
@@ -217,17 +217,17 @@ namespace cyraVel.EnterpriseService0708
 			UrfInfo lInfo = new UrfInfo();
 
             lInfo.UrfMn=((Anx_Spf_Urf_Mn[])
-                    FindByCustIdModule(exe, typeof(Anx_Spf_Urf_Mn), pCustId, eModules.Urf.ToString()));
+                    FindByCustIdModule(exe, typeof(Anx_Spf_Urf_Mn), pCustId, eModules.BpURF.ToString()));
             sLogger.Debug("retrieved Urf : " + lInfo.UrfMn.Length);
 
             lInfo.AddUrfOthr(((Anx_Spf_Urf_Othr[])
-                    FindByCustIdModule(exe, typeof(Anx_Spf_Urf_Othr), pCustId, eModules.Urf.ToString())));
+                    FindByCustIdModule(exe, typeof(Anx_Spf_Urf_Othr), pCustId, eModules.BpURF.ToString())));
             sLogger.Debug("retrieved Urf othr: " + lInfo.UrfDedn.Length);
 
 
             // Urf notes are stored under the Urf module key, apart from the Spf_Ind notes that
             // live in the same tables.
-            lInfo.AnxNotes = GetAnxNotes(exe, pCustId, eModules.Urf.ToString());
+            lInfo.AnxNotes = GetAnxNotes(exe, pCustId, eModules.BpURF.ToString());
 
             lInfo.MasterAnxNotes = FindMstAnxNotesByModule(exe, new int[] { 4, 1 });
             lInfo.MasterParticNotes = FindMstParticNotesByModule(exe, new int[] { 4, 1 });
@@ -270,7 +270,7 @@ namespace cyraVel.EnterpriseService0708
             iDelete deleteor = GetDeleteByCustIdDeletor(exe, typeof(Anx_Spf_Urf_Mn), pCustId);
             ((List<iWhereCondition>)deleteor.Conditions).Add(
                 new Condition(table.TableColumns["Module"]
-	                , ConditionalOperator.Equal, eModules.Urf.ToString()));
+	                , ConditionalOperator.Equal, eModules.BpURF.ToString()));
 
             // Spf and Urf both keep their rows in Anx_Spf_Urf_Mn, told apart only by the Module
             // column. Without the Module condition added above, saving Urf would also delete every
@@ -336,7 +336,7 @@ namespace cyraVel.EnterpriseService0708
             // No module condition is used here, so all Pi Other rows of the customer are read.
             lInfo.SetAddnDedn((Anx_Bp_Pi_Othr[])exe.ExecuteSelect(selector));
             
-            lInfo.AnxNotes = GetAnxNotes(exe, pCustId, eModules.Bp_Pi.ToString());
+            lInfo.AnxNotes = GetAnxNotes(exe, pCustId, eModules.BpPI.ToString());
 
             lInfo.MasterAnxNotes = FindMstAnxNotesByModule(exe, new int[] { 4, 1 });
             lInfo.MasterParticNotes = FindMstParticNotesByModule(exe, new int[] { 4, 1 });
@@ -486,7 +486,7 @@ namespace cyraVel.EnterpriseService0708
 
             // The speculation note is stored under Cg_Si, apart from the three capital gains
             // notes.
-            lInfo.AnxNotes = GetAnxNotes(exe, pCustId, eModules.Cg_Si.ToString());
+            lInfo.AnxNotes = GetAnxNotes(exe, pCustId, eModules.BpSI.ToString());
             lInfo.MasterAnxNotes = FindMstAnxNotesByModule(exe, new int[] { 5, 1 });
             lInfo.MasterParticNotes = FindMstParticNotesByModule(exe, new int[] { 5, 1 });
            
@@ -618,9 +618,9 @@ namespace cyraVel.EnterpriseService0708
 
             // Capital gains keeps three separate notes, one per module key, and CgSave deletes and
             // reinserts each one.
-            lInfo.AnxNotesSt = GetAnxNotes(exe, pCustId, eModules.Cg_St.ToString());
-            lInfo.AnxNotesLt = GetAnxNotes(exe, pCustId, eModules.Cg_Lt.ToString());
-            lInfo.AnxNotesXi = GetAnxNotes(exe, pCustId, eModules.Cg_Xi.ToString());
+            lInfo.AnxNotesSt = GetAnxNotes(exe, pCustId, eModules.CgST.ToString());
+            lInfo.AnxNotesLt = GetAnxNotes(exe, pCustId, eModules.CgLT.ToString());
+            lInfo.AnxNotesXi = GetAnxNotes(exe, pCustId, eModules.CgXI.ToString());
 
             lInfo.MasterAnxNotes = FindMstAnxNotesByModule(exe, new int[] { 5, 1 });
             lInfo.MasterParticNotes = FindMstParticNotesByModule(exe, new int[] { 5, 1 });

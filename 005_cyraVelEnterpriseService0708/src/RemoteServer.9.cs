@@ -41,7 +41,7 @@ namespace cyraVel.EnterpriseService0708
 			lDi.SetDi((Anx_CG_Deem[])FindByCustId(exe, typeof(Anx_CG_Deem), pCustId));
 
 			lDi.AnxNotes = GetAnxNotes(
-				exe, pCustId, eModules.FcLessSedl11.ToString()
+				exe, pCustId, eModules.CgDI.ToString()
 			);
 			// Master notes for the deemed-income screen are looked up by the module numbers 5 and
 			// 1. Other sections use 6, 7 and 8 with 1, or 1 alone.
@@ -66,7 +66,7 @@ namespace cyraVel.EnterpriseService0708
 			// The old notes are deleted before the new ones are queued. Without this, a note
 			// emptied by the user would survive, because AddAnxNoteIfContent only inserts notes
 			// that have content.
-			exe.Delete(pInfo.AnxNotes);
+			exe.Delete(new object[] { pInfo.AnxNotes });
 
             var lData = new List<object>();
 			lData.AddRange(pInfo.DiMn);
@@ -93,7 +93,7 @@ namespace cyraVel.EnterpriseService0708
 			sLogger.Debug("retrieve Ifos : " + lInfo.IfosMn.Length);
 			lInfo.SplitIfosModules((Anx_Ifos_Mn[])FindByCustId(exe, typeof(Anx_Ifos_Mn), pCustId));
 			lInfo.AnxNotes = GetAnxNotes(
-				exe, pCustId, eModules.Ifos.ToString()
+				exe, pCustId, eModules.IFOS.ToString()
 			);
 			lInfo.MasterAnxNotes = FindMstAnxNotesByModule(exe, 6, 1);
 			lInfo.MasterParticNotes = FindMstParticNotesByModule(exe, 6, 1);
@@ -113,7 +113,7 @@ namespace cyraVel.EnterpriseService0708
             // Both main and deduction rows are re-inserted below, so the client's IfosMn and
             // IfosDed together must hold every row for this customer.
             DeleteByCustId(exe, typeof(Anx_Ifos_Mn), pCustId);
-			exe.Delete(pInfo.AnxNotes);
+			exe.Delete(new object[] { pInfo.AnxNotes });
 
             var lData = new List<object>();
 			lData.AddRange(pInfo.IfosMn);
@@ -165,7 +165,7 @@ namespace cyraVel.EnterpriseService0708
 					lObj.D_Ctr = 1;
 					lObj.P_Sections = "80C";
 					lObj.D_Amt1 = pNscInt;
-					exe.Insert<object>(lObj);
+					exe.Insert<object>(new object[] { lObj });
                 }
             }
         }
@@ -185,7 +185,7 @@ namespace cyraVel.EnterpriseService0708
 			lInfo.SplitD6aModules((Anx_D6a_Mn[])FindByCustId(exe, typeof(Anx_D6a_Mn), pCustId));
 			sLogger.Debug("retrieved VI-A : " + lInfo.D6aMn.Length);
 			lInfo.AnxNotes = GetAnxNotes(
-				exe, pCustId, eModules.Duc6A.ToString()
+				exe, pCustId, eModules.D6A.ToString()
 			);
 			lInfo.MasterAnxNotes = FindMstAnxNotesByModule(exe, 7, 1);
 			lInfo.MasterParticNotes = FindMstParticNotesByModule(exe, 7, 1);
@@ -219,7 +219,7 @@ namespace cyraVel.EnterpriseService0708
             // D6aSave removes every Anx_D6a_Mn row for the customer, including the NSC row added
             // by IfosSave. The rebuilt list must therefore include it again if it is to be kept.
             DeleteByCustId(exe, typeof(Anx_D6a_Mn), pCustId);
-			exe.Delete(pInfo.AnxNotes);
+			exe.Delete(new object[] { pInfo.AnxNotes });
 
             var lData = new List<object>();
 			// All four lists, D6aMn, D80cMn, Rlf89 and Rlf90, hold rows for the same table and are
@@ -251,7 +251,7 @@ namespace cyraVel.EnterpriseService0708
             var lInfo = new AgrAopInfo();
 			lInfo.SplitAgrAopIncm((Anx_Misc_Prm[])FindByCustIdModule
 			(
-                exe, typeof(Anx_Misc_Prm), pCustId, eModules.Agricultr.ToString()
+                exe, typeof(Anx_Misc_Prm), pCustId, eModules.AgrI.ToString()
             ));
 			return lInfo;
         }
@@ -269,7 +269,7 @@ namespace cyraVel.EnterpriseService0708
             // Only rows of the Agricultr module are removed, because Anx_Misc_Prm also holds
             // exempt-income (Exempted and EduInst) rows for the same customer.
             DeleteByCustIdModule(
-				exe, typeof(Anx_Misc_Prm), pCustId, eModules.Agricultr.ToString()
+				exe, typeof(Anx_Misc_Prm), pCustId, eModules.AgrI.ToString()
 			);
             var lList = new List<object>();
 			// Null entries and zero amounts are not stored. A cleared field therefore simply
@@ -347,9 +347,9 @@ namespace cyraVel.EnterpriseService0708
         {
             var lInfo = new XmptIncmInfo();
 			sLogger.Debug("retrieve Xmpt Income : " + lInfo.XmptIMn.Length);
-			lInfo.AddXmptIncms((Anx_Misc_Prm[])FindByCustIdModule(exe, typeof(Anx_Misc_Prm), pCustId, eModules.Exempted.ToString()));
+			lInfo.AddXmptIncms((Anx_Misc_Prm[])FindByCustIdModule(exe, typeof(Anx_Misc_Prm), pCustId, eModules.ICX.ToString()));
 			lInfo.AnxNotes = GetAnxNotes(
-				exe, pCustId, eModules.Exempted.ToString()
+				exe, pCustId, eModules.ICX.ToString()
 			);
 			// Master notes here are looked up by the single module number 1, unlike the two-number
 			// lookups used by other sections.
@@ -370,8 +370,8 @@ namespace cyraVel.EnterpriseService0708
         {
             // Filtering by the Exempted module keeps agricultural and section-11 rows in the
             // shared table intact.
-            DeleteByCustIdModule(exe, typeof(Anx_Misc_Prm), pCustId, eModules.Exempted.ToString());
-			exe.Delete(pInfo.AnxNotes);
+            DeleteByCustIdModule(exe, typeof(Anx_Misc_Prm), pCustId, eModules.ICX.ToString());
+			exe.Delete(new object[] { pInfo.AnxNotes });
 
             var lData = new List<object>();
 			lData.AddRange(pInfo.XmptIMn);
@@ -395,9 +395,9 @@ namespace cyraVel.EnterpriseService0708
         {
             var lInfo = new Xmpt11Info();
 			sLogger.Debug("retrieve Xmpt-11 Income : " + lInfo.XmptMn.Length);
-			lInfo.AddXmptIncms((Anx_Misc_Prm[])FindByCustIdModule(exe, typeof(Anx_Misc_Prm), pCustId, eModules.EduInst.ToString()));
+			lInfo.AddXmptIncms((Anx_Misc_Prm[])FindByCustIdModule(exe, typeof(Anx_Misc_Prm), pCustId, eModules.XCT.ToString()));
 			lInfo.AnxNotes = GetAnxNotes(
-				exe, pCustId, eModules.EduInst.ToString()
+				exe, pCustId, eModules.XCT.ToString()
 			);
 			lInfo.MasterAnxNotes = FindMstAnxNotesByModule(exe, 1);
 			lInfo.MasterParticNotes = FindMstParticNotesByModule(exe, 1);
@@ -415,8 +415,8 @@ namespace cyraVel.EnterpriseService0708
 		private void Xmpt11Save(iExecutor exe, long pCustId, Xmpt11Info pInfo)
         {
             // Only EduInst rows are replaced. DmdIncm is optional and is added only when present.
-            DeleteByCustIdModule(exe, typeof(Anx_Misc_Prm), pCustId, eModules.EduInst.ToString());
-			exe.Delete(pInfo.AnxNotes);
+            DeleteByCustIdModule(exe, typeof(Anx_Misc_Prm), pCustId, eModules.XCT.ToString());
+			exe.Delete(new object[] { pInfo.AnxNotes });
 
             var lData = new List<object>();
 			lData.AddRange(pInfo.XmptMn);
@@ -452,7 +452,7 @@ namespace cyraVel.EnterpriseService0708
 			// Anx_Tax_Pd_Ast are not returned to this screen.
 			lSel.Conditions.Add(new Condition(
 			    lData.TableColumns["Module"],
-			    ConditionalOperator.EqualTo,
+			    ConditionalOperator.Equal,
 			    1
 			));
 			lInfo.SplitAstModules((Anx_Tax_Pd_Ast[])exe.ExecuteSelect(lSel));

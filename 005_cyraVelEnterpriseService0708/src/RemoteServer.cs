@@ -163,8 +163,8 @@ namespace cyraVel.EnterpriseService0708
     private calib.FaClyGrpInfo FaClyGrpRetrieve(iExecutor pExe, long pCustId, int pYear_CN) {
       calib.FaClyGrpInfo lInfo = new cs_Fa.Library0708.FaClyGrpInfo();
       iTable lTable = pExe.GetTable(typeof(calib.Fa_Cly_Group));
-      iSelect lSelect = this.GetFindByCustIdSelector(pExe, typeof(calib.Fa_Cly_Group), pCustId);
-      lSelect.Conditions.Add(new Condition(lTable.TableColumns["Year_CN"], ConditionalOperator.EqualTo, new Literal(pYear_CN)));
+      iSelect lSelect = GetFindByCustIdSelector(pExe, typeof(calib.Fa_Cly_Group), pCustId);
+      lSelect.Conditions.Add(new Condition(lTable.TableColumns["Year_CN"], ConditionalOperator.Equal, new Literal(pYear_CN)));
       lInfo.MstClyGrpMn = (calib.Fa_Cly_Group[])pExe.ExecuteSelect(lSelect);
       return lInfo;
     }
@@ -235,12 +235,12 @@ namespace cyraVel.EnterpriseService0708
     private calib.FaClyAccInfo FaClyAccRetrieve(iExecutor pExe, long pCustId, int pYear_CN) {
       calib.FaClyAccInfo lInfo = new calib.FaClyAccInfo();
       iTable lTable = pExe.GetTable(typeof(calib.Fa_Cly_Acc));
-      iSelect lSelect = this.GetFindByCustIdSelector(pExe, typeof(calib.Fa_Cly_Acc), pCustId);
-      lSelect.Conditions.Add(new Condition(lTable.TableColumns["Year_CN"], ConditionalOperator.EqualTo, new Literal(pYear_CN)));
+      iSelect lSelect = GetFindByCustIdSelector(pExe, typeof(calib.Fa_Cly_Acc), pCustId);
+      lSelect.Conditions.Add(new Condition(lTable.TableColumns["Year_CN"], ConditionalOperator.Equal, new Literal(pYear_CN)));
       lInfo.MstClyAccMn = (calib.Fa_Cly_Acc[])(pExe.ExecuteSelect(lSelect));
       lTable = pExe.GetTable(typeof(calib.Fa_Cly_Group));
-      lSelect = this.GetFindByCustIdSelector(pExe, typeof(calib.Fa_Cly_Group), pCustId);
-      lSelect.Conditions.Add(new Condition(lTable.TableColumns["Year_CN"], ConditionalOperator.EqualTo, new Literal(pYear_CN)));
+      lSelect = GetFindByCustIdSelector(pExe, typeof(calib.Fa_Cly_Group), pCustId);
+      lSelect.Conditions.Add(new Condition(lTable.TableColumns["Year_CN"], ConditionalOperator.Equal, new Literal(pYear_CN)));
       lInfo.MstClyGrpMn = (cs_Fa.Library0708.Fa_Cly_Group[])pExe.ExecuteSelect(lSelect);
       return lInfo;
     }
@@ -431,8 +431,8 @@ namespace cyraVel.EnterpriseService0708
     private calib.FaMiscInfo FaMiscRetrieve(iExecutor pExe, long pCustId, int pYear_CN) {
       calib.FaMiscInfo lInfo = new cs_Fa.Library0708.FaMiscInfo();
       iTable lTable = pExe.GetTable(typeof(calib.Fa_Cly_Misc));
-      iSelect lSelect = this.GetFindByCustIdSelector(pExe, typeof(calib.Fa_Cly_Misc), pCustId);
-      lSelect.Conditions.Add(new Condition(lTable.TableColumns["Year_CN"], ConditionalOperator.EqualTo, new Literal(pYear_CN)));
+      iSelect lSelect = GetFindByCustIdSelector(pExe, typeof(calib.Fa_Cly_Misc), pCustId);
+      lSelect.Conditions.Add(new Condition(lTable.TableColumns["Year_CN"], ConditionalOperator.Equal, new Literal(pYear_CN)));
       lInfo.FaClyMisc = (cs_Fa.Library0708.Fa_Cly_Misc[])(pExe.ExecuteSelect(lSelect));
       return lInfo;
     }
@@ -451,8 +451,8 @@ namespace cyraVel.EnterpriseService0708
     private void FaMiscSave(iExecutor exe, long pCustId, calib.FaMiscInfo pInfo) {
       calib.Fa_Cly_Misc lClyMisc = pInfo.FaClyMisc[0];
       iTable lTable = exe.GetTable(typeof(calib.Fa_Cly_Misc));
-      iSelect lSelect = this.GetFindByCustIdSelector(exe, typeof(calib.Fa_Cly_Misc), pCustId);
-      this.AddCondition(lSelect.Conditions, lTable, "Year_CN", ConditionalOperator.EqualTo, lClyMisc.Year_CN);
+      iSelect lSelect = GetFindByCustIdSelector(exe, typeof(calib.Fa_Cly_Misc), pCustId);
+      AddCondition(lSelect.Conditions, lTable, "Year_CN", ConditionalOperator.Equal, lClyMisc.Year_CN);
       calib.Fa_Cly_Misc[] lInfo = (calib.Fa_Cly_Misc[])exe.ExecuteSelect(lSelect);
       if (lInfo.Length == 0)
         exe.Insert(pInfo.FaClyMisc);

@@ -8,6 +8,7 @@ using log4net;
 
 using abstraction.tattva.sql;
 using cyraVel.Common0708;
+using Constants = cyraVel.Common0708.Constants;
 using cyraVel.Library0708;
 using cyraVel.Migrate0708;
 using sellaVex.Library;
@@ -244,7 +245,7 @@ namespace cyraVel.EnterpriseService0708
           {
             iDelete del = lExe.GetDeletor(typeof(DbLicense));
             lExe.ExecuteInsUpdDel(del);
-            lExe.Insert<DbLicense>(lDbLicense);
+            lExe.Insert<DbLicense>(new DbLicense[] { lDbLicense });
           }
           catch (SqlException e)
           {
@@ -322,7 +323,7 @@ namespace cyraVel.EnterpriseService0708
             lExe.IntegrityCheck(typeof(sellaVex.Library.fendaVia));
             lExe.IntegrityCheck(typeof(cs_Fa.Library0708.cs0708));
             ApplyPatches(lExe);
-            this.mServerState = ServerState.Running;
+            this.mServerState = ServerState.Up;
           }
           catch (SqlException e)
           {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using abstraction.reporting._0607;
 using abstraction.tattva;
 using abstraction.tattva.sql;
 using abstraction.tattva.sql.mysql5;

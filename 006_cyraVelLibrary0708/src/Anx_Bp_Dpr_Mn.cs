@@ -15,7 +15,7 @@ namespace cyraVel.Library0708
     /// One row per depreciation asset block. Cust_Id and Co_Ctr are cascade-linked to Anx_BP_Mn
     /// and, with Dpr_Ctr, form the primary key.
     /// </summary>
-    [Serializable, MysqlTable(typeof(cs0708), DatabaseEngine.MyIsam)]
+    [Serializable, MysqlTable(typeof(cs0708), DatabaseEngine.InnoDB)]
     public class Anx_Bp_Dpr_Mn : ICloneable, iCustId
     {
         /// <summary>

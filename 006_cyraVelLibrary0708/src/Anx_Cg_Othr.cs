@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using abstraction.tattva;
 using abstraction.tattva.winforms;
+using abstraction.tattva.sql;
 using abstraction.tattva.sql.mysql5;
 
 namespace cyraVel.Library0708 {

@@ -17,7 +17,7 @@ namespace cyraVel.Library0708 {
 	/// the primary key and rows cascade with the referenced Mst_Cly_Off row.
 	/// </summary>
 	[System.Serializable]
-	[MysqlTable( typeof( cs0708 ), DatabaseEngine.INNODB )]
+	[MysqlTable( typeof( cs0708 ), DatabaseEngine.InnoDB )]
 	public class Anx_Doc_Nos {	
 		/// <summary>
 		/// -1 marks a record not yet tied to a customer; it must be set before saving, since it is
@@ -37,7 +37,7 @@ namespace cyraVel.Library0708 {
 		public Anx_Doc_Nos() {
 		}
 
-		[MysqlReferenceColumn( typeof( Mst_Cly_Off ), ReferenceRule.CASCADE, ReferenceRule.CASCADE, PrimaryKey=true )]
+		[MysqlReferenceColumn( typeof( Mst_Cly_Off ), ReferenceRule.Cascade, ReferenceRule.Cascade, PrimaryKey=true )]
 		[Data( 20 )]
 		[TextBox( DataSourceUpdateMode=DataSourceUpdateMode.Never )]
 		public long	Cust_Id {

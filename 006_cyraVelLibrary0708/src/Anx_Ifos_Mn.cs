@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using abstraction.tattva;
 using abstraction.tattva.csv;
-using abstraction.tattva.log;
 using abstraction.tattva.sql;
 using abstraction.tattva.sql.mysql5;
 using abstraction.tattva.winforms;
@@ -536,7 +535,7 @@ namespace cyraVel.Library0708
         {
             get
             {
-                DateTime lDate = new DateTime( Constants.SYr - 6, 3, 31 );
+                DateTime lDate = new DateTime( Common0708.Constants.SYr - 6, 3, 31 );
                 double lTotal = 0.0D;
                 
                 foreach (Anx_Ifos_Mn lNature in this)

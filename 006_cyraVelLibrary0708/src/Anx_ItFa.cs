@@ -8,7 +8,7 @@ namespace cyraVel.Library0708
     using System;
     using System.Windows.Forms;
 
-    [Serializable, MysqlTable(typeof(cs0708), DatabaseEngine.MyIsam)]
+    [Serializable, MysqlTable(typeof(cs0708), DatabaseEngine.MyISAM)]
     public class Anx_ItFa
     {
         private double mFa_Amt;
@@ -84,7 +84,7 @@ namespace cyraVel.Library0708
         {
         }
 
-        [Data(20, NullValue=-1L), MysqlReferenceColumn(typeof(Mst_Cly_Off), ReferenceRule.Restricted, ReferenceRule.Restricted, PrimaryKey=true), TextBox(DataSourceUpdateMode=DataSourceUpdateMode.Never)]
+        [Data(20, NullValue=-1L), MysqlReferenceColumn(typeof(Mst_Cly_Off), ReferenceRule.Restrict, ReferenceRule.Restrict, PrimaryKey=true), TextBox(DataSourceUpdateMode=DataSourceUpdateMode.Never)]
         public long Cust_Id
         {
             get
@@ -110,7 +110,7 @@ namespace cyraVel.Library0708
             }
         }
 
-        [TextBox(DataSourceUpdateMode=DataSourceUpdateMode.Never), MysqlReferenceColumn(typeof(Parameter), ReferenceRule.Restricted, ReferenceRule.Restricted, PrimaryKey=true), Data(20, NullValue="")]
+        [TextBox(DataSourceUpdateMode=DataSourceUpdateMode.Never), MysqlReferenceColumn(typeof(Parameter), ReferenceRule.Restrict, ReferenceRule.Restrict, PrimaryKey=true), Data(20, NullValue="")]
         public string P_Fix_Cd
         {
             get

@@ -15,7 +15,7 @@ namespace cyraVel.Library0708
     /// Year_CN, Module and Fa_Ctr. Module separates the schedules and Fa_Ctr numbers the rows
     /// within one.
     /// </summary>
-    [Serializable, MysqlTable(typeof(cs0708), DatabaseEngine.MyIsam)]
+    [Serializable, MysqlTable(typeof(cs0708), DatabaseEngine.MyISAM)]
     public class Anx_ItFaQd
     {
         private int mModule;
@@ -42,7 +42,7 @@ namespace cyraVel.Library0708
         {
         }
 
-        [MysqlReferenceColumn(typeof(Mst_Cly_Off), ReferenceRule.Restricted, ReferenceRule.Restricted, PrimaryKey=true), Data(20, NullValue=-1L), TextBox(DataSourceUpdateMode=DataSourceUpdateMode.Never)]
+        [MysqlReferenceColumn(typeof(Mst_Cly_Off), ReferenceRule.Restrict, ReferenceRule.Restrict, PrimaryKey=true), Data(20, NullValue=-1L), TextBox(DataSourceUpdateMode=DataSourceUpdateMode.Never)]
         public long Cust_Id
         {
             get
@@ -105,7 +105,7 @@ namespace cyraVel.Library0708
         /// <summary>
         /// P_Fix_Cd references a Parameter but, unlike in Anx_ItFa, is not part of the key.
         /// </summary>
-        [Data(20, NullValue=""), MysqlReferenceColumn(typeof(Parameter), ReferenceRule.Restricted, ReferenceRule.Restricted, PrimaryKey=false), TextBox(DataSourceUpdateMode=DataSourceUpdateMode.Never)]
+        [Data(20, NullValue=""), MysqlReferenceColumn(typeof(Parameter), ReferenceRule.Restrict, ReferenceRule.Restrict, PrimaryKey=false), TextBox(DataSourceUpdateMode=DataSourceUpdateMode.Never)]
         public string P_Fix_Cd
         {
             get

@@ -7,11 +7,9 @@ namespace cyraVel.Library0708
 
     using cyraVel.Common0708;
     using abstraction.tattva;
-    using abstraction.tattva.db;
     using abstraction.tattva.sql;
     using abstraction.tattva.sql.mysql5;
     using abstraction.tattva.winforms;
-    using abstraction.reporting._0607;
 
     /// <summary>
     /// Holds one customer's tax-payment rows, sorted into groups by the first three characters of

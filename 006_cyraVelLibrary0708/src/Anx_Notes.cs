@@ -15,7 +15,7 @@ namespace cyraVel.Library0708
     /// <summary>
     /// Per-client annexure note, one row for each client and module pair.
     /// </summary>
-    [MysqlTable(typeof(cs0708), DatabaseEngine.Innodb)]
+    [MysqlTable(typeof(cs0708), DatabaseEngine.InnoDB)]
     [Serializable]
     public class Anx_Notes : iCustId
     {

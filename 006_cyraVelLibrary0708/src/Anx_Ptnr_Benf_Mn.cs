@@ -1,7 +1,6 @@
 using System;
 using abstraction.tattva;
 using abstraction.tattva.sql;
-using abstraction.tattva.sql.mysql;
 using abstraction.tattva.sql.mysql5;
 using abstraction.tattva.winforms;
 using cyraVel.Common0708;
@@ -60,7 +59,7 @@ namespace cyraVel.Library0708
 	} 
 	
 	[Serializable]
-	[MysqlTable(typeof (cs0708), DatabaseEngine.INNODB)]
+	[MysqlTable(typeof (cs0708), DatabaseEngine.InnoDB)]
 	public class Anx_Ptnr_Benf_Mn : iCustId
 	{
 		public Anx_Ptnr_Benf_Mn(){}	

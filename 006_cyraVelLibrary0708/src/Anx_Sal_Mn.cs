@@ -12,7 +12,7 @@ namespace cyraVel.Library0708
 	/// Anx_Sal_Othr arrays hang off this row and must carry the same keys.
 	/// </summary>
 	[Serializable]
-	[MysqlTableAttribute(typeof(cs0708),DatabaseEngine.MyISAM)]
+	[MysqlTableAttribute(typeof(cs0708),DatabaseEngine.InnoDB)]
 	public class Anx_Sal_Mn
 	{
 		#region Keys and coditional columns
@@ -52,7 +52,7 @@ namespace cyraVel.Library0708
 		/// customer there removes this row.
 		/// </summary>
 		[DataAttribute(20,NullValue=-1),
-		MysqlReferenceColumnAttribute(typeof(Mst_Cly_Off),ReferenceRule.CASCADE,ReferenceRule.CASCADE,PrimaryKey=true),
+		MysqlReferenceColumnAttribute(typeof(Mst_Cly_Off),ReferenceRule.Cascade,ReferenceRule.Cascade,PrimaryKey=true),
 		TextBoxAttribute(DataSourceUpdateMode=DataSourceUpdateMode.Never)]
 		public long Cust_Id
 		{

@@ -12,7 +12,7 @@ namespace cyraVel.Library0708
 {
     // PayHd
     [Serializable()]
-    [MysqlTable(typeof(cs0708), DatabaseEngine.INNODB)]
+    [MysqlTable(typeof(cs0708), DatabaseEngine.InnoDB)]
     public class Anx_Sal_Othr : iParameterObject, ICloneable
     {
         // Custpmer id
@@ -22,7 +22,7 @@ namespace cyraVel.Library0708
         /// Cust_Id, Co_Ctr and P_Fix_Cd are each part of the primary key and each references a
         /// parent row. Deleting or rekeying the parent cascades into these rows.
         /// </summary>
-        [MysqlReferenceColumn(typeof(Anx_Sal_Mn), ReferenceRule.cascade, ReferenceRule.cascade, PrimaryKey = true)]
+        [MysqlReferenceColumn(typeof(Anx_Sal_Mn), ReferenceRule.Cascade, ReferenceRule.Cascade, PrimaryKey = true)]
         [DataAttribute(20, NullValue=0L)]
         [TextBox(DataSourceUpdateMode=DataSourceUpdateMode.Never)]
         public long Cust_Id
@@ -42,7 +42,7 @@ namespace cyraVel.Library0708
         /// </summary>
         [DataAttribute(2, NullValue = 0)]
         [TextBox(DataSourceUpdateMode = DataSourceUpdateMode.Never)]
-        [MysqlReferenceColumn(typeof(Anx_Sal_Mn), ReferenceRule.cascade, ReferenceRule.cascade, PrimaryKey = true)]
+        [MysqlReferenceColumn(typeof(Anx_Sal_Mn), ReferenceRule.Cascade, ReferenceRule.Cascade, PrimaryKey = true)]
         public int Co_Ctr
         {
             get
@@ -63,7 +63,7 @@ namespace cyraVel.Library0708
         /// </summary>
         [DataAttribute(20, NullValue="")]
         [TextBox(DataSourceUpdateMode = DataSourceUpdateMode.Never)]
-        [MysqlReferenceColumn(typeof(Parameter), ReferenceRule.cascade, ReferenceRule.cascade, PrimaryKey = true)]
+        [MysqlReferenceColumn(typeof(Parameter), ReferenceRule.Cascade, ReferenceRule.Cascade, PrimaryKey = true)]
         public string P_Fix_Cd
         {
             get

@@ -24,7 +24,7 @@ namespace cyraVel.Library0708
 
 		[DataAttribute(20,NullValue=-1),
 		TextBoxAttribute(DataSourceUpdateMode = DataSourceUpdateMode.Never),
-		MysqlReferenceColumnAttribute(typeof(Anx_Spf_Urf_Mn),ReferenceRule.CASCADE,ReferenceRule.CASCADE,PrimaryKey=true)]
+		MysqlReferenceColumnAttribute(typeof(Anx_Spf_Urf_Mn),ReferenceRule.Cascade,ReferenceRule.Cascade,PrimaryKey=true)]
 		public long Cust_Id
 		{
 			get { return mCust_Id; }
@@ -37,7 +37,7 @@ namespace cyraVel.Library0708
 		/// </summary>
 		[DataAttribute(5,NullValue=""),
 		TextBoxAttribute(DataSourceUpdateMode = DataSourceUpdateMode.Never), 
-		MysqlReferenceColumnAttribute(typeof(Anx_Spf_Urf_Mn), ReferenceRule.CASCADE, ReferenceRule.CASCADE, PrimaryKey = true)]
+		MysqlReferenceColumnAttribute(typeof(Anx_Spf_Urf_Mn), ReferenceRule.Cascade, ReferenceRule.Cascade, PrimaryKey = true)]
 		public string Module
 		{
 			get { return mModule; }

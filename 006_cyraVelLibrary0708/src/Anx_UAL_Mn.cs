@@ -17,7 +17,7 @@ namespace cyraVel.Library0708 {
 	/// Ass_Yr.
 	/// </summary>
 	[Serializable]
-	[MysqlTable( typeof( cs0708 ), DatabaseEngine.INNODB )]
+	[MysqlTable( typeof( cs0708 ), DatabaseEngine.InnoDB )]
 	public class Anx_UAL_Mn : iCustId {
 		/// <summary>
 		/// Number of earlier assessment years shown in the loss grid.
@@ -32,9 +32,9 @@ namespace cyraVel.Library0708 {
 		/// </summary>
 		public static Anx_UAL_Mn[] ConstructGridDisplayData( Anx_UAL_Mn[] pItems ) {
 			List<Anx_UAL_Mn> lItems 	= new List<Anx_UAL_Mn>();
-			int lFrmYr					= Constants.SYr - sLossYearsCount;
+			int lFrmYr					= Common0708.Constants.SYr - sLossYearsCount;
 
-			for( int lYr=lFrmYr; lYr < Constants.SYr; lYr++ ) {
+			for( int lYr=lFrmYr; lYr < Common0708.Constants.SYr; lYr++ ) {
 				Anx_UAL_Mn lTds			= null;
 				// Only the first row with a matching year is taken, so duplicates for a year are
 				// dropped, and rows outside the range never appear.
@@ -91,7 +91,7 @@ namespace cyraVel.Library0708 {
 		public Anx_UAL_Mn() {
 		}
 		
-		[MysqlReferenceColumn( typeof( Mst_Cly_Off ), ReferenceRule.CASCADE, ReferenceRule.CASCADE, PrimaryKey=true )]
+		[MysqlReferenceColumn( typeof( Mst_Cly_Off ), ReferenceRule.Cascade, ReferenceRule.Cascade, PrimaryKey=true )]
 		[Data( 20, NullValue=-1L )]
 		[TextBox( DataSourceUpdateMode=DataSourceUpdateMode.Never )]
 		public long Cust_Id {

@@ -61,7 +61,7 @@ namespace cyraVel.Library0708
                 string lAssembly = pType.Assembly.GetName().Name;
                 // The prefix match is case-sensitive, and every type in an assembly with such a
                 // name passes.
-                if (lAssembly.StartsWith("cyraVel") || lAssembly.StartsWith("abstraction"))
+                if (lAssembly.StartsWith("cyraVel") || lAssembly.StartsWith("abstraction") || lAssembly.StartsWith("cs_Fa"))
                     return true;
                 if (pType.IsPrimitive || pType.IsEnum || pType == typeof(string) || pType == typeof(decimal)
                     || pType == typeof(DateTime) || pType == typeof(TimeSpan) || pType == typeof(Guid))

@@ -250,7 +250,7 @@ namespace cyraVel.Library0708 {
 			}
 			// Notes get the customer id even when BpsMn is null.
 			this.AnxNotes.Cust_Id = pCustId;
-			this.AnxNotes.Module = eModules.ClientInfo.ToString();
+			this.AnxNotes.Module = eModules.BP.ToString();
 		}
 		/// <summary>
 		/// Renumbers P_Ctr from 1 and forces one code onto every line. A null or empty array is

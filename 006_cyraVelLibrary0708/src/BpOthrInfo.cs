@@ -7,8 +7,6 @@ using abstraction.tattva;
 using abstraction.tattva.sql;
 using abstraction.tattva.sql.mysql5;
 
-using _04_01 = cyraVel.Library0708._04_01;
-using LI = cyraVel.Library.LibraryInfo;
 
 using tattvaWinForm = abstraction.tattva.winforms;
 using abstraction.tattva.winforms;
@@ -40,7 +38,7 @@ namespace cyraVel.Library0708
     /// One row per customer, company counter, module, sub-counter and prefix code; these five
     /// columns together form the primary key.
     /// </summary>
-    [MysqlTable(typeof(cs0708), DatabaseEngine.MYISAM)]
+    [MysqlTable(typeof(cs0708), DatabaseEngine.MyISAM)]
     [Serializable]
     public class Anx_BP_Othr : iParameterObject, ICloneable
     {
@@ -48,7 +46,7 @@ namespace cyraVel.Library0708
 
         private long mCustId = -1;
         [TextBox(DataSourceUpdateMode = System.Windows.Forms.DataSourceUpdateMode.Never)]
-        [MysqlReferenceColumn(typeof(Anx_BP_Mn), ReferenceRule.RESTRICT, ReferenceRule.NOACTION, PrimaryKey = true)]
+        [MysqlReferenceColumn(typeof(Anx_BP_Mn), ReferenceRule.Restrict, ReferenceRule.NoAction, PrimaryKey = true)]
         [Data(20, NullValue = -1L)]
         public long Cust_Id
         {
@@ -57,7 +55,7 @@ namespace cyraVel.Library0708
         }
 
         private int mCo_Ctr = 0;
-        [MysqlReferenceColumn(typeof(Anx_BP_Mn), ReferenceRule.RESTRICT, ReferenceRule.NOACTION, PrimaryKey = true)]
+        [MysqlReferenceColumn(typeof(Anx_BP_Mn), ReferenceRule.Restrict, ReferenceRule.NoAction, PrimaryKey = true)]
         [Data(2, NullValue = 0)]
         [TextBox(DataSourceUpdateMode = System.Windows.Forms.DataSourceUpdateMode.Never)]
         public int Co_Ctr

@@ -2,7 +2,6 @@ using System;
 using abstraction.tattva;
 using abstraction.tattva.sql;
 using abstraction.tattva.sql.mysql5;
-using abstraction.tattva.msaccess;
 using cyraVel.Common0708;
 
 namespace cyraVel.Library0708
@@ -40,7 +39,7 @@ namespace cyraVel.Library0708
             this.AnxNotes.Cust_Id = pCustId;
             // Tags the notes with the CG_Di module name, tying them to this annexure for the same
             // customer.
-            this.AnxNotes.Module = eModules.CG_Di.ToString();
+            this.AnxNotes.Module = eModules.CgDI.ToString();
         }
 
         /// <summary>

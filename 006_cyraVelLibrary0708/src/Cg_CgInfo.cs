@@ -83,19 +83,19 @@ namespace cyraVel.Library0708
                     // Rows with any other sub-module value are dropped silently.
                     switch (lOther.Cg_SubModule)
                     {
-                        case (int)eCGSubModules.Deduction:
+                        case iCgSubModule.IndivDedn:
                             lTemp[lItem].Add(lOther);
                             break;
-                        case (int)eCGSubModules.IndividualExpenses:
+                        case iCgSubModule.IndivExps:
                             lExpItems[lItem].Add(lOther);
                             break;
-                        case (int)eCGSubModules.CommonExpenses:
+                        case iCgSubModule.CmnExps:
                             lCommnItems.Add(lOther);
                             break;
-                        case (int)eCGSubModules.Demand_Gain_ST:
+                        case iCgSubModule.DmdGainST:
                             lDmdCgSt.Add(lOther);
                             break;
-                        case (int)eCGSubModules.Demand_Gain_LT:
+                        case iCgSubModule.DmdGainLT:
                             lDmdCgLt.Add(lOther);
                             break;
                     }
@@ -110,11 +110,11 @@ namespace cyraVel.Library0708
                     lMainItem.IndividualExpenses = lExpItems[lMainItem].ToArray();
                     // Deductions land in Deduction_LT or Deduction_ST by the main entry's module;
                     // for any other module they are gathered and then discarded.
-                    if (lMainItem.Cg_Module == (int)eCGModules.LtCg)
+                    if (lMainItem.Cg_Module == iCGMode.Long_T)
                     {
                         lMainItem.Deduction_LT = lTemp[lMainItem].ToArray();
                     }
-                    else if (lMainItem.Cg_Module == (int)eCGModules.StCg)
+                    else if (lMainItem.Cg_Module == iCGMode.Short_T)
                     {
                         lMainItem.Deduction_ST = lTemp[lMainItem].ToArray();
                     }
@@ -146,7 +146,7 @@ namespace cyraVel.Library0708
                     lOther.Cg_Module = lMainItem.Cg_Module;
                     lOther.Cg_Ctr = lMainItem.Cg_Ctr;
                     lOther.Year_CN = Year_CN;
-                    lOther.Cg_SubModule = (int)eCGSubModules.IndividualExpenses;
+                    lOther.Cg_SubModule = iCgSubModule.IndivExps;
                     lOther.Cg_SCtr = lSubCounter++;
                 }
 
@@ -159,7 +159,7 @@ namespace cyraVel.Library0708
                     lOther.Cg_Module = lMainItem.Cg_Module;
                     lOther.Cg_Ctr = lMainItem.Cg_Ctr;
                     lOther.Year_CN = Year_CN;
-                    lOther.Cg_SubModule = (int)eCGSubModules.Deduction;
+                    lOther.Cg_SubModule = iCgSubModule.IndivDedn;
                     lOther.Cg_SCtr = lSubCounter++;
                 }
 
@@ -170,7 +170,7 @@ namespace cyraVel.Library0708
                     lOther.Cg_Module = lMainItem.Cg_Module;
                     lOther.Cg_Ctr = lMainItem.Cg_Ctr;
                     lOther.Year_CN = Year_CN;
-                    lOther.Cg_SubModule = (int)eCGSubModules.Deduction;
+                    lOther.Cg_SubModule = iCgSubModule.IndivDedn;
                     lOther.Cg_SCtr = lSubCounter++;
                 }
             }
@@ -183,7 +183,7 @@ namespace cyraVel.Library0708
                 lOther.Cust_Id = pCustId;
                 lOther.Year_CN = Year_CN;
                 lOther.Cg_Ctr = 0;
-                lOther.Cg_SubModule = (int)eCGSubModules.CommonExpenses;
+                lOther.Cg_SubModule = iCgSubModule.CmnExps;
                 lOther.Cg_SCtr = lSubCounter++;
             }
 
@@ -195,7 +195,7 @@ namespace cyraVel.Library0708
                 lOther.Year_CN = Year_CN;
                 lOther.Cg_Module = 1;
                 lOther.Cg_Ctr = 0;
-                lOther.Cg_SubModule = (int)eCGSubModules.Demand_Gain_ST;
+                lOther.Cg_SubModule = iCgSubModule.DmdGainST;
             }
 
             foreach (Anx_Cg_Othr lOther in DmdGainLT)
@@ -204,15 +204,15 @@ namespace cyraVel.Library0708
                 lOther.Year_CN = Year_CN;
                 lOther.Cg_Module = 2;
                 lOther.Cg_Ctr = 0;
-                lOther.Cg_SubModule = (int)eCGSubModules.Demand_Gain_LT;
+                lOther.Cg_SubModule = iCgSubModule.DmdGainLT;
             }
 
             AnxNotesSt.Cust_Id = pCustId;
-            AnxNotesSt.Module = eModules.StCg.ToString();
+            AnxNotesSt.Module = eModules.CgST.ToString();
             AnxNotesLt.Cust_Id = pCustId;
-            AnxNotesLt.Module = eModules.LtCg.ToString();
+            AnxNotesLt.Module = eModules.CgLT.ToString();
             AnxNotesXi.Cust_Id = pCustId;
-            AnxNotesXi.Module = eModules.XemptInc.ToString();
+            AnxNotesXi.Module = eModules.CgXI.ToString();
         }
 
         /// <summary>
@@ -342,10 +342,10 @@ namespace cyraVel.Library0708
 
                     switch (lOther.Cg_SubModule)
                     {
-                        case (int)eCGSubModules.IndividualExpenses:
+                        case iCgSubModule.IndivExps:
                             lTemp[lItem].Add(lOther);
                             break;
-                        case (int)eCGSubModules.CommonExpenses:
+                        case iCgSubModule.CmnExps:
                             lCommnItems.Add(lOther);
                             break;
                     }
@@ -371,7 +371,7 @@ namespace cyraVel.Library0708
             {
                 lMainItem.Cust_Id = pCustId;
                 lMainItem.Year_CN = Year_CN;
-                lMainItem.Cg_Module = (int)eCGModules.SpecInc;
+                lMainItem.Cg_Module = iCGMode.Specu_Incm;
                 lMainItem.Cg_Ctr = lCounter++;
 
                 lSubCounter = 1;
@@ -379,9 +379,9 @@ namespace cyraVel.Library0708
                 {
                     lOther.Cust_Id = pCustId;
                     lOther.Year_CN = Year_CN;
-                    lOther.Cg_Module = (int)eCGModules.SpecInc;
+                    lOther.Cg_Module = iCGMode.Specu_Incm;
                     lOther.Cg_Ctr = lMainItem.Cg_Ctr;
-                    lOther.Cg_SubModule = (int)eCGSubModules.IndividualExpenses;
+                    lOther.Cg_SubModule = iCgSubModule.IndivExps;
                     lOther.Cg_SCtr = lSubCounter++;
                 }
             }
@@ -391,14 +391,14 @@ namespace cyraVel.Library0708
             {
                 lOther.Cust_Id = pCustId;
                 lOther.Year_CN = Year_CN;
-                lOther.Cg_Module = (int)eCGModules.SpecInc;
+                lOther.Cg_Module = iCGMode.Specu_Incm;
                 lOther.Cg_Ctr = 0;
                 lOther.Cg_SCtr = lSubCounter++;
-                lOther.Cg_SubModule = (int)eCGSubModules.CommonExpenses;
+                lOther.Cg_SubModule = iCgSubModule.CmnExps;
             }
 
             AnxNotes.Cust_Id = pCustId;
-            AnxNotes.Module = eModules.IndIncome.ToString();
+            AnxNotes.Module = eModules.BpSI.ToString();
         }
 
         public bool HasData(eModules pModule)

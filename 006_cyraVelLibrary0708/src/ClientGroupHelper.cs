@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Collections;
-using cyraVel.Library.DataSet0708;
 
 namespace cyraVel.Library0708
 {

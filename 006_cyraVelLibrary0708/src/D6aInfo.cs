@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 using cyraVel.Common0708;
 using cyraVel.Library;
-using cyraVel.Library.Core;
 
 using log4net;
 
@@ -111,7 +110,7 @@ namespace cyraVel.Library0708
             }
 
             AnxNotes.Cust_Id = pCustId;
-            AnxNotes.Module = eModules.Gen6A.ToString();
+            AnxNotes.Module = eModules.D6A.ToString();
         }
 
         /// <summary>

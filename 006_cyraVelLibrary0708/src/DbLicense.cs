@@ -1,12 +1,11 @@
 using abstraction.tattva;
 using abstraction.tattva.csv;
 using abstraction.tattva.sql;
-using abstraction.tattva.sql.mysql;
 using abstraction.tattva.sql.mysql5;
 
 namespace cyraVel.Library0708
 {
-	[MysqlTable(typeof(cs0708), DatabaseEngine.INNODB)]
+	[MysqlTable(typeof(cs0708), DatabaseEngine.InnoDB)]
 	public class DbLicense
 	{
 		#region Initial Values For Database ---------------------------------------

@@ -36,13 +36,13 @@ namespace cyraVel.Library0708 {
 			this.DocNos.Cust_Id = pCustId;
 
 			this.AnxNoteDoc.Cust_Id = pCustId;
-			this.AnxNoteDoc.Module = eModules.enuAnnexureNotes.ToString();
+			this.AnxNoteDoc.Module = eModules.LDocA.ToString();
 
 			this.AnxNoteXmpt.Cust_Id = pCustId;
-			this.AnxNoteXmpt.Module = eModules.enuExtraNotes.ToString();
+			this.AnxNoteXmpt.Module = eModules.LXmtI.ToString();
 
 			this.AnxNoteSi.Cust_Id = pCustId;
-			this.AnxNoteSi.Module = eModules.enuSchedulesNotes.ToString();
+			this.AnxNoteSi.Module = eModules.SofI.ToString();
 		}
 	}
 }

@@ -108,7 +108,7 @@ namespace cyraVel.Library0708 {
             else if (pExc is ServerStatusException) {
                 // The status is read, but the message is the same for every status.
                 ServerStatusException lSsEx = (ServerStatusException)pExc;
-                ServerStatus lStatus = lSsEx.ServerStatus;
+                ServerState lStatus = lSsEx.ServerStatus;
                 lInfo.Caption = "Server is Initialising";
                 lInfo.Message = "Server is not ready.\nPlease try after some time";
             }
@@ -163,7 +163,7 @@ namespace cyraVel.Library0708 {
         public FileInfo GetFileFromServer(string filename) {
             // The download goes to the temp folder with a "temp_" prefix. FileMode.Create below
             // overwrites an earlier copy with the same name.
-            FileInfo lFileInfo = new FileInfo(Constants.PathRepoTemp + Path.DirectorySeparatorChar + "temp_" + filename);
+            FileInfo lFileInfo = new FileInfo(Common0708.Constants.PathRepoTemp + Path.DirectorySeparatorChar + "temp_" + filename);
             FileStream lFileStrm = new FileStream(lFileInfo.FullName, FileMode.Create, FileAccess.Write);
             byte[] lBytes = RemoteServer.GetFileFromServer(filename);
             lFileStrm.Write(lBytes, 0, lBytes.Length);
@@ -317,8 +317,8 @@ namespace cyraVel.Library0708 {
                 this.mLoginInfo.SessionKey);
             return pCustTable;
         }
-        public Mst_Cly_Off[] ClientsRetrieve(bool pRetrievePrevoius) {
-            Mst_Cly_Off[] pCustTable = RemoteServer.ClientsRetrieve(
+        public Library.Mst_Cly_Off[] ClientsRetrieve(bool pRetrievePrevoius) {
+            Library.Mst_Cly_Off[] pCustTable = RemoteServer.ClientsRetrieve(
                 this.mLoginInfo.SessionKey, pRetrievePrevoius);
             return pCustTable;
         }
@@ -447,7 +447,7 @@ namespace cyraVel.Library0708 {
         public GroupInfo GroupsRetrieve() {
             return RemoteServer.GroupsRetrieve(mLoginInfo.SessionKey);
         }
-        public GroupInfo GroupsRetrieve(bool pPrevRetrieve) {
+        public Library.GroupInfo GroupsRetrieve(bool pPrevRetrieve) {
             return RemoteServer.GroupsRetrieve(
                 mLoginInfo.SessionKey, pPrevRetrieve);
         }
@@ -844,14 +844,14 @@ namespace cyraVel.Library0708 {
         /// </summary>
         public ePermission Permit(eAccessMngmnt acm) {
            long lAcm = (long)acm;
-           ePermission lPmm = ePermission.Allowed;
+           ePermission lPmm = ePermission.Granted;
            // This reads the area only when a login exists, so Staff is never touched while signed
            // out. The 0 is never compared, because the login check below wins first.
            long pAxes_Area = mLoginInfo != null ? this.mLoginInfo.Staff.Axes_Area : 0;
-           // The login check comes before the mask test, so a signed-out user gets LoginRequired,
+           // The login check comes before the mask test, so a signed-out user gets Login,
            // not Denied.
            if (!this.IsLoggedIn) {
-               lPmm = ePermission.LoginRequired;
+               lPmm = ePermission.Login;
            }
            else if ((lAcm & pAxes_Area) != lAcm) {
                lPmm = ePermission.Denied; 
@@ -1007,7 +1007,7 @@ namespace cyraVel.Library0708 {
         /// <summary>
         /// No session key is sent. pReplaceIfXist is passed to the server as it is.
         /// </summary>
-        public void Migrate(Mst_Cly_Off mst_Cly_Off, bool pReplaceIfXist) {
+        public void Migrate(Library.Mst_Cly_Off mst_Cly_Off, bool pReplaceIfXist) {
             RemoteServer.Migrate(mst_Cly_Off, pReplaceIfXist);
         }
         #endregion

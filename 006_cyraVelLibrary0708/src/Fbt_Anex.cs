@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using abstraction.tattva;
 using abstraction.tattva.csv;
 using abstraction.tattva.winforms;
+using abstraction.tattva.sql;
 using abstraction.tattva.sql.mysql5;
 using cyraVel.Common0708;
 

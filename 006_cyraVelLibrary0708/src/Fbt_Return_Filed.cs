@@ -28,7 +28,7 @@ namespace cyraVel.Library0708
 		DateTime mDt_115WK = UtilsDate.DateBad;
 
 		[DataAttribute(20,NullValue=-1),
-		MysqlReferenceColumnAttribute(typeof(Mst_Cly_Off),ReferenceRule.CASCADE,ReferenceRule.CASCADE,PrimaryKey=true),
+		MysqlReferenceColumnAttribute(typeof(Mst_Cly_Off),ReferenceRule.Cascade,ReferenceRule.Cascade,PrimaryKey=true),
 		TextBoxAttribute(DataSourceUpdateMode=DataSourceUpdateMode.Never)]
 		public long Cust_Id
 		{

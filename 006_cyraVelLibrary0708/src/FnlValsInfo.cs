@@ -14,7 +14,7 @@ namespace cyraVel.Library0708
 		public FnlValsInfo(eModules pModule, Anx_Fnl_Vals[] pItems):this(pModule,-1,pItems)
 		{
 		}
-		private eModules mModule = eModules.None;
+		private eModules mModule = default(eModules);
 
 		public eModules Module
 		{

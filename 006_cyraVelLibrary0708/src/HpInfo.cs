@@ -23,7 +23,7 @@ namespace cyraVel.Library0708
 
         // magic number strategy to disguise One/Two
         private int mSorO;
-        private eModules mHpModule = eModules._Home_Prop_One;
+        private eModules mHpModule = eModules.HpS;
         public Anx_Hp_Mn[] HpsMn = new Anx_Hp_Mn[0];
         public Anx_Notes AnxNotes = new Anx_Notes();
         public Mst_Anx_Notes[] MasterAnxNotes = new Mst_Anx_Notes[0];
@@ -31,7 +31,7 @@ namespace cyraVel.Library0708
         public HpInfo(int pSorO)
         {
             this.mSorO = pSorO;
-            this.mHpModule = (mSorO == 1) ? eModules._Home_Prop_One : eModules._Home_Prop_Two;
+            this.mHpModule = (mSorO == 1) ? eModules.HpS : eModules.HpO;
         }
 
         /// <summary>

@@ -21,12 +21,12 @@ namespace cyraVel.Library0708
             {
                 switch (lInOut.I_O)
                 {
-                    case (int)cs0708.InOut.In:
+                    case iInOut.In:
                         {
                             lIn.Add(lInOut);
                             break;
                         }
-                    case (int)cs0708.InOut.Out:
+                    case iInOut.Out:
                         {
                             lOut.Add(lInOut);
                             break;
@@ -42,12 +42,12 @@ namespace cyraVel.Library0708
             foreach (Anx_InOut lAnxInOut in this.InMn)
             {
                 lAnxInOut.Cust_Id = pCustId;
-                lAnxInOut.I_O = (int)cs0708.InOut.In;
+                lAnxInOut.I_O = iInOut.In;
             }
             foreach (Anx_InOut lAnxInOut in this.OutMn)
             {
                 lAnxInOut.Cust_Id = pCustId;
-                lAnxInOut.I_O = (int)cs0708.InOut.Out;
+                lAnxInOut.I_O = iInOut.Out;
             }
         }
 

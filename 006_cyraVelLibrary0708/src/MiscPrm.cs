@@ -257,10 +257,10 @@ namespace cyraVel.Library0708
             foreach (Anx_Misc_Prm lModItem in this.XmptIMn)
             {
                 lModItem.Cust_Id = pCustId;
-                lModItem.Module = eModules._Misc_Income_Xmpt.ToString();
+                lModItem.Module = eModules.ICX.ToString();
             }
             this.AnxNotes.Cust_Id = pCustId;
-            this.AnxNotes.Module = eModules._Misc_Income_Xmpt.ToString();
+            this.AnxNotes.Module = eModules.ICX.ToString();
         }
 
         public bool HasData
@@ -321,7 +321,7 @@ namespace cyraVel.Library0708
             foreach (Anx_Misc_Prm lModItem in this.XmptMn)
             {
                 lModItem.Cust_Id = pCustId;
-                lModItem.Module = eModules._Exmpt_Income_83.ToString();
+                lModItem.Module = eModules.XCT.ToString();
             }
 
             if (this.DmdIncm != null && this.DmdIncm.Length > 0)
@@ -329,11 +329,11 @@ namespace cyraVel.Library0708
                 foreach (Anx_Misc_Prm lModItem in this.DmdIncm)
                 {
                     lModItem.Cust_Id = pCustId;
-                    lModItem.Module = eModules._Exmpt_Income_83.ToString();
+                    lModItem.Module = eModules.XCT.ToString();
                 }
             }
             this.AnxNotes.Cust_Id = pCustId;
-            this.AnxNotes.Module = eModules._Exmpt_Income_83.ToString();
+            this.AnxNotes.Module = eModules.XCT.ToString();
         }
 
         public bool HasData
@@ -514,15 +514,15 @@ namespace cyraVel.Library0708
         {
             this.AgrIncm.Cust_Id = pCustId;
             this.AgrIncm.P_Fix_Cd = "074_AgrIncm";
-            this.AgrIncm.Module = eModules._Agr_Aop.ToString();
+            this.AgrIncm.Module = eModules.AgrI.ToString();
 
             this.AopIncm.Cust_Id = pCustId;
             this.AopIncm.P_Fix_Cd = "074_AopIncm";
-            this.AopIncm.Module = eModules._Agr_Aop.ToString();
+            this.AopIncm.Module = eModules.AgrI.ToString();
 
             this.Chp7Incm.Cust_Id = pCustId;
             this.Chp7Incm.P_Fix_Cd = "074_Chp7Incm";
-            this.Chp7Incm.Module = eModules._Agr_Aop.ToString();
+            this.Chp7Incm.Module = eModules.AgrI.ToString();
         }
 
         public Anx_Misc_Prm AgrIncm = new Anx_Misc_Prm();
@@ -573,15 +573,15 @@ namespace cyraVel.Library0708
         /// </summary>
         private static eModules[] sMinorModules = new eModules[]
         {
-            eModules._Home_Prop_One,
-            eModules._Home_Prop_Two,
-            eModules._Incm_Book_Profit,
-            eModules._Incm_Speculation,
-            eModules._Incm_Secn_Incm,
-            eModules._Incm_STCG_Bef_FY05_OtherAsset,
-            eModules._Incm_LTCG_Bef_FY05_OtherAsset,
-            eModules._Income_From_OthrSrc,
-            eModules._Incm_ValAdOmBlnc,
+            eModules.HpS,
+            eModules.HpO,
+            eModules.BP,
+            eModules.BpSI,
+            eModules.OTH,
+            eModules.CgST,
+            eModules.CgLT,
+            eModules.IFOS,
+            eModules.D6A,
         };
 
         private static string[] sMinorPFixCds = new string[]
@@ -789,7 +789,7 @@ namespace cyraVel.Library0708
             this.mName.M_Ctr = pChildCtr;
             this.mName.P_Fix_Cd = "NIL";
             this.mName.M_SCtr = 0;
-            this.mName.Module = eModules._Incomes_MnrChld.ToString();
+            this.mName.Module = eModules.MNR.ToString();
 
             int i = 1;
             foreach (Anx_Misc_Prm lItem in this.mIncomes)
@@ -797,7 +797,7 @@ namespace cyraVel.Library0708
                 lItem.Cust_Id = pCustId;
                 lItem.M_Ctr = pChildCtr;
                 lItem.M_SCtr = i++;
-                lItem.Module = eModules._Incomes_MnrChld.ToString();
+                lItem.Module = eModules.MNR.ToString();
             }
         }
 

@@ -19,7 +19,7 @@ namespace cyraVel.Library0708
     /// number.
     /// </summary>
     [Serializable]
-    [MysqlTable(typeof(cs0708), DatabaseEngine.Innodb)]
+    [MysqlTable(typeof(cs0708), DatabaseEngine.InnoDB)]
     public class Mst_Anx_Notes
     {
         private static Mst_Anx_Notes[] sMstInitialData;

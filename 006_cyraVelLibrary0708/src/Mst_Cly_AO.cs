@@ -20,7 +20,7 @@ namespace cyraVel.Library0708
     /// Each instance is one row holding a client's assessment order, keyed by the client id alone,
     /// so a client has at most one such record.
     /// </summary>
-    [MysqlTable(typeof(cs0708), DatabaseEngine.Innodb, Alias = "AssOrder")]
+    [MysqlTable(typeof(cs0708), DatabaseEngine.InnoDB, Alias = "AssOrder")]
     [Serializable]
     public class Mst_Cly_AO
     {

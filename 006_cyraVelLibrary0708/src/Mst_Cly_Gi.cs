@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using cyraVel.Common0708;
 using cyraVel.Library;
-using cyraVel.Library0708.DataGridColumns;
 
 using abstraction.tattva;
 using abstraction.tattva.winforms;
@@ -429,9 +428,9 @@ namespace cyraVel.Library0708
             ColType = typeof(DataGridViewComboBoxColumn))]
         public int Num1YesNo
         {
-            // Only a value that equals eYesNo.No reads back as No; every other stored number,
+            // Only a value that equals iYesNo.No reads back as No; every other stored number,
             // including 0, reads as Yes. Convert.ToInt32 rounds first, so 2.4 becomes 2.
-            get { int Num1Int = Convert.ToInt32(mNum1); return (Num1Int == (int)eYesNo.No) ? (int)eYesNo.No : (int)eYesNo.Yes; }
+            get { int Num1Int = Convert.ToInt32(mNum1); return (Num1Int == iYesNo.No) ? iYesNo.No : iYesNo.Yes; }
             // Writing this property overwrites Num1, so it must not be used for a section where
             // Num1 holds an amount.
             set { mNum1 = Convert.ToDouble((int)value); }

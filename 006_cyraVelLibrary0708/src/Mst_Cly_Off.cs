@@ -3,7 +3,6 @@ namespace cyraVel.Library0708
     using abstraction;
     using abstraction.reporting;
     using abstraction.tattva;
-    using abstraction.tattva.code;
     using abstraction.tattva.csv;
     using abstraction.tattva.sql;
     using abstraction.tattva.sql.mysql5;
@@ -18,7 +17,7 @@ namespace cyraVel.Library0708
     using System.Runtime.CompilerServices;
     using System.Windows.Forms;
 
-    [MysqlTable(typeof(cs0708), DatabaseEngine.Default, Alias="Office"), Serializable]
+    [MysqlTable(typeof(cs0708), DatabaseEngine.InnoDB, Alias="Office"), Serializable]
     public class Mst_Cly_Off
     {
         private static ILog sLogger = LogManager.GetLogger(typeof(Mst_Cly_Off));
@@ -1028,7 +1027,7 @@ namespace cyraVel.Library0708
                 // before it counts. With SYr = N, someone born 31 March of N-65 qualifies and
                 // someone born on 1 April of N-65 does not.
                 int num = 0x41;
-                DateTime time = new DateTime(Constants.SYr - num, 4, 1);
+                DateTime time = new DateTime(Common0708.Constants.SYr - num, 4, 1);
                 // An unknown birth date (DateBad) never satisfies the date test on its own, so the
                 // unknown case must go through the Age_65YN fallback below.
                 bool flag = !this.Dt_Brth_Inco.Equals(UtilsDate.DateBad) && (this.Dt_Brth_Inco < time);
@@ -1061,7 +1060,7 @@ namespace cyraVel.Library0708
                 // 0x12 is 18. A minor is born strictly after 1 April of (SYr - 18). With SYr = N,
                 // a birth on 2 April of N-18 is a minor and a birth on 1 April of N-18 is not.
                 int num = 0x12;
-                DateTime time = new DateTime(Constants.SYr - num, 4, 1);
+                DateTime time = new DateTime(Common0708.Constants.SYr - num, 4, 1);
                 // An unknown birth date always gives false here. Unlike IsSeniorCtzn, there is no
                 // flag fallback and no residence check.
                 bool flag = !this.Dt_Brth_Inco.Equals(UtilsDate.DateBad) && (time < this.Dt_Brth_Inco);

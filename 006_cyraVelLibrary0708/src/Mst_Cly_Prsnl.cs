@@ -4,7 +4,6 @@ using System.Reflection;
 using abstraction.tattva;
 using abstraction.tattva.csv;
 using abstraction.tattva.sql;
-using abstraction.tattva.sql.mysql;
 using abstraction.tattva.sql.mysql5;
 using abstraction.tattva.winforms;
 using cyraVel.Common0708;
@@ -14,7 +13,7 @@ namespace cyraVel.Library0708
 {
 	#region DLL -- Database Abstraction Using Reflection  -------------------------------
 	[Serializable]
-	[MysqlTable(typeof (cs0708), DatabaseEngine.INNODB, Alias = "Personal")]
+	[MysqlTable(typeof (cs0708), DatabaseEngine.InnoDB, Alias = "Personal")]
 	public class Mst_Cly_Prsnl
 	{
 		#region Initial Values For Database ---------------------------------------

@@ -116,15 +116,15 @@ namespace cyraVel.Library0708
             Common0708.UtilsGeneral.MigrateObjects(pMst_Cly_Ret, this);
             // The source year and time of day are dropped: only month and day survive, re-based
             // onto Constants.SYr. A 29 February source date throws here if SYr is not a leap year.
-            this.R_DueDt = new DateTime(Constants.SYr, pMst_Cly_Ret.R_DueDt.Month, pMst_Cly_Ret.R_DueDt.Day);
+            this.R_DueDt = new DateTime(Common0708.Constants.SYr, pMst_Cly_Ret.R_DueDt.Month, pMst_Cly_Ret.R_DueDt.Day);
             // The applicable due date starts equal to the return due date after conversion,
             // whatever the older record held for it.
             this.A_DueDt = this.R_DueDt;
             // When the older record has no benefit-tax date, 31 October of SYr is used, the same
             // default the seed row carries.
             this.Fbt_A_DueDt = UtilsDate.HasDate(pMst_Cly_Ret.FA_DueDt)?
-                new DateTime(Constants.SYr, pMst_Cly_Ret.FA_DueDt.Month, pMst_Cly_Ret.FA_DueDt.Day):
-                new DateTime(Constants.SYr, 10, 31);
+                new DateTime(Common0708.Constants.SYr, pMst_Cly_Ret.FA_DueDt.Month, pMst_Cly_Ret.FA_DueDt.Day):
+                new DateTime(Common0708.Constants.SYr, 10, 31);
             // Both benefit-tax dates end up identical after conversion; the return-side copy
             // follows the applicable one, the reverse of the order used for the return dates.
             this.Fbt_R_DueDt = this.Fbt_A_DueDt;
@@ -153,7 +153,7 @@ namespace cyraVel.Library0708
             // left as DateBad, meaning no audit date.
             cMainRetInit = new Mst_Cly_Ret(1,
                 new DateTime(Common0708.Constants.SYr, 7, 31), new DateTime(Common0708.Constants.SYr, 7, 31),
-                new DateTime(Constants.SYr, 10, 31), new DateTime(Constants.SYr, 10, 31), "Software Development",
+                new DateTime(Common0708.Constants.SYr, 10, 31), new DateTime(Common0708.Constants.SYr, 10, 31), "Software Development",
                 1, 1, 1, 1, UtilsDate.DateBad, 1, UtilsDate.DateBad, 1, 1, 2, 0, 1, 0, 1, 1, "Sample Person", "Proprietor",
                 2, 2, 2, 2
                 ); lst.Add(cMainRetInit);

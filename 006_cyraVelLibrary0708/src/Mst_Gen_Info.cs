@@ -4,11 +4,9 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using abstraction.tattva;
-using abstraction.tattva.microsoft;
 using abstraction.tattva.winforms;
 using abstraction.tattva.sql;
 using abstraction.tattva.sql.mysql5;
-using abstraction.tattva.sql.microsoft;
 
 namespace cyraVel.Library0708
 {
@@ -16,7 +14,7 @@ namespace cyraVel.Library0708
     /// Master list of general-information headings for returns. Each entry is keyed by a short
     /// Gi_Code.
     /// </summary>
-    [MysqlTable(typeof(cs0708), DatabaseEngine.MyIsam)]
+    [MysqlTable(typeof(cs0708), DatabaseEngine.MyISAM)]
     [Serializable]
     public class Mst_Gen_Info
     {

@@ -4,7 +4,6 @@ using cyraVel.Common0708;
 
 using abstraction.tattva.winforms;
 using abstraction.tattva;
-using abstraction.tattva.entities;
 using abstraction.tattva.sql.mysql5;
 
 using cyraVel.Library0708;

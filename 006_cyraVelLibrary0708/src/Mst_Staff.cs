@@ -5,8 +5,6 @@ using System.ComponentModel;
 using DataSourceUpdateMode = System.Windows.Forms.DataSourceUpdateMode;
 
 using abstraction.tattva;
-using abstraction.tattva.microsoft;
-using abstraction.tattva.attributes.data;
 using abstraction.tattva.winforms;
 using abstraction.tattva.sql.mysql5;
 
@@ -29,7 +27,7 @@ namespace cyraVel.Library0708
 
 	#region Mst_Staff
 
-	[MysqlTable(typeof(cs0708), DatabaseEngine.MyIsam)]
+	[MysqlTable(typeof(cs0708), DatabaseEngine.InnoDB)]
 	[Serializable]
 	public class Mst_Staff
 	{

@@ -210,6 +210,8 @@ namespace cyraVel.Library0708
         {
             if (null == decimalString)
                 decimalString = String.Empty;
+            // Rounded first, so a fraction that rounds up to a whole carries into the whole number.
+            value = Math.Round(value, decimalPlaces);
             // A negative value floors to a negative Int64, which makes the Int64 overload throw
             // ArgumentOutOfRangeException.
             Int64 numval = Convert.ToInt64( Math.Floor(value) );

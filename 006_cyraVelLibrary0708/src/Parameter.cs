@@ -1,8 +1,6 @@
 using System;
 using abstraction.tattva;
 using abstraction.tattva.sql.mysql5;
-using abstraction.tattva.workbench.beta1;
-using abstraction.tattva.beta1;
 
 namespace cyraVel.Library0708 
 {
@@ -1117,12 +1115,6 @@ namespace cyraVel.Library0708
         #endregion
 
         #region Member variables
-
-        /// <summary>
-        /// Static, so one array is shared by every Parameter in the process. It is not part of any
-        /// instance, so serializing a row never carries it.
-        /// </summary>
-        private static Parameter[] sMasterData;
 
         /// <summary>
         /// This holds the row's code key. The constants above are the values matched against it.

@@ -9,7 +9,6 @@ using cyraVel.Common0708;
 
 using abstraction.tattva;
 using abstraction.tattva.sql.mysql5;
-using abstraction.tattva.sql.generic;
 
 namespace cyraVel.Library0708
 {
@@ -17,22 +16,6 @@ namespace cyraVel.Library0708
     {
         #region Parameter's Keys
 
-        /// <summary>
-        /// Grid configuration strings such as "dg;dt2" are split on this character, so the first
-        /// field ("dg") and the table name ("dt2") are separate tokens.
-        /// </summary>
-        public static readonly char[] DataGridConfigSeparatorArray = new char[] { ';' };
-        /// <summary>
-        /// Sub-parameter configuration strings use ';' between fields, e.g. "10;Amt2;V" gives
-        /// width, storage field and mode as three tokens.
-        /// </summary>
-        public static readonly char[] SubParamConfigSeparatorArray = new char[] { ';' };
-        /// <summary>
-        /// Choice lists inside a sub-parameter field use '|' between entries, e.g. "0|2|1" and
-        /// "|Yes|No". Changing this character breaks every choice list in the catalogue.
-        /// </summary>
-        public static readonly char[] SubParamValuesSeparatorArray = new char[] { '|' };
-        
         /// <summary>
         /// Starts as an empty array, not null, so a read before the static constructor finishes
         /// still sees a usable zero-length catalogue. The constructor replaces it with the full

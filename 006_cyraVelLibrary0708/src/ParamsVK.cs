@@ -166,15 +166,15 @@ namespace cyraVel.Library0708
 		{
 			// Synchronized locks on this instance, which serializes subscribe and unsubscribe.
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			add { j += value; }
+			add { mChangedHandler += value; }
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			remove { j -= value; }
+			remove { mChangedHandler -= value; }
 		}
 		protected void RaisePAmtChangedEvent()
 		{
-			if (j != null)
+			if (mChangedHandler != null)
 			{
-				j(this, new EventArgs());
+				mChangedHandler(this, new EventArgs());
 			}
 		}
 
@@ -511,7 +511,7 @@ namespace cyraVel.Library0708
 		private string mFont = string.Empty;
 		private bool mShowParticList;
 
-		public ParamDataColumnAttribute(string[] pConfigs) { mConfigs = pConfigs; }
+		public ParamDataColumnAttribute(params string[] pConfigs) { mConfigs = pConfigs; }
 
 		public string[] Configs { get { return mConfigs; } }
 		public int Width { get { return mWidth; } set { mWidth = value; } }

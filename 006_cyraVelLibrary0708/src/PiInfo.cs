@@ -133,7 +133,7 @@ namespace cyraVel.Library0708
 			SetEachMain(pCustId, MnItems_44AF, 3);
 
 			AnxNotes.Cust_Id = pCustId;
-			AnxNotes.Module = eModules.Anx_Bp_Pi_44AF.ToString();
+			AnxNotes.Module = eModules.BpPI.ToString();
 		}
 
 		/// <summary>
@@ -172,7 +172,7 @@ namespace cyraVel.Library0708
 			}
 
 			AnxNotes.Cust_Id = pCustId;
-			AnxNotes.Module = eModules.Anx_Bp_Pi_44AF.ToString();
+			AnxNotes.Module = eModules.BpPI.ToString();
 		}
 
 		public bool HasData

@@ -33,10 +33,10 @@ namespace cyraVel.Library0708 {
 
 		public ReportOptionsBasic(Mst_Cly_Off pClyOff, Common0708.eModules pRepModule, bool pDisplayReport, string pFilename) : this(pClyOff, pRepModule, pDisplayReport) {
 			// Replaces the generated temp name; only an .odt ending, in any case, switches the
-			// format to OO_Writer, otherwise the default stays.
+			// format to ODT, otherwise the default stays.
 			mReportFile = pFilename;
 			if (mReportFile.ToLower().EndsWith(".odt")) {
-				mOutputFormat = Common0708.eReportOutputFormat.OO_Writer;
+				mOutputFormat = Common0708.eReportOutputFormat.ODT;
 			}
 		}
 		
@@ -99,7 +99,7 @@ namespace cyraVel.Library0708 {
 			set { mUserId = value; }
 		}
 
-		private Common0708.eModules mReportModule = Common0708.eModules.Unknown;
+		private Common0708.eModules mReportModule = default(Common0708.eModules);
 
 		[Browsable(false)]
 		public Common0708.eModules ReportModule {
@@ -141,11 +141,11 @@ namespace cyraVel.Library0708 {
 		public string ExtensionByFormat() {
 			// Any format not listed, including the default, gets ".txt".
 			string lExtension = ".txt";
-			if (mOutputFormat == eReportOutputFormat.Csv) {
+			if (mOutputFormat == eReportOutputFormat.Excel_Csv) {
 				lExtension = ".csv";
-			} else if (mOutputFormat == eReportOutputFormat.OO_Writer) {
+			} else if (mOutputFormat == eReportOutputFormat.ODT) {
 				lExtension = ".odt";
-			} else if (mOutputFormat == eReportOutputFormat.XML) {
+			} else if (mOutputFormat == eReportOutputFormat.Xml) {
 				lExtension = ".xml";
 			} else if (mOutputFormat == eReportOutputFormat.RTF) {
 				lExtension = ".rtf";

@@ -1,5 +1,4 @@
 using System;
-using abstraction.reporting._0607;
 using cyraVel.Common0708;
 
 namespace cyraVel.Library0708

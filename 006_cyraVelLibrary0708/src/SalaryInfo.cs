@@ -76,7 +76,7 @@ namespace cyraVel.Library0708
                 lSal.SetKeys(pCustId, lCtr++);
             }
             this.AnxNotes.Cust_Id = pCustId;
-            this.AnxNotes.Module = cyraVel.Common0708.eModules.FORM24.ToString();
+            this.AnxNotes.Module = cyraVel.Common0708.eModules.SAL.ToString();
         }
 
         public bool HasData

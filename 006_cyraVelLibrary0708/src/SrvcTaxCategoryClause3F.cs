@@ -1,5 +1,4 @@
 using abstraction.tattva.winforms;
-using cyraVel.Library.Bases;
 
 namespace cyraVel.Library0708
 {

@@ -1,9 +1,7 @@
 using abstraction.tattva;
-using abstraction.tattva.inline;
 using abstraction.tattva.sql;
 using abstraction.tattva.sql.mysql5;
 using abstraction.tattva.winforms;
-using cyraVel.Library.Bases;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

@@ -14,7 +14,7 @@ namespace cyraVel.Library0708
 {
     // Holds Cust and Document Details
     [Serializable()]
-    [MysqlTable(typeof(cs0708), DatabaseEngine.INNODB)]    //DB changes to InnoDB
+    [MysqlTable(typeof(cs0708), DatabaseEngine.InnoDB)]    //DB changes to InnoDB
     public class SrvcTax_Ret_Othr
     {
         #region List of Normal Constants
@@ -83,7 +83,7 @@ namespace cyraVel.Library0708
 
         // Customer Id 
         [DataAttribute(20)]
-        [MysqlReferenceColumn(typeof(SrvcTax_Ret_Mn), ReferenceRule.cascade, ReferenceRule.cascade, PrimaryKey = true)]
+        [MysqlReferenceColumn(typeof(SrvcTax_Ret_Mn), ReferenceRule.Cascade, ReferenceRule.Cascade, PrimaryKey = true)]
         [TextBox(DataSourceUpdateMode = DataSourceUpdateMode.Never)] 
         public long Cust_Id
         {
@@ -95,7 +95,7 @@ namespace cyraVel.Library0708
 
         // Counter //Parent
         [DataAttribute(2)]
-        [MysqlReferenceColumn(typeof(SrvcTax_Ret_Mn), ReferenceRule.cascade, ReferenceRule.cascade, PrimaryKey = true)]
+        [MysqlReferenceColumn(typeof(SrvcTax_Ret_Mn), ReferenceRule.Cascade, ReferenceRule.Cascade, PrimaryKey = true)]
         [TextBox(DataSourceUpdateMode = DataSourceUpdateMode.Never)]
          public int Premise_Ctr
         {
@@ -111,7 +111,7 @@ namespace cyraVel.Library0708
 
         // Fixed Code
         [DataAttribute(20)]
-        [MysqlReferenceColumn(typeof(SrvcTax_Ret_Mn), ReferenceRule.cascade, ReferenceRule.cascade, PrimaryKey = true)]
+        [MysqlReferenceColumn(typeof(SrvcTax_Ret_Mn), ReferenceRule.Cascade, ReferenceRule.Cascade, PrimaryKey = true)]
         [TextBox(DataSourceUpdateMode = DataSourceUpdateMode.Never)]
         public string P_Fix_Cd
         {

@@ -1,4 +1,3 @@
-using abstraction.reporting._0607;
 using cyraVel.Common0708;
 using System;
 using System.Collections.Generic;

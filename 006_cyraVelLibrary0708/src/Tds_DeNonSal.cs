@@ -17,7 +17,7 @@ namespace cyraVel.Library0708 {
 	/// Ctr together, so Ctr must differ between entries sharing a customer and parameter code.
 	/// </summary>
 	[System.Serializable]
-	[MysqlTable( typeof( cs0708 ), DatabaseEngine.INNODB )]
+	[MysqlTable( typeof( cs0708 ), DatabaseEngine.InnoDB )]
 	public class Tds_DeNonSal {	
 		private long	mCust_Id 			= -1;
 		private	string	mP_Fix_Cd			= "";
@@ -47,7 +47,7 @@ namespace cyraVel.Library0708 {
 		public Tds_DeNonSal() {
 		}
 
-		[MysqlReferenceColumn( typeof( Mst_Cly_Off ), ReferenceRule.CASCADE, ReferenceRule.CASCADE, PrimaryKey=true )]
+		[MysqlReferenceColumn( typeof( Mst_Cly_Off ), ReferenceRule.Cascade, ReferenceRule.Cascade, PrimaryKey=true )]
 		[Data( 20 )]
 		[TextBox( DataSourceUpdateMode=DataSourceUpdateMode.Never )]
 		public long	Cust_Id {
@@ -59,7 +59,7 @@ namespace cyraVel.Library0708 {
 		/// Part of the composite key and cascades with the referenced Parameter row, so renaming or
 		/// deleting that parameter carries through to these entries.
 		/// </summary>
-		[MysqlReferenceColumn( typeof( Parameter ), ReferenceRule.CASCADE, ReferenceRule.CASCADE, PrimaryKey=true )]
+		[MysqlReferenceColumn( typeof( Parameter ), ReferenceRule.Cascade, ReferenceRule.Cascade, PrimaryKey=true )]
 		[Data( 20 )]
 		[TextBox( DataSourceUpdateMode=DataSourceUpdateMode.Never )]
 		public string P_Fix_Cd {

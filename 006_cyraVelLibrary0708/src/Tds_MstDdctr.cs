@@ -15,7 +15,7 @@ namespace cyraVel.Library0708
     /// Row type for a deductor's office details, one row per customer; the table engine is MyISAM,
     /// which does not enforce the foreign key declared on Cust_Id.
     /// </summary>
-    [MysqlTable(typeof(cs0708), DatabaseEngine.MYISAM)]
+    [MysqlTable(typeof(cs0708), DatabaseEngine.MyISAM)]
     [Serializable]
     public class Tds_MstDdctr
     {
@@ -31,7 +31,7 @@ namespace cyraVel.Library0708
         /// properties; the form has to copy values in explicitly before saving.
         /// </summary>
         [TextBox(DataSourceUpdateMode = DataSourceUpdateMode.Never)]
-        [MysqlReferenceColumn(typeof(Mst_Cly_Off), ReferenceRule.RESTRICT, ReferenceRule.NOACTION, PrimaryKey = true)]
+        [MysqlReferenceColumn(typeof(Mst_Cly_Off), ReferenceRule.Restrict, ReferenceRule.NoAction, PrimaryKey = true)]
         [Data(20)]
         public long Cust_Id
         {

@@ -6,8 +6,6 @@ namespace cyraVel.Library0708
     using abstraction.tattva.sql;
     using abstraction.tattva.sql.mysql5;
     using abstraction.tattva.winforms;
-    using abstraction.tattva.db;
-    using abstraction.reporting._0607;
     using cyraVel.Common0708;
 
     /// <summary>

@@ -2,14 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-using csUtils = cyraVel.Library.CyravelUtils;
 
 using abstraction.tattva;
 using abstraction.tattva.sql;
 using abstraction.tattva.sql.mysql5;
-using abstraction.tattva.tableadmin;
 using abstraction.tattva.winforms;
-using abstraction.tattva.tickprint;
 
 using log4net;
 

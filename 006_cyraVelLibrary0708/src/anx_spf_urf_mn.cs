@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using abstraction.tattva;
 using abstraction.tattva.sql;
 using abstraction.tattva.sql.mysql5;
-using abstraction.tattva.sql.fb2;
+using abstraction.tattva.winforms;
 using cyraVel.Common0708;
 
 using System.Windows.Forms;
@@ -37,13 +37,13 @@ namespace cyraVel.Library0708
         /// to these rows.
         /// </summary>
         [TextBox(DataSourceUpdateMode = DataSourceUpdateMode.Never), MysqlReferenceColumn(typeof(Mst_Cly_Off), ReferenceRule.Cascade, ReferenceRule.Cascade, PrimaryKey = true)]
-        [Data(MaxLength = 20, NullValue = -1L)]
+        [Data(20, NullValue = -1L)]
         public long Cust_Id
         {
             get { return mCust_Id; }
             set { mCust_Id = value; }
         }
-        [Data(MaxLength = 5), MysqlPrimaryKeyColumn(NotNull = true), TextBox(DataSourceUpdateMode = DataSourceUpdateMode.Never)]
+        [Data(5), MysqlPrimaryKeyColumn(NotNull = true), TextBox(DataSourceUpdateMode = DataSourceUpdateMode.Never)]
         public string Module
         {
             get { return mModule; }
@@ -52,51 +52,51 @@ namespace cyraVel.Library0708
         /// <summary>
         /// Holds at most two digits, so up to 99 rows per client and module.
         /// </summary>
-        [Data(MaxLength = 2), MysqlPrimaryKeyColumn(NotNull = true), TextBox(DataSourceUpdateMode = DataSourceUpdateMode.Never)]
+        [Data(2), MysqlPrimaryKeyColumn(NotNull = true), TextBox(DataSourceUpdateMode = DataSourceUpdateMode.Never)]
         public int Ctr
         {
             get { return mCtr; }
             set { mCtr = value; }
         }
-        [Data(MaxLength = 50, NullValue = ""), MysqlColumn(NotNull = false), TextBox(DataSourceUpdateMode = DataSourceUpdateMode.Never)]
+        [Data(50, NullValue = ""), MysqlColumn(NotNull = false), TextBox(DataSourceUpdateMode = DataSourceUpdateMode.Never)]
         public string Descrptn
         {
             get { return mDescrptn; }
             set { mDescrptn = value; }
         }
-        [Data(MaxLength = 15, NullValue = 0.00, Decimals = 2), MysqlColumn(NotNull = false), TextBox(DataSourceUpdateMode = DataSourceUpdateMode.Never)]
+        [Data(15, NullValue = 0.00, Decimals = 2), MysqlColumn(NotNull = false), TextBox(DataSourceUpdateMode = DataSourceUpdateMode.Never)]
         public double Prof_Amt
         {
             get { return mProf_Amt; }
             set { mProf_Amt = value; }
         }
-        [Data(MaxLength = 15, NullValue = 0.00, Decimals = 2), MysqlColumn(NotNull = false), TextBox(DataSourceUpdateMode = DataSourceUpdateMode.Never)]
+        [Data(15, NullValue = 0.00, Decimals = 2), MysqlColumn(NotNull = false), TextBox(DataSourceUpdateMode = DataSourceUpdateMode.Never)]
         public double Int_Amt
         {
             get { return mInt_Amt; }
             set { mInt_Amt = value; }
         }
-        [Data(MaxLength = 15, NullValue = 0.00, Decimals = 2), MysqlColumn(NotNull = false), TextBox(DataSourceUpdateMode = DataSourceUpdateMode.Never)]
+        [Data(15, NullValue = 0.00, Decimals = 2), MysqlColumn(NotNull = false), TextBox(DataSourceUpdateMode = DataSourceUpdateMode.Never)]
         public double Sal_Rem_Amt
         {
             get { return mSal_Rem_Amt; }
             set { mSal_Rem_Amt = value; }
         }
-        [Data(MaxLength = 12, NullValue = ""), MysqlColumn(NotNull = false), TextBox(DataSourceUpdateMode = DataSourceUpdateMode.Never, HelpFile="csHelp0708.chm")]
+        [Data(12, NullValue = ""), MysqlColumn(NotNull = false), TextBox(DataSourceUpdateMode = DataSourceUpdateMode.Never, HelpFile="csHelp0708.chm")]
         public string PAN
         {
             get { return mPAN; }
             set { mPAN = value; }
         }
 
-        [Data(MaxLength = 15, NullValue = 0.00, Decimals = 2), MysqlColumn(NotNull = false), TextBox(DataSourceUpdateMode = DataSourceUpdateMode.Never)]
+        [Data(15, NullValue = 0.00, Decimals = 2), MysqlColumn(NotNull = false), TextBox(DataSourceUpdateMode = DataSourceUpdateMode.Never)]
         public double Prof_Pc
         {
             get { return mProf_Pc; }
             set { mProf_Pc = value; }
         }
 
-        [Data(MaxLength = 15, NullValue = 0.00, Decimals = 2), MysqlColumn(NotNull = false), TextBox(DataSourceUpdateMode = DataSourceUpdateMode.Never)]
+        [Data(15, NullValue = 0.00, Decimals = 2), MysqlColumn(NotNull = false), TextBox(DataSourceUpdateMode = DataSourceUpdateMode.Never)]
         public double Capital_Bal
         {
             get { return mCapital_Bal; }
@@ -111,7 +111,7 @@ namespace cyraVel.Library0708
         /// <summary>
         /// Default when the module is not otherwise set; the only constructor always overwrites it.
         /// </summary>
-        private string mModule = eModules.Spf.ToString();
+        private string mModule = eModules.BpSPF.ToString();
         public Anx_Spf_Urf_Mn[] SpfMn = new Anx_Spf_Urf_Mn[0];
         public Anx_Spf_Urf_Othr[] SpfDedn = new Anx_Spf_Urf_Othr[0];
         public Anx_Notes AnxNotes = new Anx_Notes();
@@ -208,7 +208,7 @@ namespace cyraVel.Library0708
             foreach (Anx_Spf_Urf_Mn lUrf in UrfMn)
             {
                 lUrf.Cust_Id = pCustId;
-                lUrf.Module = eModules.Urf.ToString();
+                lUrf.Module = eModules.BpURF.ToString();
                 lUrf.Ctr = lCtr++;
             }
 
@@ -216,11 +216,11 @@ namespace cyraVel.Library0708
             foreach (Anx_Spf_Urf_Othr lUrf in UrfDedn)
             {
                 lUrf.Cust_Id = pCustId;
-                lUrf.Module = eModules.Urf.ToString();
+                lUrf.Module = eModules.BpURF.ToString();
                 lUrf.SCtr = lCtr++;
             }
             AnxNotes.Cust_Id = pCustId;
-            AnxNotes.Module = eModules.Urf.ToString();
+            AnxNotes.Module = eModules.BpURF.ToString();
         }
 
         /// <summary>
@@ -374,7 +374,7 @@ namespace cyraVel.Library0708
         public SrvcTax_Ret_Mn() { }
 
         [TextBox(DataSourceUpdateMode = DataSourceUpdateMode.Never), MysqlReferenceColumn(typeof(SrvcTax_Mst), ReferenceRule.Cascade, ReferenceRule.Cascade, PrimaryKey = true)]
-        [Data(MaxLength = 20)]
+        [Data(20)]
         public long Cust_Id
         {
             get { return mCust_Id;}
@@ -382,7 +382,7 @@ namespace cyraVel.Library0708
         }
 
         [TextBox(DataSourceUpdateMode = DataSourceUpdateMode.Never), MysqlReferenceColumn(typeof(SrvcTax_Mst), ReferenceRule.Cascade, ReferenceRule.Cascade, PrimaryKey = true)]
-        [Data(MaxLength = 2)]
+        [Data(2)]
         public int Premise_Ctr
         {
             get { return mPremiseCtr; }
@@ -390,7 +390,7 @@ namespace cyraVel.Library0708
         }
 
         [TextBox(DataSourceUpdateMode = DataSourceUpdateMode.Never), MysqlReferenceColumn(typeof(Parameter), ReferenceRule.Cascade, ReferenceRule.Cascade, PrimaryKey = true)]
-        [Data(MaxLength = 20)]
+        [Data(20)]
         public string P_Fix_Cd
         {
             get { return mP_Fix_Cd; }
@@ -398,14 +398,14 @@ namespace cyraVel.Library0708
         }
 
         [TextBox(DataSourceUpdateMode = DataSourceUpdateMode.Never)]
-        [Data(MaxLength = 25, NullValue = ""), MysqlColumn(NotNull = false)]
+        [Data(25, NullValue = ""), MysqlColumn(NotNull = false)]
         public string Place
         {
             get { return mPlace; }
             set { mPlace = value; }
         }
 
-        [Data(MaxLength = -1), MysqlColumn(NotNull = false)]
+        [Data(-1), MysqlColumn(NotNull = false)]
         public DateTime Return_Dt
         {
             get { return mReturn_Dt; }
@@ -415,7 +415,7 @@ namespace cyraVel.Library0708
         /// <summary>
         /// Text view of Return_Dt for binding; setting it parses the string back into Return_Dt.
         /// </summary>
-        [TextBox(DataSourceUpdateMode = DataSourceUpdateMode.Never), Data(MaxLength = 10, NullValue = "")]
+        [TextBox(DataSourceUpdateMode = DataSourceUpdateMode.Never), Data(10, NullValue = "")]
         public string Return_Dt_Str
         {
             get { return UtilsDate.DateToString(Return_Dt); }
@@ -423,14 +423,14 @@ namespace cyraVel.Library0708
         }
 
         [ComboBox(DataSourceUpdateMode = DataSourceUpdateMode.Never)]
-        [Data(MaxLength = 1, NullValue = 0), MysqlColumn(NotNull = false)]
+        [Data(1, NullValue = 0), MysqlColumn(NotNull = false)]
         public int Orgnl_Rvsd
         {
             get { return mOrgnl_Rvsd; }
             set { mOrgnl_Rvsd = value; }
         }
         [ComboBox(DataSourceUpdateMode = DataSourceUpdateMode.Never)]
-        [Data(MaxLength = 1, NullValue = 0), MysqlColumn(NotNull = false)]
+        [Data(1, NullValue = 0), MysqlColumn(NotNull = false)]
         public int Large_TxPayer
         {
             get { return mLarge_TxPayer; }
@@ -438,7 +438,7 @@ namespace cyraVel.Library0708
         }
 
         [TextBox(DataSourceUpdateMode = DataSourceUpdateMode.Never)]
-        [Data(MaxLength = 25, NullValue = ""), MysqlColumn(NotNull = false)]
+        [Data(25, NullValue = ""), MysqlColumn(NotNull = false)]
         public string LTU_City
         {
             get { return mLTU_City; }
@@ -446,7 +446,7 @@ namespace cyraVel.Library0708
         }
 
         [TextBox(DataSourceUpdateMode = DataSourceUpdateMode.Never)]
-        [Data(MaxLength = 15, NullValue = ""), MysqlColumn(NotNull = false)]
+        [Data(15, NullValue = ""), MysqlColumn(NotNull = false)]
         public string Prmse_Cd
         {
             get { return mPrmse_Cd; }
@@ -454,7 +454,7 @@ namespace cyraVel.Library0708
         }
 
         [ComboBox(DataSourceUpdateMode = DataSourceUpdateMode.Never)]
-        [Data(MaxLength = 2, NullValue = 0), MysqlColumn(NotNull = false)]
+        [Data(2, NullValue = 0), MysqlColumn(NotNull = false)]
         public int Constitutn
         {
             get { return mConstitutn; }
@@ -462,14 +462,14 @@ namespace cyraVel.Library0708
         }
 
         [ComboBox(DataSourceUpdateMode = DataSourceUpdateMode.Never)]
-        [Data(MaxLength = 1, NullValue = 0), MysqlColumn(NotNull = false)]
+        [Data(1, NullValue = 0), MysqlColumn(NotNull = false)]
         public int Xmptd_NonTxbl
         {
             get { return mXmptd_NonTxbl; }
             set { mXmptd_NonTxbl = value; }
         }
         [ComboBox(DataSourceUpdateMode = DataSourceUpdateMode.Never)]
-        [Data(MaxLength = 1, NullValue = 0), MysqlColumn(NotNull = false)]
+        [Data(1, NullValue = 0), MysqlColumn(NotNull = false)]
         public int Mftrg_XmptGood
         {
             get { return mMftrg_XmptGood; }
@@ -477,7 +477,7 @@ namespace cyraVel.Library0708
         }
 
         [ComboBox(DataSourceUpdateMode = DataSourceUpdateMode.Never)]
-        [Data(MaxLength = 1, NullValue = 0), MysqlColumn(NotNull = false)]
+        [Data(1, NullValue = 0), MysqlColumn(NotNull = false)]
         public int Seperate_Acc
         {
             get { return mSeperate_Acc; }

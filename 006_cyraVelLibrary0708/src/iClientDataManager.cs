@@ -2,7 +2,6 @@ using System;
 using System.Data;
 
 using abstraction.tattva.sql;
-using abstraction.smart;
 
 using cyraVel.Common0708;
 using cyraVel.Library;

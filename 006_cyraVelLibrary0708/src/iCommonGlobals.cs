@@ -294,15 +294,15 @@ namespace cyraVel.Library0708
             int num = 1;
             switch (pModule)
             {
-                case eModules.Ca_Gain:
-                case eModules.CG_42:
+                case eModules.CgLT:
+                case eModules.CgLTN:
                     return 2;
 
-                case eModules.LTC_SEC_112A:
-                case eModules.LTC_10_53A_54F:
+                case eModules.CgXI:
+                case eModules.CgXIN:
                     return 3;
 
-                case eModules.Pg_Spd_4A:
+                case eModules.BpSI:
                     return 4;
             }
             return num;

@@ -77,9 +77,7 @@ namespace cyraVel.Library0708
             if (!UtilsString.HasContent(strArea)) pDicErrMssg["ClyMstArea"] = "Client Master : Blank AREA in Address";
             // A state code of "0" or empty counts as invalid.
             if (strXmlCd == "0" || strXmlCd == string.Empty) pDicErrMssg["ClyMstStateCd"] = "Client Master : Invalid STATE";
-            // This uses the same key as the blank-area check, so when both apply only the STD-code
-            // message remains.
-            if (UtilsString.HasContent(strTel) && !UtilsString.HasContent(strStdCd)) pDicErrMssg["ClyMstArea"] = "Client Master : Blank STD Code";
+            if (UtilsString.HasContent(strTel) && !UtilsString.HasContent(strStdCd)) pDicErrMssg["ClyMstStdCd"] = "Client Master : Blank STD Code";
         }
 
 
@@ -297,7 +295,7 @@ namespace cyraVel.Library0708
                 // The column index counts back from Constants.SYr. For example, SYr 2008 and
                 // Ass_Yr 2005 give suffix 3, so each assessment year fills its own row of the
                 // form.
-                int lAssYrCtr = Constants.SYr - ul.Ass_Yr;
+                int lAssYrCtr = Common0708.Constants.SYr - ul.Ass_Yr;
 
                 foreach (PropertyInfo prop in meta.GetProperties())
                 {
@@ -372,7 +370,7 @@ namespace cyraVel.Library0708
                 dicRepl["Sal.Govt_YN." + row] = (sal.Catgory == 1) ? "1" : "2";
                 sTemp = (row == 0 && sal.Catgory == 1) ? "1" : sTemp;
 
-                if (pModu != eModules.TDS_SALARY)
+                if (pModu != eModules.TdsS)
                 {
                     foreach (PropertyInfo prop in meta.GetProperties())
                     {
@@ -382,7 +380,7 @@ namespace cyraVel.Library0708
 
                     // Check for error in address error  #########################
                     if (!UtilsString.HasContent(sal.Co_Addrs) || !UtilsString.HasContent(sal.Co_City) || !UtilsString.HasContent(sal.Co_Pin)
-                        || !UtilsString.HasContent(sal.Emplyr_PAN) || sal.Co_State <= 0) pDicErr["Hp_O" + row] = "Salary : Blank Address/City/State/Pin/PAN ? In Row # " + (row + 1);
+                        || !UtilsString.HasContent(sal.Emplyr_PAN) || sal.Co_State <= 0) pDicErr["Sal_O" + row] = "Salary : Blank Address/City/State/Pin/PAN ? In Row # " + (row + 1);
                 }
                 row++;
             }
@@ -555,9 +553,8 @@ namespace cyraVel.Library0708
         public static void ValidateRow_Ifos(Dictionary<string, string> pDicErr, Anx_Ifos_Mn pRow, string pDesc, string pKy, int pCtr)
         {
             if (pRow.Tds_Acc_No.Length != 10) pDicErr[pKy + "Tan" + pCtr] = pDesc + " : Invalid TAN # - Must be 10 characters  (In Row # " + (pCtr + 1) + ")";
-            // Here a blank address reports the over-75-characters message; length itself is not
-            // checked.
-            if (!UtilsString.HasContent(pRow.Dedctr_Addrs)) pDicErr[pKy + "Addrs" + pCtr] = pDesc + " : ADDRESS > 75 characters  (In Row # " + (pCtr + 1) + ")";
+            if (!UtilsString.HasContent(pRow.Dedctr_Addrs)) pDicErr[pKy + "Addrs" + pCtr] = pDesc + " : Blank ADDRESS  (In Row # " + (pCtr + 1) + ")";
+            else if (pRow.Dedctr_Addrs.Length > 75) pDicErr[pKy + "Addrs" + pCtr] = pDesc + " : ADDRESS > 75 characters  (In Row # " + (pCtr + 1) + ")";
             if (!UtilsString.HasContent(pRow.Dedctr_City)) pDicErr[pKy + "City" + pCtr] = pDesc + " : Invalid CITY  (In Row # " + (pCtr + 1) + ")";
             if (pRow.Dedctr_State == 0) pDicErr[pKy + "State" + pCtr] = pDesc + " : Invalid STATE  (In Row # " + (pCtr + 1) + ")";
             if (!UtilsString.HasContent(pRow.Dedctr_Pin)) pDicErr[pKy + "Pin" + pCtr] = pDesc + " : Invalid Pincode  (In Row # " + (pCtr + 1) + ")";
@@ -611,7 +608,7 @@ namespace cyraVel.Library0708
             int row = 0;
             int row30A = 0;
             // The TCS part is produced only for ITR_1 and ITR_2.
-            if (pRetF == eModules.ITR_1 || pRetF == eModules.ITR_2)
+            if (pRetF == eModules.Re1 || pRetF == eModules.Re2)
             {
                 foreach (Anx_Tax_Pd_Ast ast in pInfo.TxTcs)
                 {
@@ -890,7 +887,7 @@ namespace cyraVel.Library0708
         /// </summary>
         public static void CreateReplForItAdvSa(Dictionary<string, string> dicRepl, AstPdInfo pInfo, Dictionary<string, string> pDicErr, eModules pModu)
         {
-            string Tax_Txt = (pModu == eModules.ITR_4) ? "TxSa" : "TxPd";
+            string Tax_Txt = (pModu == eModules.Re4) ? "TxSa" : "TxPd";
 
             int row = 0;
 
@@ -912,7 +909,7 @@ namespace cyraVel.Library0708
 
             // Because of this reset, for ITR_4 Tax_ItSa_Sz counts only the self-assessment rows.
             // Otherwise it counts advance and self-assessment rows together.
-            row = (pModu == eModules.ITR_4) ? 0 : row;
+            row = (pModu == eModules.Re4) ? 0 : row;
             foreach (Anx_Tax_Pd_Ast ast in pInfo.TxSa)
             {
                 int ctr = row + 1;
@@ -1077,8 +1074,8 @@ namespace cyraVel.Library0708
             {
                 if (pNilPrynt)
                 {
-                    dicRepl[lKey] = FormatHelper.Num2Pic(pValue, 2, eZeroStyle.NilIfZero) ;
-                    dicRepl[lKey + ".1"] = FormatHelper.Num2Pic(pValue, 1, eZeroStyle.NilIfZero);
+                    dicRepl[lKey] = FormatHelper.Num2Pic(pValue, 2, eZeroStyle.Nil) ;
+                    dicRepl[lKey + ".1"] = FormatHelper.Num2Pic(pValue, 1, eZeroStyle.Nil);
                 }
                 else
                 {
@@ -1102,16 +1099,16 @@ namespace cyraVel.Library0708
             }
             else if (lValue is int)
             {
-                lRawKeyValue = FormatHelper.Num2Pic(lValue, 0, eZeroStyle.Default);
+                lRawKeyValue = FormatHelper.Num2Pic(lValue, 0, eZeroStyle.Zero);
             }
             else if (lValue is double)
             {
                 if (pNilPrynt)
                 {
-                    lRawKeyValue = FormatHelper.Num2Pic(lValue, 2, eZeroStyle.NilIfZero);
-                    dicRepl[lKey + ".0"] = FormatHelper.Num2Pic(lValue, 0, eZeroStyle.NilIfZero);
-                    dicRepl[lKey + ".1"] = FormatHelper.Num2Pic(lValue, 1, eZeroStyle.NilIfZero);
-                    dicRepl[lKey + ".2"] = FormatHelper.Num2Pic(lValue, 2, eZeroStyle.NilIfZero);
+                    lRawKeyValue = FormatHelper.Num2Pic(lValue, 2, eZeroStyle.Nil);
+                    dicRepl[lKey + ".0"] = FormatHelper.Num2Pic(lValue, 0, eZeroStyle.Nil);
+                    dicRepl[lKey + ".1"] = FormatHelper.Num2Pic(lValue, 1, eZeroStyle.Nil);
+                    dicRepl[lKey + ".2"] = FormatHelper.Num2Pic(lValue, 2, eZeroStyle.Nil);
                     dicRepl[lKey + ".10"] = FormatHelper.inIndianKrncy((double)lValue, 0, 2);
                     dicRepl[lKey + ".11"] = FormatHelper.inIndianKrncy((double)lValue, 1, 2);
                     dicRepl[lKey + ".12"] = FormatHelper.inIndianKrncy((double)lValue, 2, 2);

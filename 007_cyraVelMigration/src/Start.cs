@@ -16,7 +16,7 @@ namespace cyraVel.Migration
 	class Start
 	{
 		private static log4net.ILog sLogger = log4net.LogManager.GetLogger(typeof(Start));
-		private ServerState mServerState = ServerState.Idle;
+		private ServerState mServerState = ServerState.Initialising;
 		public ServerState ServerStatus { get { return mServerState; } }
 		private iExecutor exe;
 
@@ -79,7 +79,7 @@ namespace cyraVel.Migration
 						// Path is PathBase, then "I" plus ShortYear as a folder, then
 						// cyraVel.Library.dll. That is the previous release's library, whose
 						// version gates the whole run.
-						string filename = Constants.PathBase +System.IO.Path.DirectorySeparatorChar + "I" + cyraVel.Common.Constants.ShortYear
+						string filename = Common0708.Constants.PathBase +System.IO.Path.DirectorySeparatorChar + "I" + cyraVel.Common.Constants.ShortYear
 							+ System.IO.Path.DirectorySeparatorChar  + "cyraVel.Library.dll";
 						
 						if (!MatchDLLVersion(filename))

@@ -92,7 +92,7 @@ namespace sellaVex.Library
 
         #region "Properties"
 
-        [Data(20, NullValue = -1)]
+        [Data(20, NullValue = -1L)]
         [MysqlPrimaryKeyColumn(AutoGenerate = true)]
         public long Co_Ctr
         {
@@ -204,7 +204,7 @@ namespace sellaVex.Library
             set { mSufix = value; }
         }
 
-        [Data(20, NullValue = -1)]
+        [Data(20, NullValue = -1L)]
         [MysqlColumn(NotNull = false)]
         public long Cust_Id
         {

@@ -5,6 +5,7 @@ using abstraction.tattva;
 using abstraction.tattva.sql;
 using abstraction.tattva.sql.mysql5;
 using cyraVel.Common0708;
+using cyraVel.Library0708;
 
 namespace sellaVex.Library
 {
@@ -61,7 +62,7 @@ namespace sellaVex.Library
         #region "Member Variables"
 
         private long mCo_Ctr = -1;
-        private int mBl_Fin_Yr = Constants.SYr;
+        private int mBl_Fin_Yr = cyraVel.Common0708.Constants.SYr;
         private string mBl_Srl = "A";
         private int mBl_No;
         private long mCust_Id = -1;
@@ -110,7 +111,7 @@ namespace sellaVex.Library
         public int Bl_Fin_Yr
         {
             get { return mBl_Fin_Yr; }
-            set { mBl_Fin_Yr = (value == 0)?Constants.SYr: value; }
+            set { mBl_Fin_Yr = (value == 0)?cyraVel.Common0708.Constants.SYr: value; }
         }
 
         public string Bl_Fin_Yr_Str

@@ -10,7 +10,7 @@ namespace sellaVex.Library
     /// <summary>
     /// One extra line item of a bill, keyed by the parent bill's four key columns plus Bl_Ctr.
     /// </summary>
-    [MysqlTableAttribute(typeof(fendaVia), DatabaseEngine.MyIsam)]
+    [MysqlTableAttribute(typeof(fendaVia), DatabaseEngine.InnoDB)]
     [Serializable]
     public class Bill_Othr
     {

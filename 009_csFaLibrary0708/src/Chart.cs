@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using System.Windows.Forms;
-using cyraVel0708;
 
 using abstraction.tattva;
 using abstraction.tattva.sql.mysql5;

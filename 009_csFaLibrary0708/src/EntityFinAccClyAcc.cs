@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using abstraction.tattva;
-using abstraction.tattva.collections;
 using abstraction.tattva.csv;
 using abstraction.tattva.sql;
 using abstraction.tattva.sql.mysql5;
@@ -116,7 +115,7 @@ namespace cs_Fa.Library0708
 
 		[MysqlPrimaryKeyColumn(NotNull = true, AutoGenerate = true)]
 		[TextBox(DataSourceUpdateMode.Never)]
-		[Data(20, NullValue = -1)]
+		[Data(20, NullValue = -1L)]
 		public long Acc_Code
 		{
 			get { return mAcc_Code; }
@@ -147,7 +146,7 @@ namespace cs_Fa.Library0708
 
 		[MysqlReferenceColumn(typeof(Fa_Cly_Group), ReferenceRule.Cascade, ReferenceRule.Cascade, NotNull = true)]
 		[TextBox(DataSourceUpdateMode.Never)]
-		[Data(20, NullValue = -1)]
+		[Data(20, NullValue = -1L)]
 		public long Cust_Id
 		{
 			get { return mCust_Id; }

@@ -68,7 +68,7 @@ namespace cs_Fa.Library0708
 		private FaClyAccColl mFaClyAccColl = new FaClyAccColl();
 		
 		[TextBox(DataSourceUpdateMode.Never, ControlUpdateMode.Never)]
-		[Data(20, NullValue = -1)]
+		[Data(20, NullValue = -1L)]
 		[MysqlPrimaryKeyColumn(AutoGenerate = true)]
 		public long Fa_Grp_Id
 		{
@@ -77,7 +77,7 @@ namespace cs_Fa.Library0708
 		}
 
 		[MysqlReferenceColumn(typeof(Fa_Cly_Misc), ReferenceRule.Cascade, ReferenceRule.Cascade)]
-		[Data(20, NullValue = -1)]
+		[Data(20, NullValue = -1L)]
 		[TextBox(DataSourceUpdateMode.Never, ControlUpdateMode.Never)]
 		public long Cust_Id
 		{

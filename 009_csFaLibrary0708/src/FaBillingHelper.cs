@@ -52,15 +52,15 @@ namespace cs_Fa.Library0708
                     AdjColl lAdjColl = new AdjColl(lCurrentBylInfo.AdjMn);
 
                     // A Cash_Merc value of 2 means mercantile: bills are booked as income when
-                    // raised and receipts settle the party. Any other value means cash basis,
-                    // where only receipts are booked as income and bills are ignored.
-                    if (lMake.Cash_Merc == 2)
+                    // raised and receipts settle the party. Cash basis books only receipts as
+                    // income and ignores bills; a company with no accounting system books nothing.
+                    if (lMake.Cash_Merc == AccgSystem.Merc)
                     {
                         BillsColl lBillsColl = new BillsColl(lCurrentBylInfo.Bills);
                         MercBills(lMake, lBillsColl);
                         MercRcpts(lMake, lRcptsColl, lAdjColl);
                     }
-                    else
+                    else if (lMake.Cash_Merc == AccgSystem.Cash)
                     {
                         CashRcpts(lMake, lRcptsColl, lAdjColl);
                     }
@@ -92,17 +92,16 @@ namespace cs_Fa.Library0708
                     lTranOthr.PartyAcc = lBillMn.Cust_Id;
                     ProcessPartyAcc(lBillMn.Cust_Id, lCurrentCo.Cust_Id);
                     lOthers.Add(lTranOthr);
-                    long lAccCode = mAccTypeClfn.mAccounts[eAccType.ProfEcomRec].Acc_Code;
+                    long lAccCode = mAccTypeClfn.mAccounts[AccountTypes.PRF].Acc_Code;
                     // Item 2 credits professional fees with Tot_Bl. Each tax line below is
-                    // credited separately, so the voucher balances only when Tot_Net equals Tot_Bl
-                    // plus ServiceTax plus EducCess.
+                    // credited separately, so the voucher balances with Tot_Net.
                     lTranOthr = new Fa_Cly_Tran_Othr(lCurrentCo.Cust_Id, mFaHelper.YearCN, lBillMn.Bl_No, lAccCode, lAccCode, 2, 1, lBillMn.Tot_Bl, lNarration, string.Empty, UtilsDate.DateBad);
                     lOthers.Add(lTranOthr);
 
                     if (lBillMn.ServiceTax > 0)
                     {
                         lNarration = "Being Srvc.Tax on Profssnl.Fees transferred to STx.payable";
-                        lAccCode = mAccTypeClfn.mAccounts[eAccType.ServiceTaxPayable].Acc_Code;
+                        lAccCode = mAccTypeClfn.mAccounts[AccountTypes.STX].Acc_Code;
                         // The item number is Count + 1, so the tax lines number consecutively
                         // whichever of them are present, for example 3 and 4, or only 3.
                         lTranOthr = new Fa_Cly_Tran_Othr(lCurrentCo.Cust_Id, mFaHelper.YearCN, lBillMn.Bl_No, lAccCode, lAccCode, lOthers.Count + 1, 1, lBillMn.ServiceTax, lNarration, string.Empty, UtilsDate.DateBad);
@@ -111,8 +110,14 @@ namespace cs_Fa.Library0708
                     if (lBillMn.EducCess > 0)
                     {
                         lNarration = "Being Eductn.Cess on Profssnl.Fees transferred to ECess payable";
-                        lAccCode = mAccTypeClfn.mAccounts[eAccType.EducCessPayable].Acc_Code;
+                        lAccCode = mAccTypeClfn.mAccounts[AccountTypes.ECS].Acc_Code;
                         lTranOthr = new Fa_Cly_Tran_Othr(lCurrentCo.Cust_Id, mFaHelper.YearCN, lBillMn.Bl_No, lAccCode, lAccCode, lOthers.Count + 1, 1, lBillMn.EducCess, lNarration, string.Empty, UtilsDate.DateBad);
+                        lOthers.Add(lTranOthr);
+                    }
+                    if (lBillMn.EducCessHghr > 0)
+                    {
+                        lAccCode = mAccTypeClfn.mAccounts[AccountTypes.ECS].Acc_Code;
+                        lTranOthr = new Fa_Cly_Tran_Othr(lCurrentCo.Cust_Id, mFaHelper.YearCN, lBillMn.Bl_No, lAccCode, lAccCode, lOthers.Count + 1, 1, lBillMn.EducCessHghr, lNarration, string.Empty, UtilsDate.DateBad);
                         lOthers.Add(lTranOthr);
                     }
 
@@ -136,10 +141,10 @@ namespace cs_Fa.Library0708
             Fa_Cly_Acc lPrtyAcc = null;
             if (!mdicPartyAcc.TryGetValue(pCustId, out lPrtyAcc))
             {
-                long lFaGrpId = mAccTypeClfn.mAccounts[eAccType.PartyAccGrp].Fa_Grp_Id;
+                long lFaGrpId = mAccTypeClfn.mAccounts[AccountTypes.SDR].Fa_Grp_Id;
                 Mst_Cly_Off lCurrentClient = mdicClients[pCustId];
                 lPrtyAcc = new Fa_Cly_Acc(pFileNoId, mFaHelper.YearCN, lFaGrpId, pCustId, lCurrentClient.FullName, lCurrentClient.Bill_Addrs,
-                    lCurrentClient.Pan_No, 0, (int)eAccType.PartyAccGrp, 0, 0, 0, 1, string.Empty);
+                    lCurrentClient.Pan_No, 0, (int)AccountTypes.SDR, 0, 0, 0, 1, string.Empty);
                 mdicPartyAcc[pCustId] = lPrtyAcc;
             }
         }
@@ -182,14 +187,14 @@ namespace cs_Fa.Library0708
                     if (lCurrAdj.Adjstd_Amt > 0)
                     {
                         lNarration = "Being Fees adjusted as Discount";
-                        long lAccCode = mAccTypeClfn.mAccounts[eAccType.ProfEcomRec].Acc_Code;
+                        long lAccCode = mAccTypeClfn.mAccounts[AccountTypes.PRF].Acc_Code;
                         lTranOthr = new Fa_Cly_Tran_Othr(pCurrentCo.Cust_Id, mFaHelper.YearCN, pMain.Rcpt_No, lAccCode, lAccCode, lOthers.Count + 1, 0, lCurrAdj.Adjstd_Amt, lNarration, string.Empty, UtilsDate.DateBad);
                         lOthers.Add(lTranOthr);
                     }
                     if (lCurrAdj.Tds_Dedctd > 0)
                     {
                         lNarration = "Being TDS deducted by Client";
-                        long lAccCode = mAccTypeClfn.mAccounts[eAccType.TdsPayable].Acc_Code;
+                        long lAccCode = mAccTypeClfn.mAccounts[AccountTypes.TDS].Acc_Code;
                         lTranOthr = new Fa_Cly_Tran_Othr(pCurrentCo.Cust_Id, mFaHelper.YearCN, pMain.Rcpt_No, lAccCode, lAccCode, lOthers.Count + 1, 0, lCurrAdj.Tds_Dedctd, lNarration, string.Empty, UtilsDate.DateBad);
                         lOthers.Add(lTranOthr);
                     }
@@ -221,7 +226,7 @@ namespace cs_Fa.Library0708
             }
             else
             {
-                lCurrentAcc = mAccTypeClfn.mAccounts[eAccType.Cash];
+                lCurrentAcc = mAccTypeClfn.mAccounts[AccountTypes.CSH];
             }
             bool lToReturn = false;
             if (lCurrentAcc != null)
@@ -280,13 +285,12 @@ namespace cs_Fa.Library0708
                     lTranMn.Prefix = "R";
                     lTranMn.Suffix = "TDS";
                     FaClyTransOthrColl lOthers = new FaClyTransOthrColl();
-                    long lAccCode = mAccTypeClfn.mAccounts[eAccType.TdsPayable].Acc_Code;
-                    // Both lines use the full receipt amount rather than Tds_Dedctd.
-                    Fa_Cly_Tran_Othr lTranOthr = new Fa_Cly_Tran_Othr(lCurrentCo.Cust_Id, mFaHelper.YearCN, lMain.Rcpt_No, lAccCode, lAccCode, 1, 0, lMain.Rcpt_Amt, lNarration, string.Empty, UtilsDate.DateBad);
+                    long lAccCode = mAccTypeClfn.mAccounts[AccountTypes.TDS].Acc_Code;
+                    Fa_Cly_Tran_Othr lTranOthr = new Fa_Cly_Tran_Othr(lCurrentCo.Cust_Id, mFaHelper.YearCN, lMain.Rcpt_No, lAccCode, lAccCode, 1, 0, lCurr.Tds_Dedctd, lNarration, string.Empty, UtilsDate.DateBad);
                     lOthers.Add(lTranOthr);
 
-                    lAccCode = mAccTypeClfn.mAccounts[eAccType.ProfEcomRec].Acc_Code;
-                    lTranOthr = new Fa_Cly_Tran_Othr(lCurrentCo.Cust_Id, mFaHelper.YearCN, lMain.Rcpt_No, lAccCode, lAccCode, 2, 1, lMain.Rcpt_Amt, lNarration, string.Empty, UtilsDate.DateBad);
+                    lAccCode = mAccTypeClfn.mAccounts[AccountTypes.PRF].Acc_Code;
+                    lTranOthr = new Fa_Cly_Tran_Othr(lCurrentCo.Cust_Id, mFaHelper.YearCN, lMain.Rcpt_No, lAccCode, lAccCode, 2, 1, lCurr.Tds_Dedctd, lNarration, string.Empty, UtilsDate.DateBad);
                     lOthers.Add(lTranOthr);
 
                     lTranMn.OtherItems = lOthers.ToArray();
@@ -305,7 +309,7 @@ namespace cs_Fa.Library0708
             }
             else
             {
-                lCurrentAcc = mAccTypeClfn.mAccounts[eAccType.Cash];
+                lCurrentAcc = mAccTypeClfn.mAccounts[AccountTypes.CSH];
             }
             bool lToReturn = false;
             if (lCurrentAcc != null)
@@ -319,7 +323,7 @@ namespace cs_Fa.Library0708
                     lCurrentAcc.Acc_Code, 1, 0, lMain.Rcpt_Amt, lNarration, string.Empty, UtilsDate.DateBad);
                 lOthers.Add(lTranOthr);
 
-                long lAccCode = mAccTypeClfn.mAccounts[eAccType.ProfEcomRec].Acc_Code;
+                long lAccCode = mAccTypeClfn.mAccounts[AccountTypes.PRF].Acc_Code;
                 lTranOthr = new Fa_Cly_Tran_Othr(pCurrentCo.Cust_Id, mFaHelper.YearCN, lMain.Rcpt_No, lAccCode, lAccCode, 2, 1, lMain.Rcpt_Amt, lNarration, string.Empty, UtilsDate.DateBad);
                 lOthers.Add(lTranOthr);
 

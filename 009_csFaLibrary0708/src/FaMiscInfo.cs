@@ -4,7 +4,6 @@ using sellaVex.Library;
 using cyraVel.Library0708;
 using log4net;
 
-using abstraction.tattva.collections;
 using abstraction.tattva.sql.mysql5;
 using abstraction.tattva;
 using abstraction.tattva.winforms;

@@ -1,5 +1,4 @@
 using System;
-using cyraVel0708;
 
 using abstraction.tattva;
 using abstraction.tattva.sql;

@@ -16,7 +16,7 @@ namespace cs_Fa.Library0708
     /// Mst_Cly_Off client on delete and update.
     /// </summary>
     [Serializable]
-    [MysqlTable(typeof(cs0708), DatabaseEngine.MyISAM)]
+    [MysqlTable(typeof(cs0708), DatabaseEngine.InnoDB)]
     public class Fa_Cly_Misc: iCustId
     {
         private double mAth_Cap1_Cur = 0.0;

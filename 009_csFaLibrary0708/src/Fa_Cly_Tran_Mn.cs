@@ -70,7 +70,7 @@ namespace cs_Fa.Library0708 {
         /// </summary>
         [Data(10, NullValue = "")]
         [TextBox(DataSourceUpdateMode = System.Windows.Forms.DataSourceUpdateMode.Never)]
-        public string Vchr_Date_Str { get { return mVchr_Date.DateToString(); } set { mVchr_Date = value.StringToDate(); } }
+        public string Vchr_Date_Str { get { return UtilsDate.DateToString(mVchr_Date); } set { mVchr_Date = UtilsDate.StringToDate(value); } }
 
         [MysqlColumn(NotNull = true)]
         [Data(15, Decimals = 2)]

@@ -545,11 +545,11 @@ namespace cs_Fa.Library0708
 		}
 		
 		/// <summary>
-		/// This references Fa_Mst_Group with ReferenceRule.None on both rules. The form binding is
+		/// This references Fa_Mst_Group with ReferenceRule.NoAction on both rules. The form binding is
 		/// also set to Never.
 		/// </summary>
 		[ComboBox(DataSourceUpdateMode=DataSourceUpdateMode.Never)]
-		[MysqlReferenceColumn(typeof(Fa_Mst_Group), ReferenceRule.None, ReferenceRule.None)]
+		[MysqlReferenceColumn(typeof(Fa_Mst_Group), ReferenceRule.NoAction, ReferenceRule.NoAction)]
         [Data(20)]
 		public long Fa_Grp_Id { 
 			get { 
@@ -625,11 +625,11 @@ namespace cs_Fa.Library0708
 		}
 		
 		/// <summary>
-		/// This references Parameter with ReferenceRule.None for the first rule and Cascade for the
+		/// This references Parameter with ReferenceRule.NoAction for the first rule and Cascade for the
 		/// second. The Data attribute gives length 20, and "" is its null value.
 		/// </summary>
 		[ComboBox(DataSourceUpdateMode=DataSourceUpdateMode.Never)]
-		[MysqlReferenceColumn(typeof(cyraVel.Library0708.Parameter), ReferenceRule.None, ReferenceRule.Cascade)]
+		[MysqlReferenceColumn(typeof(cyraVel.Library0708.Parameter), ReferenceRule.NoAction, ReferenceRule.Cascade)]
         [Data(20, NullValue="")]
 		public string P_Fix_Cd { 
 			get { 

@@ -4,7 +4,6 @@ using System.IO;
 using System.Text;
 using System.Collections.Generic;
 using abstraction.reporting.utilities;
-using abstraction.reporting.interfaces;
 
 namespace abstraction.reporting.engines
 {
@@ -76,7 +75,7 @@ namespace abstraction.reporting.engines
         /// Section Breaks have no meaning to CSV engine, ignore it
         /// </summary>
         /// <param name="isb"></param>
-        protected override void ISectionBreakProcessor(interfaces.iSectionBreak isb)
+        protected override void ISectionBreakProcessor(iSectionBreak isb)
         {
             // section break have no meaning with CSV files, ignore it
         }
@@ -85,7 +84,7 @@ namespace abstraction.reporting.engines
         /// Output the iTable content as CSV records
         /// </summary>
         /// <param name="tbl"></param>
-        protected override void ITableProcessor(interfaces.iTable tbl)
+        protected override void ITableProcessor(iTable tbl)
         {
             if (tbl.Rows.Count > 0)
             {
@@ -95,11 +94,11 @@ namespace abstraction.reporting.engines
                     {
                         // format up each cell in the row
                         ArrayList lrowlines = new ArrayList();
-                        // Each cell can split into several lines, and every line becomes a
-                        // separate field of the same record.
+                        // A cell of several lines stays one field, its lines joined by line
+                        // feeds inside the quotes, so later columns keep their place.
                         for (int ci = 0; ci < row.Cells.Count; ci++)
                         {
-                            lrowlines.AddRange(FormatHelper.ArrayOfLines(row.Cells[ci].ToString()));
+                            lrowlines.Add(string.Join("\n", FormatHelper.ArrayOfLines(row.Cells[ci].ToString())));
                         }
                         string[] lsa = new string[lrowlines.Count];
                         // The array allocated on the previous line is replaced by the one ToArray
@@ -118,12 +117,12 @@ namespace abstraction.reporting.engines
         /// Output a iText as one or more CVS lines
         /// </summary>
         /// <param name="it"></param>
-        protected override void ITextProcessor(interfaces.iText it)
+        protected override void ITextProcessor(iText it)
         {
             PrintCsvLines(FormatHelper.ArrayOfLines(it.Text));
         }
 
-        protected override void IParaProcessor(interfaces.iPara p)
+        protected override void IParaProcessor(iPara p)
         {
             foreach (iText it in p.Texts)
             {

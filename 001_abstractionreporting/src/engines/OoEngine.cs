@@ -11,7 +11,6 @@ using unoidl.com.sun.star.util;
 
 using abstraction;
 using abstraction.reporting;
-using abstraction.open_office;
 
 namespace abstraction.reporting.engines
 {
@@ -674,8 +673,8 @@ namespace abstraction.reporting.engines
 			
 		}
 		/// <summary>
-		/// Bold, italic and underline are only ever turned on here, never reset, so these character
-		/// settings can carry over to later text at the same cursor.
+		/// Bold, italic and underline are set on or off here, so character settings do not carry over
+		/// to later text at the same cursor.
 		/// </summary>
 		private void CommonPropsComplexOn(iContent pContent,
 			XPropertySet pxProps)
@@ -702,11 +701,21 @@ namespace abstraction.reporting.engines
 				pxProps.setPropertyValue("CharWeight",
 					new uno.Any(unoidl.com.sun.star.awt.FontWeight.BOLD));
 			}
+			else
+			{
+				pxProps.setPropertyValue("CharWeight",
+					new uno.Any(unoidl.com.sun.star.awt.FontWeight.NORMAL));
+			}
 
 			if (pContent.HasRTextStyle(RTextStyle.Italics))
 			{
 				pxProps.setPropertyValue("CharPosture",
 					new uno.Any(typeof(unoidl.com.sun.star.awt.FontSlant), unoidl.com.sun.star.awt.FontSlant.ITALIC));
+			}
+			else
+			{
+				pxProps.setPropertyValue("CharPosture",
+					new uno.Any(typeof(unoidl.com.sun.star.awt.FontSlant), unoidl.com.sun.star.awt.FontSlant.NONE));
 			}
 			if (pContent.HasRTextStyle(RTextStyle.Underline))
 			{
@@ -734,6 +743,11 @@ namespace abstraction.reporting.engines
 							unoidl.com.sun.star.awt.FontUnderline.SINGLE));
 						break;
 				}
+			}
+			else
+			{
+				pxProps.setPropertyValue("CharUnderline", new uno.Any(
+					unoidl.com.sun.star.awt.FontUnderline.NONE));
 			}
 		}
 		#endregion

@@ -1,7 +1,6 @@
 using System;
 using unoidl.com.sun.star.beans;
 using unoidl.com.sun.star.container;
-using unoidl.com.sun.star.form;
 using unoidl.com.sun.star.frame;
 using unoidl.com.sun.star.lang;
 using unoidl.com.sun.star.awt;
@@ -60,7 +59,7 @@ namespace abstraction.reporting.engines
                 try
                 {
                     fs = new System.IO.FileStream(mFile.FullName, System.IO.FileMode.Create);
-                    byte[] bytes = abstraction.reporting.engines.templates.oo_doc;
+                    byte[] bytes = abstraction.reporting.templates.oo_doc;
                     fs.Write(bytes, 0, bytes.Length);
                 }
                 catch

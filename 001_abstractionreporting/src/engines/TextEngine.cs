@@ -1062,6 +1062,8 @@ namespace abstraction.reporting.engines
 			int maxCellHeight;
 
 			char[] vBorders;
+			private static readonly System.Runtime.CompilerServices.ConditionalWeakTable<iCell, object> sAbsorbed =
+				new System.Runtime.CompilerServices.ConditionalWeakTable<iCell, object>();
 
 			internal TextRow( iRow ir )
 			{
@@ -1073,6 +1075,7 @@ namespace abstraction.reporting.engines
 				bool skip = false;
 				ArrayList tcs = new ArrayList();
 				iCell cell = null;
+				object absorbed;
 				foreach( iCell ic in row.Cells )
 				{
 					if( !skip )
@@ -1080,9 +1083,11 @@ namespace abstraction.reporting.engines
 						cell = ic;
 						tcs.Add( ic );
 					}
-					else
+					else if( !sAbsorbed.TryGetValue( ic, out absorbed ) )
 					{
+						// a repeated header comes here again: its cells are merged once only
 						cell.Merge( ic );
+						sAbsorbed.Add( ic, null );
 					}
 					skip = ic.Merged;
 				}

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
-using abstraction.tattva.PropertySet;
 using unoidl.com.sun.star.beans;
 using unoidl.com.sun.star.container;
 using unoidl.com.sun.star.frame;

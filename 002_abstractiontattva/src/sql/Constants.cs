@@ -146,14 +146,15 @@ namespace abstraction.tattva.sql
             ConditionalOperators[(int)ConditionalOperator.NotIn] = "NOT IN";
 
             LogicalOperators = new string[Enum.GetValues(typeof(LogicalOperator)).Length];
-            LogicalOperators[(int)LogicalOperator.And] = "AND";
-            LogicalOperators[(int)LogicalOperator.Or] = "OR";
-            LogicalOperators[(int)LogicalOperator.Not] = "NOT";
+            LogicalOperators[(int)LogicalOperator.AND] = "AND";
+            LogicalOperators[(int)LogicalOperator.OR] = "OR";
+            LogicalOperators[(int)LogicalOperator.NOT] = "NOT";
         
             ReferenceRules = new string[Enum.GetValues(typeof(ReferenceRule)).Length];
             ReferenceRules[(int)ReferenceRule.Cascade] = "CASCADE";
             ReferenceRules[(int)ReferenceRule.Restrict] = "RESTRICT";
             ReferenceRules[(int)ReferenceRule.SetNull] = "SET NULL";
+            ReferenceRules[(int)ReferenceRule.NoAction] = "NO ACTION";
           }
     }
 }

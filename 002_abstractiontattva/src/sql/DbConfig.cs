@@ -5,9 +5,7 @@ using System.IO;
 using System.Text;
 using System.Xml;
 using System.Xml.Serialization;
-using abstraction.tattva.PropertySet;
 using abstraction.tattva.winforms;
-using abstraction.tattva.winforms.design;
 
 namespace abstraction.tattva.sql
 {

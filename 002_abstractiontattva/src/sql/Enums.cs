@@ -52,6 +52,11 @@ namespace abstraction.tattva.sql
 		/// not in
 		/// </summary>
 		NI,
+		/// <summary>
+		/// Long names of the operators above.
+		/// </summary>
+		Equal = EQ, NotEqual = NE, GreaterThan = GT, LessThan = LT, GreaterThanEqualTo = GE, LessThanEqualTo = LE,
+		In = IN, Like = LK, Is = IS, NotLike = NL, NotIn = NI,
 	}
 
     /// <summary>
@@ -125,7 +130,15 @@ namespace abstraction.tattva.sql
         /// <summary>
         /// not managed error
         /// </summary>
-        UnknownError
+        UnknownError,
+        /// <summary>
+        /// The database server could not be reached
+        /// </summary>
+        CanNotConnectToDatabase = DatabaseDown,
+        /// <summary>
+        /// The database could not be created
+        /// </summary>
+        CanNotCreateDatabase
 	}
 
 	/// <summary>
@@ -165,7 +178,8 @@ namespace abstraction.tattva.sql
         /// </summary>
         Restrict,
         Cascade,
-        SetNull
+        SetNull,
+        NoAction
 	}
 
     /// <summary>

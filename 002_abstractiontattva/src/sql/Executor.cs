@@ -127,10 +127,10 @@ namespace abstraction.tattva.sql
             if (null != mTrans)
                 try
                 {
-                    // After a commit, no new transaction is begun and mTrans still holds the
-                    // finished one, so later statements on mCmd do not get a fresh transaction
-                    // from here.
+                    // A new transaction is begun after the commit, so later statements stay
+                    // in a transaction that Rollback can undo.
                     this.mTrans.Commit();
+                    this.ResetTransaction();
                 }
                 catch (InvalidOperationException)
                 {
@@ -151,7 +151,10 @@ namespace abstraction.tattva.sql
             // Unlike commit, a rollback on a finished transaction is not caught and reaches the
             // caller.
             if (null != mTrans)
+            {
                 this.mTrans.Rollback();
+                this.ResetTransaction();
+            }
         }
         /// <summary>
         /// ends the transaction gracefully, calling dispose for the transaction object.
@@ -169,9 +172,11 @@ namespace abstraction.tattva.sql
         /// </summary>
         protected virtual void ResetTransaction()
         {
-            // The earlier transaction is neither ended nor disposed first, and the command is not
-            // rebound to the new one.
+            // The earlier transaction is neither ended nor disposed first; the command is bound to
+            // the new one.
             this.BeginTransaction();
+            if (mCmd != null)
+                mCmd.Transaction = mTrans;
         }
 
         #endregion

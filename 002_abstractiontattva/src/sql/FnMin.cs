@@ -3,8 +3,6 @@ namespace abstraction.tattva.sql
     using System;
     using System.Text;
 
-    using Val = abstraction.tattva.sql.Constants.Value;
-
 
     /// <summary>
     /// MIN function.
@@ -29,6 +27,7 @@ namespace abstraction.tattva.sql
         {
             // Renders the function name, an opening bracket, only the first parameter, and a
             // closing bracket. Any extra parameters are ignored.
+            Constants Val = Constants.Value;
             StringBuilder lBuilder = pQuery.Builder;
             lBuilder.Append(Val.FnMin);
             lBuilder.Append(Val.BracketOpen);

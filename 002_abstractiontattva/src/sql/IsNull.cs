@@ -35,7 +35,7 @@ namespace abstraction.tattva.sql
 			pQuery.Builder.Append(Constants.Value.Space);
 			// Takes the operator text from the table at the ISNULL index, followed by the NULL
 			// keyword.
-			pQuery.Builder.Append(Constants.Value.ConditionalOperators[(int)ConditionalOperator.ISNULL]);
+			pQuery.Builder.Append(Constants.Value.ConditionalOperators[(int)ConditionalOperator.Is]);
 			pQuery.Builder.Append(Constants.Value.Space);
 			pQuery.Builder.Append(Constants.Value.Null);
 		}

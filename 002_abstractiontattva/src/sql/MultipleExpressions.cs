@@ -1,5 +1,4 @@
 using System;
-using abstraction.tattva.lang;
 using System.Text;
 namespace abstraction.tattva.sql
 {

@@ -1,5 +1,4 @@
 using System;
-using abstraction.tattva.lang;
 
 namespace abstraction.tattva.sql
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Text;
-using abstraction.tattva.lang;
 
 namespace abstraction.tattva.sql
 {

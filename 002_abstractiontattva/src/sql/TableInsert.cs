@@ -52,14 +52,14 @@ namespace abstraction.tattva.sql
         // With no columns only "()" is written and no VALUES part.
         if (mTable.TableColumns.Count > 0)
         {
-          pQuery.Builder.Append(mTable.TableColumns[0].Name);
+          pQuery.Builder.Append('`').Append(mTable.TableColumns[0].Name).Append('`');
 
           for (int i = 1; i < mTable.TableColumns.Count; i++)
           {
             iColumn lColumn = mTable.TableColumns[i];
             pQuery.Builder.Append(lConstants.Comma);
             pQuery.Builder.Append(lConstants.Space);
-            pQuery.Builder.Append(lColumn.Name);
+            pQuery.Builder.Append('`').Append(lColumn.Name).Append('`');
           }
 
           pQuery.Builder.Append(lConstants.BracketClose);

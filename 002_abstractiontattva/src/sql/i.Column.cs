@@ -1,6 +1,5 @@
 using System.Reflection;
 
-using abstraction.tattva.data;
 
 namespace abstraction.tattva.sql
 {

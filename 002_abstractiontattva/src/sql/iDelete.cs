@@ -3,7 +3,7 @@ namespace abstraction.tattva.sql
     /// <summary>
     /// A relational database DELETE statement.
     /// </summary>
-    public interface iDelete : iInsUpdDel, abstraction.tattva.sql.iSql
+    public interface iDelete : iInsUpdDel
     {
         /// <summary>
         /// Statement deletes from this table the rows matching the conditions.

@@ -2,27 +2,30 @@ using System;
 
 namespace abstraction.tattva.sql
 {
-    /// <summary>
-    /// Anything that can write itself into a QueryBuilder.
-    /// </summary>
-    public interface iExpression
-    {
-        void Expression(QueryBuilder pQuery);
-    }
-
     public interface iSql : iExpression
     {
         TypeExpressions Columns { get; }
         Expressions Sort { get; }
         Conditions Conditions { get; }
     }
-    
+
     /// <summary>
-    /// A query that can be read into rows; FillType is the record type, or null.
+    /// A condition that can stand in a WHERE clause.
     /// </summary>
-    public interface iSelect : iSql
-    {
-        bool Distinct { get; set; }
-        Type FillType { get; }
-    }
+    public interface iWhereCondition : iExpression { }
+
+    /// <summary>
+    /// An INSERT, UPDATE or DELETE statement.
+    /// </summary>
+    public interface iInsUpdDel : iExpression { }
+
+    /// <summary>
+    /// A data definition (DDL) statement.
+    /// </summary>
+    public interface iDefine : iExpression { }
+
+    /// <summary>
+    /// A column assignment in the SET list of an UPDATE.
+    /// </summary>
+    public interface iSetValue : iExpression { }
 }

@@ -3,7 +3,7 @@ namespace abstraction.tattva.sql
     /// <summary>
     /// A relational database UPDATE statement.
     /// </summary>
-    public interface iUpdater : iInsUpdDel, abstraction.tattva.sql.iSql
+    public interface iUpdater : iInsUpdDel
     {
         /// <summary>
         /// Statement updates rows of this table matching the conditions with the set values.

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using abstraction.tattva.PropertySet;
 namespace abstraction.tattva.winforms
 {
 
@@ -20,6 +19,15 @@ namespace abstraction.tattva.winforms
 	/// </summary>
 	/// <param name="pControlProp"></param>
 	public ComboBoxAttribute(string pControlProp) : base(pControlProp) {}
+
+	/// <summary>
+	/// Set the data source update mode with this constructor.
+	/// </summary>
+	public ComboBoxAttribute(DataSourceUpdateMode pSourceMode) : this() { DataSourceUpdateMode = pSourceMode; }
+	/// <summary>
+	/// Set both update modes with this constructor.
+	/// </summary>
+	public ComboBoxAttribute(DataSourceUpdateMode pSourceMode, ControlUpdateMode pControlMode) : this(pSourceMode) { ControlUpdateMode = pControlMode; }
 
 	/// <summary>
 	/// Returns the prefix for this <see cref="Control"/>'s name.

@@ -18,6 +18,10 @@ namespace abstraction.tattva.winforms
 		public TextBoxAttribute() : this("Text") { }
 
 		public TextBoxAttribute( String pControlProp) : base(pControlProp) { }
+
+		public TextBoxAttribute( DataSourceUpdateMode pSourceMode) : this() { DataSourceUpdateMode = pSourceMode; }
+
+		public TextBoxAttribute( DataSourceUpdateMode pSourceMode, ControlUpdateMode pControlMode) : this(pSourceMode) { ControlUpdateMode = pControlMode; }
 		#endregion
 
 		#region Miembros

@@ -1,7 +1,6 @@
 using System;
 using System.Resources;
 using System.Runtime.Serialization;
-using abstraction.tattva.lang;
 namespace abstraction.tattva.winforms
 {
     /// <summary>

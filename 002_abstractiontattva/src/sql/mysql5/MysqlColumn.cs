@@ -2,7 +2,6 @@ using System;
 using System.Reflection;
 using System.Text;
 
-using abstraction.tattva.util;
 
 namespace abstraction.tattva.sql.mysql5
 {
@@ -41,7 +40,8 @@ namespace abstraction.tattva.sql.mysql5
 
             StringBuilder lBuilder = pQuery.Builder;
 
-            lBuilder.Append(PropertyInfo.Name);
+            // Quoted, so a column named like a reserved word (e.g. Range) can be created.
+            lBuilder.Append('`').Append(PropertyInfo.Name).Append('`');
             lBuilder.Append(MysqlConstants.Space);
             lBuilder.Append(Clauses.Value.GetSqlTypes(PropertyInfo.PropertyType));
             Clauses.Value.WriteSqlType(DataAttr.Length, DataAttr.Decimals, PropertyInfo.PropertyType, lBuilder);

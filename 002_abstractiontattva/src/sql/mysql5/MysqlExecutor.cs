@@ -563,6 +563,13 @@ namespace abstraction.tattva.sql.mysql5
 
             try
             {
+                // A table dump names no database (--tables overrides -B), so the stream first
+                // selects the one that Restore loads the tables into.
+                if (pMode != eBackupMode.Schema)
+                {
+                    byte[] lUse = Encoding.ASCII.GetBytes("USE " + lSchema.Name + ";\n");
+                    pStream.Write(lUse, 0, lUse.Length);
+                }
                 foreach (string lCommand in lCommands)
                 {
                     // Each command runs as its own process. Their outputs are appended to pStream
@@ -621,11 +628,12 @@ namespace abstraction.tattva.sql.mysql5
             string lRestoreApp = this.RestoreProgName;
             try
             {
-                // Only stdin is redirected. Flush pushes the buffered data, but the process is not
-                // waited for, so Restore can return before mysql has finished.
+                // Only stdin is redirected. Closing it ends mysql's input, and Restore returns
+                // once mysql has finished.
                 ps = RunMySQLProcess(lRestoreApp, this.RestoreProgramPerms, true, false);
                 Utilities.StreamTransfer(pStream, false, ps.StandardInput.BaseStream, false);
-                ps.StandardInput.Flush();
+                ps.StandardInput.Close();
+                ps.WaitForExit();
             }
             catch (Exception e)
             {
