@@ -80,6 +80,7 @@ namespace cyraVel.EnterpriseService0708 {
                 lMigrate.MigrateFa(lExe, lCustId, lOldCustId, lSelectedPrevClient.Status);
 
             }
+            lExe.Dispose();
         }
         public cs_Fa.Library0708.MigrationItCmmnInfo MigrationItCmmnRetrieve(cs_Fa.Library0708.MigrationItCmmnInfo pInfo) {
             // The string argument is only there to fit the delegate signature, and the worker

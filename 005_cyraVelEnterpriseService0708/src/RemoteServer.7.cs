@@ -299,11 +299,12 @@ namespace cyraVel.EnterpriseService0708 {
 		}
 
 		/// <summary>
-		/// Only Anx_BP_Mn is deleted by customer. The child collections below are inserted again on
-		/// every save, so they rely on that delete reaching them, whether by cascade or by the
-		/// executor.
+		/// Anx_BP_Othr (MyISAM, no cascade) is deleted by customer first, then Anx_BP_Mn, whose
+		/// cascade reaches the depreciation rows. The child collections below are inserted again
+		/// on every save.
 		/// </summary>
 		private void BpSave(iExecutor exe, long pCustId, BpInfo pInfo) {
+            DeleteByCustId(exe, typeof(Anx_BP_Othr), pCustId);
             DeleteByCustId(exe, typeof(Anx_BP_Mn), pCustId);
 			exe.Delete(new object[] { pInfo.AnxNotes });
 

@@ -160,6 +160,7 @@ namespace cyraVel.EnterpriseService0708
             // client would sit beside the old ones and be returned twice on the next retrieve. The
             // Module condition keeps Urf rows, which share this table, untouched.
             exe.ExecuteInsUpdDel(deleteor);
+            DeleteByCustIdModule(exe, typeof(Anx_Spf_Urf_Othr), pCustId, eModules.BpSPF.ToString());
 
             // The stored note is deleted even when the new one is empty. AddAnxNoteIfContent then
             // reinserts it only if it has content, so clearing the note text on the client removes
@@ -276,6 +277,7 @@ namespace cyraVel.EnterpriseService0708
             // column. Without the Module condition added above, saving Urf would also delete every
             // Spf row of the customer.
             exe.ExecuteInsUpdDel(deleteor);
+            DeleteByCustIdModule(exe, typeof(Anx_Spf_Urf_Othr), pCustId, eModules.BpURF.ToString());
 
             exe.Delete(new object[] { pInfo.AnxNotes });
 

@@ -54,8 +54,8 @@ namespace cyraVel.Library0708 {
 			get { return mP_Fix_Cd; }
 			set { mP_Fix_Cd = value; }
 		}
-		/// <summary>Counter</summary>
-		[Data(4, NullValue = 0)]
+		/// <summary>Counter; 0 is a real value on the one-per-code rows, so only -1 is null.</summary>
+		[Data(4, NullValue = -1)]
 		[TextBox(DataSourceUpdateMode = DataSourceUpdateMode.Never)]
 		[MysqlPrimaryKeyColumn(NotNull = false)]
 		public int D_Ctr {

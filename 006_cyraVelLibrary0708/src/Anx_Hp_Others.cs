@@ -110,9 +110,9 @@ namespace cyraVel.Library0708
         }
 
         /// <summary>
-        /// 
+        /// 0 is a real counter here (rows are told apart by P_Fix_Cd), so only -1 is null.
         /// </summary>
-        [Data(2, NullValue = (int)0)]
+        [Data(2, NullValue = -1)]
         [TextBox(DataSourceUpdateMode = DataSourceUpdateMode.Never)]
         [MysqlPrimaryKeyColumn(NotNull = true)]
         public int Hp_SCtr

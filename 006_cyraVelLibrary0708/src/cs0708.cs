@@ -71,6 +71,8 @@ namespace cyraVel.Library0708
 		private SrvcTax_Chlln mSrvcTaxChlln;
 		private SrvcTax_Ret_Mn mSrvcTax_Ret_Mn;
  		private SrvcTax_Ret_Othr mSrvcTax_Ret_Othr;
+		private Tds_MstDdctr mTds_MstDdctr;
+		private Tds_MstParty mTds_MstParty;
  			
 		/// <summary>
 		/// All properties are read-only, so callers cannot swap out a table object through this
@@ -351,6 +353,16 @@ namespace cyraVel.Library0708
         public SrvcTax_Ret_Othr SrvcTax_Ret_Othr
         {
  			get { return mSrvcTax_Ret_Othr; }
+        }
+
+        public Tds_MstDdctr Tds_MstDdctr
+        {
+			get { return mTds_MstDdctr; }
+        }
+
+        public Tds_MstParty Tds_MstParty
+        {
+			get { return mTds_MstParty; }
         }
 	}
 }

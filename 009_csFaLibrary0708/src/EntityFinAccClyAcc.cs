@@ -144,7 +144,7 @@ namespace cs_Fa.Library0708
 			set { mFa_Grp_Id = value; }
 		}
 
-		[MysqlReferenceColumn(typeof(Fa_Cly_Group), ReferenceRule.Cascade, ReferenceRule.Cascade, NotNull = true)]
+		[MysqlReferenceColumn(typeof(Fa_Cly_Misc), ReferenceRule.Cascade, ReferenceRule.Cascade, NotNull = true)]
 		[TextBox(DataSourceUpdateMode.Never)]
 		[Data(20, NullValue = -1L)]
 		public long Cust_Id
@@ -153,7 +153,7 @@ namespace cs_Fa.Library0708
 			set { mCust_Id = value; }
 		}
 
-		[MysqlReferenceColumn(typeof(Fa_Cly_Group), ReferenceRule.Cascade, ReferenceRule.Cascade, NotNull = true)]
+		[MysqlReferenceColumn(typeof(Fa_Cly_Misc), ReferenceRule.Cascade, ReferenceRule.Cascade, NotNull = true)]
 		[TextBox(DataSourceUpdateMode.Never)]
 		[Data(1)]
 		public int Year_CN

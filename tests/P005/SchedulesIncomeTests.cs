@@ -59,7 +59,7 @@ namespace Enterprise.Tests.P005
             foreach (int lSo in new[] { 1, 2 })
             {
                 Anx_Hp_Mn lHp = new Anx_Hp_Mn { Hp_Name = "House " + lSo };
-                lHp.OthersDedn = new[] { new Anx_Hp_Othr { P_Fix_Cd = "02Sop", O_Amt1 = lSo } };
+                lHp.OthersDedn = new[] { new Anx_Hp_Othr { P_Fix_Cd = "02Sop", Hp_SCtr = 1, O_Amt1 = lSo } };
                 HpInfo lInfo = new HpInfo(lSo) { HpsMn = new[] { lHp }, AnxNotes = Note("hp " + lSo) };
                 lInfo.SetNumbering(lId);
                 for (int i = 0; i < 2; i++)

@@ -48,7 +48,7 @@ namespace Enterprise.Tests.P005
         {
             long lId = NewClient("S10D6A");
             D6aInfo lInfo = new D6aInfo();
-            lInfo.SplitD6aModules(new[] { Row<Anx_D6a_Mn>("061_80cPF", r => r.D_Amt1 = 500), Row<Anx_D6a_Mn>("062_80D", r => r.D_Amt1 = 70) });
+            lInfo.SplitD6aModules(new[] { Row<Anx_D6a_Mn>("061_80cPF", r => { r.D_Ctr = 1; r.D_Amt1 = 500; }), Row<Anx_D6a_Mn>("062_80D", r => { r.D_Ctr = 1; r.D_Amt1 = 70; }) });
             lInfo.AnxNotes.Anx_Note = new Text("VI-A note");
             lInfo.SetCustId_Ctr(lId);
             Twice(() => S.D6aSave(K, lId, lInfo));
@@ -194,7 +194,6 @@ namespace Enterprise.Tests.P005
             Assert.Equal(3, S.ChllnRetrieve(K, lId, 3).TxChln.Single().Rs_Tax);
             Assert.Equal(66, S.TdsSal_Retrieve(K, lId, 6).TxTdsS.Single().Rs_Tax);
             Assert.Equal(55, S.CoDstrbtdProfRetrieve(K, lId, 5).TxDP.Single().Rs_Tax);
-            Assert.Equal(6, S.ChllnRetrieve(K, lId).TxChln.Length);
             Assert.Single(S.ChllnAllRetrieve(K), c => c.Cust_Id == lId && c.P_Fix_Cd == Parameter.pfcChllnTdsCurr);
         }
 

@@ -69,7 +69,12 @@ namespace Enterprise.Tests.P005
 
             Assert.Equal(lId, lFa.LastYrRetrieve(new LastYrInfo { CustCd_Old = "YM182" }).CustId_Old);
             Assert.Contains(lFa.MigrationItCmmnRetrieve(new MigrationItCmmnInfo()).Clients, c => c.Cust_Id == lId);
-            Assert.Equal("Client YM182", lFa.MigrationItRetrieve(new[] { new MigrationItInfo { CustId_Old = lId } }).Single().ClyM_Data.Cust_Nm);
+            lFa.FaClyAccTemplate(K, FaClyAccOptions.OptionsForFaAccTemplate(lId, "Client YM182", 1, true));
+            MigrationItInfo lIt = lFa.MigrationItRetrieve(new[] { new MigrationItInfo { CustId_Old = lId } }).Single();
+            Assert.Equal("Client YM182", lIt.ClyM_Data.Cust_Nm);
+            Assert.Equal(2, lIt.Fa_ClyMisc.Year_CN);
+            Assert.NotEmpty(lIt.Fa_ClyAcc);
+            Assert.Equal(lFa.FaClyAccRetrieve(K, lId, 1).MstClyAccMn.Length, lIt.Fa_ClyAcc.Count(a => a.Year_CN == 2));
             Assert.NotEmpty(lByl.MigrationBylCmmnRetrieve(new MigrationBylCmmnInfo()).Byl_MstCo);
             Assert.NotNull(lByl.MigrationBylRetrieve(new MigrationBylInfo()).Byl_BylMn);
             Assert.NotEmpty(lFa.MigrationAllByldataRetrieve(new MigrationBylClyInfo()).Byl_MstCo);
