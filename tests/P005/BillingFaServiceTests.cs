@@ -9,29 +9,15 @@ namespace Enterprise.Tests.P005
 {
     /// <summary>Billing (sellaVex) and accounting (cs_Fa) jobs through the remoting proxy of the service.</summary>
     [Collection("Service")]
-    public class BillingFaServiceTests : IDisposable
+    public class BillingFaServiceTests : ServiceSession
     {
-        readonly iEnterpriseRemoteServer S;
         readonly iEnterpriseRemoteBillingServer B;
         readonly iEnterpriseRemoteFaServer F;
-        readonly long K;
 
-        public BillingFaServiceTests(ServiceFixture pFixture)
+        public BillingFaServiceTests(ServiceFixture pFixture) : base(pFixture)
         {
-            S = pFixture.Server;
             B = (iEnterpriseRemoteBillingServer)S;
             F = (iEnterpriseRemoteFaServer)S;
-            K = S.Login("ADMIN", "admin").SessionKey;
-        }
-
-        public void Dispose() { S.Logout(K); }
-
-        long NewClient(string pCd)
-        {
-            Mst_Cly_Off lClient = new Mst_Cly_Off();
-            lClient.Cust_Cd = pCd; lClient.Cust_Nm = "Client " + pCd; lClient.Grp_Id = 1;
-            lClient.ClyReturn.R_DueDt = lClient.ClyReturn.A_DueDt = new DateTime(2007, 7, 31);
-            return S.ClientSave(K, lClient);
         }
 
         static Mst_Byl_Co Co(string pName, long pCustId)

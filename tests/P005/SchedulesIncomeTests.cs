@@ -7,26 +7,9 @@ namespace Enterprise.Tests.P005
 {
     /// <summary>Income schedules: each Info saved twice through the service comes back once, with its notes.</summary>
     [Collection("Service")]
-    public class SchedulesIncomeTests : IDisposable
+    public class SchedulesIncomeTests : ServiceSession
     {
-        readonly iEnterpriseRemoteServer S;
-        readonly long K;
-
-        public SchedulesIncomeTests(ServiceFixture pFixture)
-        {
-            S = pFixture.Server;
-            K = S.Login("ADMIN", "admin").SessionKey;
-        }
-
-        public void Dispose() { S.Logout(K); }
-
-        long NewClient(string pCd)
-        {
-            Mst_Cly_Off lClient = new Mst_Cly_Off();
-            lClient.Cust_Cd = pCd; lClient.Cust_Nm = "Client " + pCd; lClient.Grp_Id = 1;
-            lClient.ClyReturn.R_DueDt = lClient.ClyReturn.A_DueDt = new DateTime(2007, 7, 31);
-            return S.ClientSave(K, lClient);
-        }
+        public SchedulesIncomeTests(ServiceFixture pFixture) : base(pFixture) { }
 
         static Anx_Notes Note(string pText) { return new Anx_Notes { Anx_Note = pText }; }
 

@@ -12,26 +12,9 @@ namespace Enterprise.Tests.P005
     /// through the remoting proxy and read back once, with its rows and notes.
     /// </summary>
     [Collection("Service")]
-    public class SchedulesTaxTests : IDisposable
+    public class SchedulesTaxTests : ServiceSession
     {
-        readonly iEnterpriseRemoteServer S;
-        readonly long K;
-
-        public SchedulesTaxTests(ServiceFixture pFixture)
-        {
-            S = pFixture.Server;
-            K = S.Login("ADMIN", "admin").SessionKey;
-        }
-
-        public void Dispose() { S.Logout(K); }
-
-        long NewClient(string pCd)
-        {
-            Mst_Cly_Off lClient = new Mst_Cly_Off();
-            lClient.Cust_Cd = pCd; lClient.Cust_Nm = "Client " + pCd; lClient.Grp_Id = 1;
-            lClient.ClyReturn.R_DueDt = lClient.ClyReturn.A_DueDt = new DateTime(2007, 7, 31);
-            return S.ClientSave(K, lClient);
-        }
+        public SchedulesTaxTests(ServiceFixture pFixture) : base(pFixture) { }
 
         static T Row<T>(string pFixCd, Action<T> pSet) where T : new()
         {

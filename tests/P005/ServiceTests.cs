@@ -63,13 +63,13 @@ namespace Enterprise.Tests.P005
     [CollectionDefinition("Service")]
     public class ServiceCollection : ICollectionFixture<ServiceFixture> { }
 
-    [Collection("Service")]
-    public class ServiceTests : IDisposable
+    /// <summary>A test class of the "Service" collection: logged in as ADMIN for each test, logged out after it.</summary>
+    public abstract class ServiceSession : IDisposable
     {
-        readonly iEnterpriseRemoteServer S;
-        long K;
+        protected readonly iEnterpriseRemoteServer S;
+        protected long K;
 
-        public ServiceTests(ServiceFixture pFixture)
+        protected ServiceSession(ServiceFixture pFixture)
         {
             S = pFixture.Server;
             K = S.Login("ADMIN", "admin").SessionKey;
@@ -77,13 +77,19 @@ namespace Enterprise.Tests.P005
 
         public void Dispose() { S.Logout(K); }
 
-        long NewClient(string pCd)
+        protected long NewClient(string pCd)
         {
             Mst_Cly_Off lClient = new Mst_Cly_Off();
             lClient.Cust_Cd = pCd; lClient.Cust_Nm = "Client " + pCd; lClient.Grp_Id = 1;
             lClient.ClyReturn.R_DueDt = lClient.ClyReturn.A_DueDt = new DateTime(2007, 7, 31);
             return S.ClientSave(K, lClient);
         }
+    }
+
+    [Collection("Service")]
+    public class ServiceTests : ServiceSession
+    {
+        public ServiceTests(ServiceFixture pFixture) : base(pFixture) { }
 
         [Fact]
         public void Job1_RegisterClientChecksVersionAndLicenceIsTrial()

@@ -10,18 +10,9 @@ using Prev = cyraVel.Library;
 namespace Enterprise.Tests.P005
 {
     [Collection("Service")]
-    public class YearMigrationServiceTests : IDisposable
+    public class YearMigrationServiceTests : ServiceSession
     {
-        readonly iEnterpriseRemoteServer S;
-        readonly long K;
-
-        public YearMigrationServiceTests(ServiceFixture pFixture)
-        {
-            S = pFixture.Server;
-            K = S.Login("ADMIN", "admin").SessionKey;
-        }
-
-        public void Dispose() { S.Logout(K); }
+        public YearMigrationServiceTests(ServiceFixture pFixture) : base(pFixture) { }
 
         /// <summary>
         /// Last year's schema cs0607 beside the service's cs0708 (the tables of unchanged shape copied
