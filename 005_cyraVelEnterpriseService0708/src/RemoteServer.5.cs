@@ -199,7 +199,7 @@ namespace cyraVel.EnterpriseService0708
             {
                 GetMigrateManySelector<Anx_Notes>(exe, out lSelect, out lTable, lCustIdAry);
 
-                // Excludes the LETTER notes, which were already attached to ClyM_Data in the
+                // Excludes the MCly notes, which were already attached to ClyM_Data in the
                 // masters section.
                 lSelect.Conditions.Add(new Condition(lTable.TableColumns["Module"], ConditionalOperator.NotEqual, Common0708.eModules.MCly.ToString()));
                 loadResult = (Array)exe.ExecuteSelect(lSelect);

@@ -90,7 +90,7 @@ namespace cyraVel.EnterpriseService0708
 
         private SpfInfo SpfRetrieve(iExecutor exe, long pCustId)
 		{
-            // The module name given here is the same Spf_Ind key used to select rows and notes
+            // The module name given here is the same BpSPF key used to select rows and notes
             // below, and also by SpfSave.
             SpfInfo lInfo = new SpfInfo(eModules.BpSPF.ToString());
             
@@ -226,7 +226,7 @@ namespace cyraVel.EnterpriseService0708
             sLogger.Debug("retrieved Urf othr: " + lInfo.UrfDedn.Length);
 
 
-            // Urf notes are stored under the Urf module key, apart from the Spf_Ind notes that
+            // Urf notes are stored under the BpURF module key, apart from the BpSPF notes that
             // live in the same tables.
             lInfo.AnxNotes = GetAnxNotes(exe, pCustId, eModules.BpURF.ToString());
 
@@ -486,7 +486,7 @@ namespace cyraVel.EnterpriseService0708
             // and the year mirrors the main select.
             lInfo.SetExp_CommnItems((Anx_Cg_Othr[])exe.ExecuteSelect(selector));
 
-            // The speculation note is stored under Cg_Si, apart from the three capital gains
+            // The speculation note is stored under BpSI, apart from the three capital gains
             // notes.
             lInfo.AnxNotes = GetAnxNotes(exe, pCustId, eModules.BpSI.ToString());
             lInfo.MasterAnxNotes = FindMstAnxNotesByModule(exe, new int[] { 5, 1 });

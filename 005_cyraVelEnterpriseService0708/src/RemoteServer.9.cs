@@ -266,8 +266,8 @@ namespace cyraVel.EnterpriseService0708
         }
 		private void AgrAopSave(iExecutor exe, long pCustId, AgrAopInfo pInfo)
         {
-            // Only rows of the Agricultr module are removed, because Anx_Misc_Prm also holds
-            // exempt-income (Exempted and EduInst) rows for the same customer.
+            // Only rows of the AgrI module are removed, because Anx_Misc_Prm also holds
+            // exempt-income (ICX and XCT) rows for the same customer.
             DeleteByCustIdModule(
 				exe, typeof(Anx_Misc_Prm), pCustId, eModules.AgrI.ToString()
 			);
@@ -368,7 +368,7 @@ namespace cyraVel.EnterpriseService0708
         }
 		private void XmptIncmSave(iExecutor exe, long pCustId, XmptIncmInfo pInfo)
         {
-            // Filtering by the Exempted module keeps agricultural and section-11 rows in the
+            // Filtering by the ICX module keeps agricultural and section-11 rows in the
             // shared table intact.
             DeleteByCustIdModule(exe, typeof(Anx_Misc_Prm), pCustId, eModules.ICX.ToString());
 			exe.Delete(new object[] { pInfo.AnxNotes });
@@ -414,7 +414,7 @@ namespace cyraVel.EnterpriseService0708
 		}
 		private void Xmpt11Save(iExecutor exe, long pCustId, Xmpt11Info pInfo)
         {
-            // Only EduInst rows are replaced. DmdIncm is optional and is added only when present.
+            // Only XCT rows are replaced. DmdIncm is optional and is added only when present.
             DeleteByCustIdModule(exe, typeof(Anx_Misc_Prm), pCustId, eModules.XCT.ToString());
 			exe.Delete(new object[] { pInfo.AnxNotes });
 

@@ -20,7 +20,6 @@ namespace cyraVel.Library0708 {
 		private int mPI_Modu;
 		private int mPI_Ctr;
 		private string mPI_Name = "";
-		private double mPI_Amt;
 		private Anx_Bp_Pi_Othr[] mIndividualAddns = new Anx_Bp_Pi_Othr[0];
 		private Anx_Bp_Pi_Othr[] mIndividualDedns = new Anx_Bp_Pi_Othr[0];
 
@@ -54,17 +53,6 @@ namespace cyraVel.Library0708 {
 		public string PI_Name {
 			get { return mPI_Name; }
 			set { this.mPI_Name = value; }
-		}
-
-		/// <summary>
-		/// Gross receipts of the item (the "03PI_44xx_GR" parameters).
-		/// </summary>
-		[Data( 15, Decimals = 2, NullValue = 0.0 )]
-		[MysqlColumn( NotNull = false )]
-		[TextBox( DataSourceUpdateMode = DataSourceUpdateMode.Never )]
-		public double PI_Amt {
-			get { return mPI_Amt; }
-			set { this.mPI_Amt = value; }
 		}
 
 		public Anx_Bp_Pi_Othr[] IndividualAddns {

@@ -162,7 +162,7 @@ namespace RTFReportEngine
                 i = keyEndIndex + 2;
             }
 
-            // The key list, one key per line, is overwritten on every call in the temp folder.
+            // The key list is overwritten on every call and holds one key per line.
             System.IO.StreamWriter tw = new System.IO.StreamWriter(Path.Combine(Path.GetTempPath(), "keys.rtf"));
             tw.Write(tempBuilder.ToString());
             tw.Close();

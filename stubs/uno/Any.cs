@@ -10,7 +10,6 @@ namespace uno
     /// </summary>
     public struct Any
     {
-        private Type mType;
         private object mValue;
 
         public Any(bool pValue) : this(typeof(bool), pValue) { }
@@ -21,23 +20,12 @@ namespace uno
 
         public Any(Type pType, object pValue)
         {
-            mType = pType;
             mValue = pValue;
-        }
-
-        public Type Type
-        {
-            get { return mType; }
         }
 
         public object Value
         {
             get { return mValue; }
-        }
-
-        public override string ToString()
-        {
-            return unoidl.standin.Dump.Format(mValue);
         }
     }
 }

@@ -1,6 +1,6 @@
 // Stand-in for the WMI wrapper class ROOT.CIMV2.Win32.Processor (generated from Win32_Processor on
 // Windows). WMI is not implemented on Mono, so this one reads the processor from /proc/cpuinfo.
-// Only the members the project calls: the constructor taking the DeviceID and ProcessorId.
+// Only the members the project calls: the constructor taking the DeviceID, and ProcessorId.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -11,7 +11,6 @@ namespace ROOT.CIMV2.Win32
     {
         private const string CpuInfoFile = "/proc/cpuinfo";
 
-        private readonly string mDeviceID;
         private readonly Dictionary<string, string> mFields = new Dictionary<string, string>();
 
         /// <summary>
@@ -19,7 +18,6 @@ namespace ROOT.CIMV2.Win32
         /// </summary>
         public Processor(string pDeviceID)
         {
-            mDeviceID = pDeviceID;
             int lIndex;
             if (pDeviceID == null || !pDeviceID.StartsWith("cpu") || !int.TryParse(pDeviceID.Substring(3), out lIndex))
                 return;
@@ -38,11 +36,6 @@ namespace ROOT.CIMV2.Win32
                 else if (lCurrent == lIndex)
                     mFields[lKey] = lValue;
             }
-        }
-
-        public string DeviceID
-        {
-            get { return mDeviceID; }
         }
 
         /// <summary>

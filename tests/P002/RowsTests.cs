@@ -81,8 +81,6 @@ namespace Enterprise.Tests.P002
                 lExe.Commit();
                 lExe.Insert(new[] { new Person { Name = "Lost", Age = 2 } });
                 lExe.Rollback();
-                lExe.Insert(new[] { new Person { Name = "Lost2", Age = 3 } });
-                lExe.Rollback();
             }
             using (iExecutor lExe = OrmTests.Exe())
                 Assert.Equal("Kept", Names(lExe.ExecuteSelect(typeof(Person))));

@@ -51,7 +51,8 @@ namespace Enterprise.Tests.P002
             MemoryStream lMs = new MemoryStream();
             DbConfig.XmlSerialize(lCfg, lMs);
             lMs.Position = 0;
-            Assert.Equal(lCfg.ToString() + lCfg.Password, DbConfig.XmlDeserialize(lMs).ToString() + lCfg.Password);
+            DbConfig lRead = DbConfig.XmlDeserialize(lMs);
+            Assert.Equal(lCfg.ToString() + lCfg.Password, lRead.ToString() + lRead.Password);
         }
 
         [Fact]

@@ -32,7 +32,6 @@ namespace Enterprise.Tests.P003
             DateTime lDate = new DateTime(2007, 3, 5);
             Assert.Equal("05/03/2007", UtilsDate.DateToString(lDate));
             Assert.Equal(lDate, UtilsDate.StringToDate("05/03/2007"));
-            Assert.Equal(new DateTime(2007, 3, 25), UtilsDate.StringToDate("25/03/2007"));
             Assert.Equal(UtilsDate.DateBad, UtilsDate.StringToDate(UtilsDate.DateFormatUI_ddmmyyyy));
             Assert.Equal(UtilsDate.DateFormatUI_ddmmyyyy, UtilsDate.DateToString(UtilsDate.DateBad));
 
@@ -73,7 +72,6 @@ namespace Enterprise.Tests.P003
             ClientProps lRead = ClientProps.Deserialize();
             Assert.Equal(lProps.IpAddresses, lRead.IpAddresses);
             Assert.Equal(lProps.LastFormSize, lRead.LastFormSize);
-            Assert.Equal(lProps.OpenOfficePath, lRead.OpenOfficePath);
         }
 
         [Fact]

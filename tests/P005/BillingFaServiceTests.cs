@@ -199,7 +199,7 @@ namespace Enterprise.Tests.P005
         }
 
         [Fact]
-        public void DepreciationAndMiscDelete()
+        public void DepreciationAndMiscDetails()
         {
             long lCust = NewClient("P11D");
             Chart(lCust, 1, true);
@@ -212,7 +212,11 @@ namespace Enterprise.Tests.P005
             Assert.Equal(1000, F.FaDprnRetrieve(K, lCust, 1).DprMns.Single().Dpr_Opng);
             F.FaDprnDelete(K, lCust, lInfo);
             Assert.Empty(F.FaDprnRetrieve(K, lCust, 1).DprMns);
-            F.FaMiscDelete(K, lCust, F.FaMiscRetrieve(K, lCust, 1));
+            FaMiscInfo lMisc = F.FaMiscRetrieve(K, lCust, 1);
+            lMisc.FaClyMisc[0].Co_Name = "P11 Misc";
+            F.FaMiscSave(K, lCust, lMisc);
+            Assert.Equal("P11 Misc", F.FaMiscRetrieve(K, lCust, 1).FaClyMisc.Single().Co_Name);
+            F.FaMiscDelete(K, lCust, lMisc);
             Assert.Empty(F.FaClyAccRetrieve(K, lCust, 1).MstClyAccMn);
         }
     }

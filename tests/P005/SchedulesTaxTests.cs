@@ -155,13 +155,10 @@ namespace Enterprise.Tests.P005
             lAst.TxAdv = new[] { new Anx_Tax_Pd_Ast { Rs_Tax = 22 } };
             lAst.SetCustId_Ctr(lId);
             Twice(() => S.AstPdSave(K, lId, lAst));
-            foreach (int lMode in new[] { 2, 3 })
-            {
-                ChllnInfo lChlln = new ChllnInfo(lMode);
-                lChlln.TxChln = new[] { Row<Anx_Tax_Pd_Ast>(lMode == 2 ? Parameter.pfcChllnTdsCurr : Parameter.pfcChllnFbtCurr, r => r.Rs_Tax = lMode) };
-                lChlln.SetCustId_Ctr(lId, lMode);
-                Twice(() => S.ChllnSave(K, lId, lChlln));
-            }
+            ChllnInfo lChlln = new ChllnInfo(2);
+            lChlln.TxChln = new[] { Row<Anx_Tax_Pd_Ast>(Parameter.pfcChllnTdsCurr, r => r.Rs_Tax = 2) };
+            lChlln.SetCustId_Ctr(lId, 2);
+            Twice(() => S.ChllnSave(K, lId, lChlln));
             TdsSalInfo lSal = new TdsSalInfo();
             lSal.TxTdsS = new[] { new Anx_Tax_Pd_Ast { Rs_Tax = 66 } };
             lSal.SetCustId_Ctr(lId);
@@ -174,7 +171,6 @@ namespace Enterprise.Tests.P005
             Assert.Equal(11, lBack.TxTds.Single().Rs_Tax);
             Assert.Equal(22, lBack.TxAdv.Single().Rs_Tax);
             Assert.Equal(2, S.ChllnRetrieve(K, lId, 2).TxChln.Single().Rs_Tax);
-            Assert.Equal(3, S.ChllnRetrieve(K, lId, 3).TxChln.Single().Rs_Tax);
             Assert.Equal(66, S.TdsSal_Retrieve(K, lId, 6).TxTdsS.Single().Rs_Tax);
             Assert.Equal(55, S.CoDstrbtdProfRetrieve(K, lId, 5).TxDP.Single().Rs_Tax);
             Assert.Single(S.ChllnAllRetrieve(K), c => c.Cust_Id == lId && c.P_Fix_Cd == Parameter.pfcChllnTdsCurr);
@@ -216,6 +212,7 @@ namespace Enterprise.Tests.P005
             Assert.Equal(700, lBack.FbtMn.Single().F_GrossQ1);
             Assert.Equal("R1", lBack.FbtReturnDtls.FRet_Rcpt_No);
             Assert.Equal(8, lBack.FbtChln_AdvCur.Single().Rs_Tax);
+            Assert.Equal(8, S.ChllnRetrieve(K, lId, 3).TxChln.Single().Rs_Tax);
             Assert.Empty(S.FbtRetrieve(K, lId, 2).FbtMn);
             Assert.Single(S.FbtRetrieveRetFylg(K, 1), r => r.Cust_Id == lId);
         }

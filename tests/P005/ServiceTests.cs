@@ -124,7 +124,7 @@ namespace Enterprise.Tests.P005
             S.SessionSave(K, lSession);
             Assert.Contains(S.SessionRetrieve(K).Sessions, s => s.Action == "1P005");
             SsnDelOptions lDel = new SsnDelOptions();
-            lDel.mFilterFromDate = 0; lDel.mFilterToDate = DateTime.MaxValue.Ticks;
+            lDel.mFilterFromDate = lDel.mFilterToDate = lSession.Tyme;
             S.SessionDelete(K, lDel);
             Assert.DoesNotContain(S.SessionRetrieve(K).Sessions, s => s.Action == "1P005");
             S.LockModule(K, 1, new[] { eModules.SAL });

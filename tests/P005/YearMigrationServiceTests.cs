@@ -51,10 +51,7 @@ namespace Enterprise.Tests.P005
         [Fact]
         public void Job18_ExportsForNextYear()
         {
-            Mst_Cly_Off lClient = new Mst_Cly_Off();
-            lClient.Cust_Cd = "YM182"; lClient.Cust_Nm = "Client YM182"; lClient.Grp_Id = 1;
-            lClient.ClyReturn.R_DueDt = lClient.ClyReturn.A_DueDt = new DateTime(2007, 7, 31);
-            long lId = S.ClientSave(K, lClient);
+            long lId = NewClient("YM182");
             iEnterpriseRemoteFaServer lFa = (iEnterpriseRemoteFaServer)S;
             iEnterpriseRemoteBillingServer lByl = (iEnterpriseRemoteBillingServer)S;
 

@@ -49,6 +49,13 @@ namespace Enterprise.Tests.P006
                 foreach (System.Reflection.PropertyInfo lTable in typeof(cs0708).GetProperties())
                     lExe.ExecuteSelect(lTable.PropertyType);   // every table reads back into its class
                 Assert.Equal("ADMIN", ((Mst_Staff[])lExe.ExecuteSelect(typeof(Mst_Staff)))[0].Staff_Cd);
+                // a counter left at 0 is stored as 0, not as a null key
+                long lId = lExe.InsertAutoIncrement(new Mst_Cly_Off { Cust_Cd = "P006", Cust_Nm = "P006" });
+                Anx_Hp_Mn lHp = new Anx_Hp_Mn();
+                lHp.SetKeys(lId, 1, 1);
+                lExe.Insert(new object[] { lHp, new Anx_Hp_Othr { Cust_Id = lId, Hp_Ctr = 1, Hp_SO = 1, P_Fix_Cd = "02Sop" },
+                    new Anx_D6a_Mn { Cust_Id = lId, P_Fix_Cd = "062_80D" } });
+                lExe.Rollback();
             }
         }
     }

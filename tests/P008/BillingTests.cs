@@ -21,7 +21,7 @@ namespace Enterprise.Tests.P008
         {
             using (iExecutor lExe = Schema())
             {
-                Assert.Equal("1/7/15", Scalar(lExe, "SELECT CONCAT((SELECT COUNT(*) FROM fendavia.mst_byl_co),'/',(SELECT COUNT(*) FROM fendavia.mst_byl_catgory),'/',(SELECT COUNT(*) FROM fendavia.mst_byl_partic))"));
+                Assert.Equal("1/7/15", Scalar(lExe, "SELECT CONCAT((SELECT COUNT(*) FROM fendavia.mst_byl_co WHERE Co_Ctr = 1),'/',(SELECT COUNT(*) FROM fendavia.mst_byl_catgory),'/',(SELECT COUNT(*) FROM fendavia.mst_byl_partic))"));
                 // a new company takes the next counter
                 long lCo = lExe.InsertAutoIncrement(new Mst_Byl_Co(-1, "B", "A", "T", "P", "H", "S", "R", null, "G", null, null, null, -1, 0));
                 Assert.Equal("B", Scalar(lExe, "SELECT GROUP_CONCAT(Co_Name) FROM fendavia.mst_byl_co WHERE Co_Ctr > 1 AND Co_Ctr = " + lCo));

@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using System.IO;
 using RTFReportEngine;
 using Xunit;
 
@@ -11,17 +10,11 @@ namespace Enterprise.Tests.P010
         [Fact]
         public void GenerateReportReplacesKeysAlsoWhenSplitByFormatting()
         {
-            string lOld = Environment.CurrentDirectory;
-            Environment.CurrentDirectory = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "rtf" + Guid.NewGuid())).FullName;
-            try
-            {
-                Hashtable lValues = new Hashtable();
-                lValues["Name"] = "Ravi";
-                lValues["City"] = "Pune";
-                IRTFReportGenerator lGen = new RTFReportGenerator();
-                Assert.Equal(@"{\rtf1 Dear Ravi of \b Pune\b }", lGen.generateReport(@"{\rtf1 Dear <<Name>> of <\b <City>\b >}", lValues));
-            }
-            finally { Environment.CurrentDirectory = lOld; }
+            Hashtable lValues = new Hashtable();
+            lValues["Name"] = "Ravi";
+            lValues["City"] = "Pune";
+            IRTFReportGenerator lGen = new RTFReportGenerator();
+            Assert.Equal(@"{\rtf1 Dear Ravi of \b Pune\b }", lGen.generateReport(@"{\rtf1 Dear <<Name>> of <\b <City>\b >}", lValues));
         }
     }
 }

@@ -132,13 +132,13 @@ namespace abstraction.tattva.sql
         /// </summary>
         UnknownError,
         /// <summary>
-        /// The database server could not be reached
-        /// </summary>
-        CanNotConnectToDatabase = DatabaseDown,
-        /// <summary>
         /// The database could not be created
         /// </summary>
-        CanNotCreateDatabase
+        CanNotCreateDatabase,
+        /// <summary>
+        /// The database server could not be reached
+        /// </summary>
+        CanNotConnectToDatabase = DatabaseDown
 	}
 
 	/// <summary>

@@ -123,7 +123,7 @@ namespace abstraction.tattva.sql
         {
             // A transaction that is already committed or rolled back throws
             // InvalidOperationException, which is swallowed. This is what lets Dispose commit
-            // again after an earlier commit.
+            // again after an earlier rollback.
             if (null != mTrans)
                 try
                 {
@@ -151,10 +151,7 @@ namespace abstraction.tattva.sql
             // Unlike commit, a rollback on a finished transaction is not caught and reaches the
             // caller.
             if (null != mTrans)
-            {
                 this.mTrans.Rollback();
-                this.ResetTransaction();
-            }
         }
         /// <summary>
         /// ends the transaction gracefully, calling dispose for the transaction object.

@@ -125,7 +125,7 @@ namespace abstraction.tattva.sql
 	    Constants lC = Constants.Value;
 	    System.Text.StringBuilder lB = pQuery.Builder;
 
-	    lB.Append('`').Append(this.PropertyInfo.Name).Append('`');
+	    lB.Append(this.PropertyInfo.Name);
 	    lB.Append(lC.Space);
 	    lB.Append(Clauses.Value.GetSqlTypes(this.PropertyInfo.PropertyType));
 

@@ -8,7 +8,7 @@ namespace abstraction.tattva.sql
         Expressions Sort { get; }
         Conditions Conditions { get; }
     }
-
+    
     /// <summary>
     /// A condition that can stand in a WHERE clause.
     /// </summary>
