@@ -50,6 +50,7 @@ namespace Enterprise.Tests.P007
                     new Prev.Mst_Cly_Misc { Cust_Id = 101, Bst_No = "BST-1" } });
                 lExe.Insert(pRows);
                 lExe.Commit();
+                lExe.ExecuteDefine("set foreign_key_checks=1");    // the pooled connection keeps its session
                 foreach (string lTable in sTables)
                 {
                     lExe.ExecuteDefine("create table cs0607." + lTable + " like cs0708." + lTable);
