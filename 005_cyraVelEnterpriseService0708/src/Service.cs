@@ -55,7 +55,14 @@ namespace cyraVel.EnterpriseService0708
 		protected override void OnStop()
 		{
 			// we need to wait longer than the standard 30 secs when we are stopping the Service
-            RequestAdditionalTime(30000);
+			try
+			{
+				RequestAdditionalTime(30000);
+			}
+			catch (NotImplementedException)
+			{
+				// Mono's mono-service has no service control manager to ask; the server stops all the same.
+			}
 			// Runs after the extra-time request, so a slow shutdown of the server is not treated
 			// as a hung stop.
 			mServer.Stop();

@@ -21,10 +21,11 @@ namespace Enterprise.Tests.P005
     {
         public readonly iEnterpriseRemoteServer Server;
         readonly Process mService;
+        readonly string mBin;
 
         public ServiceFixture()
         {
-            string lBin = Path.GetDirectoryName(typeof(cyraVel.EnterpriseService0708.Server).Assembly.Location);
+            string lBin = mBin = Path.GetDirectoryName(typeof(cyraVel.EnterpriseService0708.Server).Assembly.Location);
             string lHome = Path.Combine(lBin, "mysqlbin");
             Directory.CreateDirectory(lHome);
             foreach (string lProg in new[] { "mysqldump", "mysql" })
@@ -34,6 +35,7 @@ namespace Enterprise.Tests.P005
             lDomain.DoCallBack(WriteDbConfig);
             AppDomain.Unload(lDomain);
             File.Delete(Path.Combine(lBin, "service.lock"));
+            File.Delete(Path.Combine(lBin, "cyraVel.EnterpriseService0708.log"));
             mService = Process.Start(new ProcessStartInfo("bash", "-c 'exec mono-service -d:" + lBin + " --no-daemon -l:"
                 + Path.Combine(lBin, "service.lock") + " cyraVel.EnterpriseService0708.exe >service.out 2>&1'") { UseShellExecute = false, WorkingDirectory = lBin });
             if (ChannelServices.GetChannel("P005") == null)
@@ -52,10 +54,16 @@ namespace Enterprise.Tests.P005
             UtilsGeneral.DbConfig = lConfig;
         }
 
+        /// <summary>Stops the service as the README does; Server.Stop logs and writes the backup again.</summary>
         public void Dispose()
         {
-            mService.Kill();
-            mService.WaitForExit();
+            string lBackup = Path.Combine(mBin, "Backup", "csMon.bk");
+            File.Delete(lBackup);
+            Process.Start("bash", "-c 'kill $(cat " + Path.Combine(mBin, "service.lock") + ")'").WaitForExit();
+            if (!mService.WaitForExit(120000))
+                mService.Kill();
+            Assert.Contains("Stopping Server", File.ReadAllText(Path.Combine(mBin, "cyraVel.EnterpriseService0708.log")));
+            Assert.True(File.Exists(lBackup));
         }
     }
 
