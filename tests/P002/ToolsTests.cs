@@ -44,6 +44,22 @@ namespace Enterprise.Tests.P002
         }
 
         [Fact]
+        public void CsvSerializeWritesWhatDeserializeReadsBack()
+        {
+            cyraVel.Library0708.Mst_Cly_Off lA = new cyraVel.Library0708.Mst_Cly_Off(), lB = new cyraVel.Library0708.Mst_Cly_Off();
+            lA.Cust_Cd = "C1"; lA.Cust_Nm = "Kamala Rao, CA"; lA.Off_Addrs = "12 \"Lotus\" Apts";
+            lB.Cust_Cd = "C2"; lB.Cust_Nm = "Ravi"; lB.Off_Addrs = "Pune";
+            CsvSerializer<cyraVel.Library0708.Mst_Cly_Off> lSer = new CsvSerializer<cyraVel.Library0708.Mst_Cly_Off>();
+            lSer.HeaderLine = true;
+            MemoryStream lMs = new MemoryStream();
+            lSer.Serialize(new[] { lA, lB }, lMs);
+            lMs.Position = 0;
+            cyraVel.Library0708.Mst_Cly_Off[] lRead = lSer.Deserialize(lMs);
+            Assert.Equal(new[] { "C1|Kamala Rao, CA|12 \"Lotus\" Apts", "C2|Ravi|Pune" },
+                Array.ConvertAll(lRead, c => c.Cust_Cd + "|" + c.Cust_Nm + "|" + c.Off_Addrs));
+        }
+
+        [Fact]
         public void DbConfigRoundTripsThroughXml()
         {
             DbConfig lCfg = OrmTests.Config();

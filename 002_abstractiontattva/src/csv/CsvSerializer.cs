@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
+using System.Text;
 
 namespace abstraction.tattva.csv
 {
@@ -58,6 +59,32 @@ namespace abstraction.tattva.csv
 
         public void Serialize(T[] pItems, Stream pDstStream)
         {
+            StringBuilder lCsv = new StringBuilder();
+            // A header line of the property names first, as Deserialize skips one when HeaderLine is set.
+            if (mHeaderLine)
+            {
+                lCsv.Append(string.Join(Separator, Array.ConvertAll(mCsvProps, p => Enclose(p.Name)))).Append(RecordSeparator);
+            }
+            foreach (T lItem in pItems)
+            {
+                // Values in the current culture, as Deserialize converts them back.
+                lCsv.Append(string.Join(Separator, Array.ConvertAll(mCsvProps, p => Enclose(Convert.ToString(p.GetValue(lItem, null)))))).Append(RecordSeparator);
+            }
+            byte[] lBytes = Encoding.UTF8.GetBytes(lCsv.ToString());
+            pDstStream.Write(lBytes, 0, lBytes.Length);
+        }
+
+        /// <summary>
+        /// Encloses a field where CsvStreamReader needs it to read the field back: a separator,
+        /// encloser or line break inside it; an encloser inside is doubled.
+        /// </summary>
+        private string Enclose(string pField)
+        {
+            if (FieldEncloser.Length > 0 && (pField.Contains(Separator) || pField.Contains(FieldEncloser) || pField.Contains(RecordSeparator)))
+            {
+                return FieldEncloser + pField.Replace(FieldEncloser, FieldEncloser + FieldEncloser) + FieldEncloser;
+            }
+            return pField;
         }
 
         public T[] Deserialize(Stream pSrcStream)
