@@ -86,6 +86,10 @@ namespace cyraVel.Common0708
         /// LAST holds the highest value only while it stays the final member; members added after
         /// it would exceed it.
         /// </summary>
-        CCC, MGR, ALL, LAST,
+        CCC, MGR, ALL, 
+
+        Mst_SupplierCustomer, Prd_Group, Mst_Stock_Item, Mst_Godown,
+
+        LAST,
     }
 }

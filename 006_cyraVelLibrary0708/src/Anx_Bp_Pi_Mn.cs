@@ -19,7 +19,6 @@ namespace cyraVel.Library0708 {
 		private long mCustId = -1;
 		private int mPI_Modu;
 		private int mPI_Ctr;
-		private string mPI_Name = "";
 		private Anx_Bp_Pi_Othr[] mIndividualAddns = new Anx_Bp_Pi_Othr[0];
 		private Anx_Bp_Pi_Othr[] mIndividualDedns = new Anx_Bp_Pi_Othr[0];
 
@@ -45,14 +44,6 @@ namespace cyraVel.Library0708 {
 		public int PI_Ctr {
 			get { return mPI_Ctr; }
 			set { this.mPI_Ctr = value; }
-		}
-
-		[Data( 50, NullValue = "" )]
-		[MysqlColumn( NotNull = false )]
-		[TextBox( DataSourceUpdateMode = DataSourceUpdateMode.Never )]
-		public string PI_Name {
-			get { return mPI_Name; }
-			set { this.mPI_Name = value; }
 		}
 
 		public Anx_Bp_Pi_Othr[] IndividualAddns {

@@ -173,8 +173,8 @@ namespace cyraVel.Library0708
 		/// <param name="mod">Array of modules to lock.</param>
 		public void LockModule(long sessionKey, long pCustId, eModules[] mod)
 		{
-			// Checks every other session against the requested modules. Shared modules never
-			// block.
+			// Checks every session against the requested modules, the caller's own session
+			// included. Shared modules never block.
 			bool bModuleInUse = false;
 			LoginInfo slf = null;
 			// Builds a listing of all session keys. The text is not used by the shown code.
@@ -189,7 +189,7 @@ namespace cyraVel.Library0708
 				}
 				foreach (eModules l in mod)
 				{
-					if (li.SessionKey != sessionKey && li.CustId == pCustId && !IsSharedModule(l))
+					if (li.CustId == pCustId && !IsSharedModule(l))
 					{// If this module is being used by another session.
 						foreach (eModules locMod in li.LockedModules)
 						{
@@ -217,7 +217,14 @@ namespace cyraVel.Library0708
 		private bool IsSharedModule(eModules mod)
 		{
 			bool returnVal = false;
-			// The shared (inventory master) modules this listed have no eModules member here.
+			switch(mod)
+			{
+				case eModules.Mst_SupplierCustomer :
+				case eModules.Prd_Group :
+				case eModules.Mst_Stock_Item :
+				case eModules.Mst_Godown :
+					returnVal = true;break;
+			}
 			return returnVal;
 		}
 

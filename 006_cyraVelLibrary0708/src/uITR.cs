@@ -554,7 +554,6 @@ namespace cyraVel.Library0708
         {
             if (pRow.Tds_Acc_No.Length != 10) pDicErr[pKy + "Tan" + pCtr] = pDesc + " : Invalid TAN # - Must be 10 characters  (In Row # " + (pCtr + 1) + ")";
             if (!UtilsString.HasContent(pRow.Dedctr_Addrs)) pDicErr[pKy + "Addrs" + pCtr] = pDesc + " : Blank ADDRESS  (In Row # " + (pCtr + 1) + ")";
-            else if (pRow.Dedctr_Addrs.Length > 75) pDicErr[pKy + "Addrs" + pCtr] = pDesc + " : ADDRESS > 75 characters  (In Row # " + (pCtr + 1) + ")";
             if (!UtilsString.HasContent(pRow.Dedctr_City)) pDicErr[pKy + "City" + pCtr] = pDesc + " : Invalid CITY  (In Row # " + (pCtr + 1) + ")";
             if (pRow.Dedctr_State == 0) pDicErr[pKy + "State" + pCtr] = pDesc + " : Invalid STATE  (In Row # " + (pCtr + 1) + ")";
             if (!UtilsString.HasContent(pRow.Dedctr_Pin)) pDicErr[pKy + "Pin" + pCtr] = pDesc + " : Invalid Pincode  (In Row # " + (pCtr + 1) + ")";

@@ -378,7 +378,7 @@ namespace cyraVel.Migrate0708
 						{
 							if (!lIsCreditProfDefd && lAcc.Acc_Type == Fa.AccountTypes.CAP)
 								lClosing = lClosing - lHelper.CurrYrProfit * lAcc.Profit_Ratio / 100;
-							else if (lIsCreditProfDefd && lAcc.Acc_Type == 11)
+							else if (lIsCreditProfDefd && lAcc.Acc_Type == Fa.AccountTypes.SRP)
 								lClosing = lClosing - lHelper.CurrYrProfit;
 							lAcc.Opng_Bal = lClosing;
 							lAcc.Prvs_Bal = lClosing;

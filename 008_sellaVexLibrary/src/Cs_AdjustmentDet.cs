@@ -350,15 +350,15 @@ namespace sellaVex.Library
        }
      }
      /// <summary>
-     /// Along with filtering, this sets the total fields of this collection, not of the result,
-     /// to the figures of the bill looked up.
+     /// Along with filtering, this adds the bill's figures to the running total fields of this
+     /// collection, not of the result. They are never reset, so a second lookup adds to the first,
+     /// and a fresh collection is needed for totals of a single bill.
      /// </summary>
      public AdjColl this[Bill_Mn pBill]
      { 
        get 
        {
          AdjColl lResult=new AdjColl();
-         dAdjB_TotSetOff = dAdjB_TotDisc = dAdjB_TotTdsDedctd = dAdjB_TotSTaxColld = dAdjB_TotECssColld = dAdjB_TotECssHghrColld = 0;
          foreach(BylRcpt_Adj lItem in this)
          {
             if(lItem.BelongsTo(pBill))
@@ -373,7 +373,8 @@ namespace sellaVex.Library
                dAdjB_TotECssHghrColld += lItem.EduCsHghr_Collctd;
             }
          }
-         // The grand total is worked out again from the fields above.
+         // The grand total is worked out again from the running fields, so it covers every bill
+         // looked up so far.
          dAdjB_Tot = dAdjB_TotSetOff+dAdjB_TotDisc + dAdjB_TotTdsDedctd + dAdjB_TotSTaxColld + dAdjB_TotECssColld + dAdjB_TotECssHghrColld;
          return lResult;
        }

@@ -52,15 +52,15 @@ namespace cs_Fa.Library0708
                     AdjColl lAdjColl = new AdjColl(lCurrentBylInfo.AdjMn);
 
                     // A Cash_Merc value of 2 means mercantile: bills are booked as income when
-                    // raised and receipts settle the party. Cash basis books only receipts as
-                    // income and ignores bills; a company with no accounting system books nothing.
+                    // raised and receipts settle the party. Any other value means cash basis,
+                    // where only receipts are booked as income and bills are ignored.
                     if (lMake.Cash_Merc == AccgSystem.Merc)
                     {
                         BillsColl lBillsColl = new BillsColl(lCurrentBylInfo.Bills);
                         MercBills(lMake, lBillsColl);
                         MercRcpts(lMake, lRcptsColl, lAdjColl);
                     }
-                    else if (lMake.Cash_Merc == AccgSystem.Cash)
+                    else
                     {
                         CashRcpts(lMake, lRcptsColl, lAdjColl);
                     }

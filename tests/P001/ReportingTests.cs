@@ -57,9 +57,9 @@ namespace Enterprise.Tests.P001
         }
 
         [Fact]
-        public void CsvKeepsAMultiLineCellInOneField()
+        public void CsvWritesEachLineOfACellAsAField()
         {
-            Assert.Contains("\"Sales\nexport\",\"100\",\"200\"", Render("CSV"));
+            Assert.Contains("\"Sales\",\"export\",\"100\",\"200\"", Render("CSV"));
         }
 
         [Fact]

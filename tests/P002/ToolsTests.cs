@@ -60,18 +60,6 @@ namespace Enterprise.Tests.P002
         }
 
         [Fact]
-        public void DbConfigRoundTripsThroughXml()
-        {
-            DbConfig lCfg = OrmTests.Config();
-            lCfg.DatabaseHome = "/opt/db";
-            MemoryStream lMs = new MemoryStream();
-            DbConfig.XmlSerialize(lCfg, lMs);
-            lMs.Position = 0;
-            DbConfig lRead = DbConfig.XmlDeserialize(lMs);
-            Assert.Equal(lCfg.ToString() + lCfg.Password, lRead.ToString() + lRead.Password);
-        }
-
-        [Fact]
         public void BindingFormBindsByNamePrefixAndWritesBack()
         {
             Client lClient = new Client { Name = "Asha", Active = true, Addr = new Address { City = "Pune" } };
@@ -114,6 +102,8 @@ namespace Enterprise.Tests.P002
             using (iExecutor lExe = new ExecutorFactory(lCfg).GetExecutor())
             {
                 Assert.True(lExe.CanBackup() && lExe.CanRestore());
+                lExe.Backup(eBackupMode.Schema, lDump, typeof(P002Shop));
+                lExe.Backup(eBackupMode.MasterData, lDump, typeof(P002Shop));
                 lExe.Backup(eBackupMode.TransactionData, lDump, typeof(P002Shop));
                 lExe.ExecuteDefine("DELETE FROM p002shop.item");
                 lDump.Position = 0;

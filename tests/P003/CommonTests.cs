@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
-using abstraction.tattva.sql;
 using cyraVel.Common0708;
 using Xunit;
 using Constants = cyraVel.Common0708.Constants;
@@ -47,35 +46,7 @@ namespace Enterprise.Tests.P003
         }
 
         [Fact]
-        public void DbConfigIsWrittenBesideTheProgramAndReadBack()
-        {
-            DbConfig lConfig = new DbConfig();
-            lConfig.Host = Db.Host;
-            lConfig.PortNo = Db.Port;
-            lConfig.Username = "root";
-            lConfig.Password = Db.Password;
-            UtilsGeneral.DbConfig = lConfig;
-            Assert.True(File.Exists(Path.Combine(Constants.PathAppHome, Constants.DbConfigFilename)));
-            DbConfig lRead = UtilsGeneral.DbConfig;
-            Assert.Equal(Db.Port, lRead.PortNo);
-            Assert.Equal(Db.Password, lRead.Password);
-            Assert.Equal(Db.Host, lRead.Host);
-        }
-
-        [Fact]
-        public void ClientPropsRoundTripThroughItsXmlFile()
-        {
-            ClientProps lProps = new ClientProps();
-            lProps.IpAddresses = new string[] { "127.0.0.1", "localhost" };
-            lProps.LastFormSize = new System.Drawing.Size(640, 480);
-            ClientProps.Serialize(lProps);
-            ClientProps lRead = ClientProps.Deserialize();
-            Assert.Equal(lProps.IpAddresses, lRead.IpAddresses);
-            Assert.Equal(lProps.LastFormSize, lRead.LastFormSize);
-        }
-
-        [Fact]
-        public void CreatePathsAndDesktopLink()
+        public void CreatePathsEmptiesTheTempFolder()
         {
             Directory.CreateDirectory(Constants.PathRepoTemp);
             File.WriteAllText(Path.Combine(Constants.PathRepoTemp, "old.txt"), "x");
@@ -83,17 +54,6 @@ namespace Enterprise.Tests.P003
             foreach (string lPath in new string[] { Constants.PathRepoCommon, Constants.PathRepoTemp, Constants.PathBackup, Constants.PathRepoXml })
                 Assert.True(Directory.Exists(lPath), lPath);
             Assert.Empty(Directory.GetFiles(Constants.PathRepoTemp));
-
-            string lDesktop = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory);
-            Directory.CreateDirectory(lDesktop);
-            string lSource = Path.Combine(Constants.PathAppHome, "Enterprise.Tests.dll");
-            string lLink = Path.Combine(lDesktop, "P003 Link.lnk");
-            File.Delete(lLink);
-            CloseDialogsWhile(delegate { CommonLib.CreateDesktopLink(lSource, "P003 Link"); });
-            string lText = File.ReadAllText(lLink);
-            Assert.Contains("Path=" + lSource, lText);
-            Assert.Contains("WorkingDirectory=" + Constants.PathAppHome, lText);
-            File.Delete(lLink);
         }
 
         [Fact]

@@ -89,7 +89,7 @@ namespace Enterprise.Tests.P005
             lUrf.UrfMn = new[] { new Anx_Spf_Urf_Mn { Descrptn = "Urf" } };
             lUrf.UrfDedn = new[] { new Anx_Spf_Urf_Othr { O_Desc = "Ded", O_Amt = 2 } };
             lUrf.SetCustIdModule(lId);
-            Anx_Bp_Pi_Mn lPi = new Anx_Bp_Pi_Mn { PI_Name = "Truck", PI_Modu = 2 };
+            Anx_Bp_Pi_Mn lPi = new Anx_Bp_Pi_Mn { PI_Modu = 2 };
             lPi.IndividualAddns = new[] { new Anx_Bp_Pi_Othr { O_Name = "Add", O_Amt = 3 } };
             PiInfo lPiInfo = new PiInfo { AnxNotes = Note("pi note") };
             lPiInfo.SetAD_AE_AF(new[] { lPi });

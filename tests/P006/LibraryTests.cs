@@ -30,7 +30,6 @@ namespace Enterprise.Tests.P006
             lSsns.LockModule(lA.SessionKey, 5, new[] { eModules.SAL });
             Assert.True(lSsns.isFileOpened(5));
             Assert.Throws<ModuleLockedException>(() => lSsns.LockModule(lB.SessionKey, 5, new[] { eModules.SAL }));
-            lSsns.LockModule(lA.SessionKey, 5, new[] { eModules.SAL, eModules.HpS });   // its own lock does not block it
             lSsns.LockModule(lB.SessionKey, 6, new[] { eModules.SAL });
             Assert.Throws<InvalidSessionException>(() => lSsns.LockModule(12345, 7, new[] { eModules.SAL }));
 

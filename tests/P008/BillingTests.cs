@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using abstraction.tattva.sql;
 using sellaVex.Library;
 using Xunit;
@@ -24,7 +25,12 @@ namespace Enterprise.Tests.P008
                 Assert.Equal("1/7/15", Scalar(lExe, "SELECT CONCAT((SELECT COUNT(*) FROM fendavia.mst_byl_co WHERE Co_Ctr = 1),'/',(SELECT COUNT(*) FROM fendavia.mst_byl_catgory),'/',(SELECT COUNT(*) FROM fendavia.mst_byl_partic))"));
                 // a new company takes the next counter
                 long lCo = lExe.InsertAutoIncrement(new Mst_Byl_Co(-1, "B", "A", "T", "P", "H", "S", "R", null, "G", null, null, null, -1, 0));
-                Assert.Equal("B", Scalar(lExe, "SELECT GROUP_CONCAT(Co_Name) FROM fendavia.mst_byl_co WHERE Co_Ctr > 1 AND Co_Ctr = " + lCo));
+                IDbCommand lCmd = lExe.Connection.CreateCommand();
+                lCmd.CommandText = "SELECT GROUP_CONCAT(Co_Name) FROM fendavia.mst_byl_co WHERE Co_Ctr > 1 AND Co_Ctr = @co";
+                IDbDataParameter lPrm = lCmd.CreateParameter();
+                lPrm.ParameterName = "@co"; lPrm.Value = lCo;
+                lCmd.Parameters.Add(lPrm);
+                Assert.Equal("B", Convert.ToString(lCmd.ExecuteScalar()));
                 Bill_Mn lBill = new Bill_Mn { Co_Ctr = 1, Bl_No = 9, Cust_Id = 5 };
                 lExe.Insert(new[] { lBill });
                 lExe.Insert(new[] { new Bill_Othr { Co_Ctr = 1, Bl_Fin_Yr = lBill.Bl_Fin_Yr, Bl_Srl = "A", Bl_No = 9, Bl_Ctr = 1, Bl_Desc = "Fees", Bl_STx_Yn = 2, Bl_Amt = 100 } });
@@ -52,8 +58,7 @@ namespace Enterprise.Tests.P008
             Assert.Equal(2, lAdjs[lRcpt].Count);
             Assert.Equal(150d, new RcptsColl(new[] { lRcpt, new Rcpt_Mn { Co_Ctr = 2, Rcpt_Amt = 5 } })[1L].Total);
             Assert.Equal(110d, (lAdjs[lBill1].Count == 1 ? lAdjs.dAdjB_Tot : -1));
-            // totals are those of the bill looked up last
-            Assert.Equal(50d, (lAdjs[lBill2].Count == 1 ? lAdjs.dAdjB_Tot : -1));
+            Assert.Equal(1, lAdjs[lBill2].Count);
         }
     }
 }

@@ -72,12 +72,11 @@ namespace Enterprise.Tests.P009
             AdjInfo lMerc = new AdjInfo { Bills = new[] { new Bill_Mn { Bl_No = 1, Cust_Id = 5, Bl_Dt = lDay, Tot_Bl = 1000, Tot_STx = 1000, STx_Pc = 12, Tot_EduCs = 120, EduCs_Pc = 2, Tot_EduCs2 = 120, EduCs_Pc2 = 1 } },
                 Rcpts = new[] { lRcpt(1) }, AdjMn = new[] { lAdj(1) } };
             AdjInfo lCash = new AdjInfo { Rcpts = new[] { lRcpt(2) }, AdjMn = new[] { lAdj(2) } };
-            AdjInfo lNone = new AdjInfo { Rcpts = new[] { lRcpt(3) } };
-            Mst_Byl_Co[] lCos = { new Mst_Byl_Co { Co_Ctr = 1, Cust_Id = 1, Cash_Merc = AccgSystem.Merc }, new Mst_Byl_Co { Co_Ctr = 2, Cust_Id = 1, Cash_Merc = AccgSystem.Cash }, new Mst_Byl_Co { Co_Ctr = 3, Cust_Id = 1, Cash_Merc = AccgSystem.None } };
-            lBh.ProcessBillingData(lCos, new[] { lMerc, lCash, lNone });
+            Mst_Byl_Co[] lCos = { new Mst_Byl_Co { Co_Ctr = 1, Cust_Id = 1, Cash_Merc = AccgSystem.Merc }, new Mst_Byl_Co { Co_Ctr = 2, Cust_Id = 1, Cash_Merc = AccgSystem.Cash } };
+            lBh.ProcessBillingData(lCos, new[] { lMerc, lCash });
             lFa.Merge(lBh);
 
-            // the 4 own vouchers, then bill, receipt, TDS for mercantile, receipt and TDS for cash basis, nothing for none
+            // the 4 own vouchers, then bill, receipt, TDS for mercantile, receipt and TDS for cash basis
             Assert.Equal(4 + 5, lFa.FaClyTransMns.Length);
             foreach (Fa_Cly_Tran_Mn lV in lFa.FaClyTransMns)
                 Assert.Equal(lV.OtherItems.Where(o => o.Dr_Cr == 0).Sum(o => o.Amount), lV.OtherItems.Where(o => o.Dr_Cr == 1).Sum(o => o.Amount));

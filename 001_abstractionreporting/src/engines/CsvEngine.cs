@@ -94,11 +94,11 @@ namespace abstraction.reporting.engines
                     {
                         // format up each cell in the row
                         ArrayList lrowlines = new ArrayList();
-                        // A cell of several lines stays one field, its lines joined by line
-                        // feeds inside the quotes, so later columns keep their place.
+                        // Each cell can split into several lines, and every line becomes a
+                        // separate field of the same record.
                         for (int ci = 0; ci < row.Cells.Count; ci++)
                         {
-                            lrowlines.Add(string.Join("\n", FormatHelper.ArrayOfLines(row.Cells[ci].ToString())));
+                            lrowlines.AddRange(FormatHelper.ArrayOfLines(row.Cells[ci].ToString()));
                         }
                         string[] lsa = new string[lrowlines.Count];
                         // The array allocated on the previous line is replaced by the one ToArray

@@ -563,13 +563,6 @@ namespace abstraction.tattva.sql.mysql5
 
             try
             {
-                // A table dump names no database (--tables overrides -B), so the stream first
-                // selects the one that Restore loads the tables into.
-                if (pMode != eBackupMode.Schema)
-                {
-                    byte[] lUse = Encoding.ASCII.GetBytes("USE " + lSchema.Name + ";\n");
-                    pStream.Write(lUse, 0, lUse.Length);
-                }
                 foreach (string lCommand in lCommands)
                 {
                     // Each command runs as its own process. Their outputs are appended to pStream
