@@ -218,8 +218,8 @@ namespace abstraction.reporting
 				}
 			}
 
-			// A merged cell's text goes to the cell before it in turn, so a run of merged cells
-			// collects into the cell before the run.
+			// The text of each cell that follows a merged cell goes to the first cell of the run,
+			// so a run of merged cells collects into its first cell.
 			iCell prev=null;
 			bool prevMerged = false;
 			foreach(iCell cll in cells)
@@ -229,7 +229,8 @@ namespace abstraction.reporting
 					prev.Para.Texts.AddRange(cll.Para.Texts);
 					cll.Para.Texts.Clear();
 				}
-				prev = cll;
+				else
+					prev = cll;
 				prevMerged = cll.Merged;
 			}
 		}
