@@ -161,7 +161,7 @@ namespace abstraction.reporting.engines
                 // The file bytes are copied raw into the output, bypassing the ASCII writer. The
                 // flushes first push out pending text so the bytes land after it. A file that
                 // fails to open or copy is skipped silently.
-                FileStream fs = ifile.FileInfo.Open(FileMode.Open);
+                FileStream fs = ifile.FileInfo.Open(FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                 Output.Flush();
                 Output.BaseStream.Flush();
                 Utilities.StreamTransfer(fs, true, Output.BaseStream, false);
