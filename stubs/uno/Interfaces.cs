@@ -178,6 +178,11 @@ namespace unoidl.com.sun.star.style
         unoidl.com.sun.star.container.XNameAccess getStyleFamilies();
     }
 
+    public static class NumberingType
+    {
+        public const short ARABIC = 4;
+    }
+
     public enum ParagraphAdjust
     {
         LEFT = 0,
