@@ -103,7 +103,7 @@ namespace unoidl.com.sun.star.frame
     public interface XStorable
     {
         void store();
-        void storeToURL(string pUrl, PropertyValue[] pArguments);
+        void storeAsURL(string pUrl, PropertyValue[] pArguments);
     }
 }
 

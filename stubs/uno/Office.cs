@@ -2,7 +2,7 @@
 // no CLI-UNO bridge here: this is an in-process text document that keeps what the caller sends -
 // paragraphs with their properties, text with its character properties, tables and their cells,
 // fields, page styles with their headers, user field masters, find/replace - and writes it out on
-// store/storeToURL as plain UTF-8 text (in place of an ODF file), so a run can be read. Loading a
+// store/storeAsURL as plain UTF-8 text (in place of an ODF file), so a run can be read. Loading a
 // file reads that text form back: its styles, field masters and body paragraphs.
 using System;
 using System.Collections.Generic;
@@ -582,7 +582,7 @@ namespace unoidl.standin
         public string getURL() { return mUrl; }
         public PropertyValue[] getArgs() { return mArgs; }
         public void store() { Write(mUrl); }
-        public void storeToURL(string pUrl, PropertyValue[] pArguments) { Write(pUrl); }
+        public void storeAsURL(string pUrl, PropertyValue[] pArguments) { mUrl = pUrl; Write(pUrl); }
         public void close(bool pDeliverOwnership) { ServiceManager.Instance.mDesktop.mComponents.Remove(this); }
         public XNameAccess getStyleFamilies() { return mFamilies; }
         public XNameAccess getTextFieldMasters() { return mMasters; }

@@ -100,7 +100,7 @@ namespace abstraction.reporting.engines
             // gives later Save calls a location to write to.
             if (!mFile.Exists)
             {
-                xStorable.storeToURL(new System.Uri(mFile.FullName).AbsoluteUri, new PropertyValue[0]);
+                xStorable.storeAsURL(new System.Uri(mFile.FullName).AbsoluteUri, new PropertyValue[0]);
             }
             // Refresh again so Exists reflects the copy stored just above.
             mFile.Refresh();
