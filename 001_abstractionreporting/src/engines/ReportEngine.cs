@@ -28,8 +28,7 @@ public abstract class ReportEngine {
 	public static readonly string PRINT_SP_TEXT_CHARS = "PRINT_SP_TEXT_CHARS";
 
 	/// <summary>
-	/// Keys are matched exactly, so lowercase variants are registered as well; "txt" and "text" are
-	/// not registered.
+	/// Keys are matched exactly, so lowercase variants are registered as well.
 	/// </summary>
 	static ReportEngine() {
 		
@@ -37,6 +36,8 @@ public abstract class ReportEngine {
 		EngineInstance ei = new EngineInstance(TextEngine.GetEngineInstance);
 		ReportEngines["TXT"] = ei;
 		ReportEngines["TEXT"] = ei;
+		ReportEngines["txt"] = ei;
+		ReportEngines["text"] = ei;
 
 		ei = new EngineInstance(OoEngine.GetEngineInstance);
 		ReportEngines["ODT"] = ei;
