@@ -37,10 +37,15 @@ namespace Enterprise.Tests.P001
 
         private static string Render(string pKey)
         {
+            return Render(pKey, BuildReport());
+        }
+
+        private static string Render(string pKey, iPage pPage)
+        {
             string lDir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "p001" + Guid.NewGuid())).FullName;
             Hashtable lOptions = new Hashtable();
             lOptions[ReportEngine.OUTPUT_FILENAME] = Path.Combine(lDir, "report");
-            ReportEngine.GetEngine(pKey, lOptions).GenerateReport(BuildReport());
+            ReportEngine.GetEngine(pKey, lOptions).GenerateReport(pPage);
             return File.ReadAllText((string)lOptions[ReportEngine.OUTPUT_FILENAME]);
         }
 
@@ -54,6 +59,20 @@ namespace Enterprise.Tests.P001
             Assert.Equal(lHeader1.Replace("Pg 1", "Pg 2"), lHeader2);
             Assert.Contains("===============", lPages[0]);
             Assert.Contains("Second page", lPages[1]);
+            Assert.Contains("Second page", Render("txt"));
+        }
+
+        [Fact]
+        public void TextClosesATableWhoseLastRowFillsThePage()
+        {
+            iPage lPage = Reporting.NewReport();
+            string[] lLines = new string[59];
+            for (int i = 0; i < lLines.Length; i++) lLines[i] = "line " + i;
+            lPage.AddPara(lLines);
+            iTable lTable = lPage.AddTable(RVAlignment.Top, RBorders.Bottom, RTextStyle.None, RTextSize.Normal, RHAlignment.Left, lPage.Width);
+            lTable.ConstructColumns(new int[] { 0 });
+            lTable.NewRow().Values(new string[] { "a\nb\nc\nd\nlast" });
+            Assert.Contains("last", Render("TXT", lPage));
         }
 
         [Fact]

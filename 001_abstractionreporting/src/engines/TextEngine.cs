@@ -305,7 +305,7 @@ namespace abstraction.reporting.engines
 				{
 					this.dontPageBreak = true;
 				}
-				else if ( !this.dontPageBreak )
+				else if ( !this.dontPageBreak && i < tt.Rows.Length-1 )
 				{
 											// Underflow/overflow units of rows are part of that row.
 					if( overflow )											// Page break, draw bottom boundary
@@ -413,7 +413,7 @@ namespace abstraction.reporting.engines
 			// A file that cannot be opened or copied is skipped silently and the report goes on.
 			try
 			{
-				System.IO.FileStream inFs = ifile.FileInfo.Open(FileMode.Open);
+				System.IO.FileStream inFs = ifile.FileInfo.Open(FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
 
 				// The writer's buffered text must reach the stream before raw file bytes are
 				// copied, or the order in the output would change.
