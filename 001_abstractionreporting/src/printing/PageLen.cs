@@ -20,7 +20,7 @@ namespace abstraction.reporting.printing
 			IntPtr pBytes= Marshal.AllocHGlobal(pByteData.Length);
 			Marshal.Copy(pByteData, 0, pBytes, pByteData.Length);
 			// A zero result means the write failed; callers get the value and decide.
-			Int64 dwError=  WritePrinter(hPrinter, pBytes, pByteData.Length, ref dwWritten);
+			Int64 dwError=  WritePrinter(hPrinter, pBytes, pByteData.Length, ref dwWritten) & 0xFFFFFFFFL;
 			Marshal.FreeHGlobal(pBytes);
 			return dwError;
 		}
