@@ -17,25 +17,25 @@ namespace abstraction.reporting.printing
 		}
 
 		[DllImport("winspool.Drv", EntryPoint="OpenPrinter", CharSet=CharSet.Unicode, CallingConvention=	CallingConvention.StdCall)]
-		private static extern Int64 OpenPrinter(string pPrinterName, ref IntPtr phPrinter, Int32 pDefault);
+		private static extern Int32 OpenPrinter(string pPrinterName, ref IntPtr phPrinter, Int32 pDefault);
 
 		[DllImport("winspool.Drv", EntryPoint="StartDocPrinter", CharSet=CharSet.Unicode, CallingConvention=CallingConvention.StdCall)]
-		private static extern Int64 StartDocPrinter(IntPtr hPrinter, Int32 Level, ref DOCINFO pDocInfo);
+		private static extern Int32 StartDocPrinter(IntPtr hPrinter, Int32 Level, ref DOCINFO pDocInfo);
 
 		[DllImport("winspool.Drv", EntryPoint="StartPagePrinter", CharSet=CharSet.Unicode, ExactSpelling=true, CallingConvention=CallingConvention.StdCall)]
-		private static extern Int64 StartPagePrinter(IntPtr hPrinter);
+		private static extern Int32 StartPagePrinter(IntPtr hPrinter);
 
 		[DllImport("winspool.Drv", EntryPoint="WritePrinter", CharSet=CharSet.Ansi, ExactSpelling=true, CallingConvention=CallingConvention.StdCall)]
-		private static extern Int64 WritePrinter(IntPtr hPrinter, string data, Int32 buf, ref Int32 pcWritten);
+		private static extern Int32 WritePrinter(IntPtr hPrinter, string data, Int32 buf, ref Int32 pcWritten);
 
 		[DllImport("winspool.Drv", EntryPoint="EndPagePrinter", CharSet=CharSet.Unicode, ExactSpelling=true, CallingConvention=CallingConvention.StdCall)]
-		private static extern Int64 EndPagePrinter(IntPtr hPrinter);
+		private static extern Int32 EndPagePrinter(IntPtr hPrinter);
 
 		[DllImport("winspool.Drv", EntryPoint="EndDocPrinter", CharSet=CharSet.Unicode, ExactSpelling=true, CallingConvention=CallingConvention.StdCall)]
-		private static extern Int64 EndDocPrinter(IntPtr hPrinter);
+		private static extern Int32 EndDocPrinter(IntPtr hPrinter);
 
 		[DllImport("winspool.Drv", EntryPoint="ClosePrinter", CharSet=CharSet.Unicode, ExactSpelling=true, CallingConvention=CallingConvention.StdCall)]
-		private static extern Int64 ClosePrinter(IntPtr hPrinter);
+		private static extern Int32 ClosePrinter(IntPtr hPrinter);
 
 		//Private Constructor to avoid instantiation
 		private RawPrinting(){}
@@ -86,11 +86,13 @@ namespace abstraction.reporting.printing
 							WritePrinter(lhPrinter, ss, ss.Length, ref pcWritten);
 						}
 						catch(Exception e){throw new RawPrintingException("Unknown Exception has occured", e);}
-
+						finally
+						{
 						// Closing must run in this order: page, then document, then handle.
 						EndPagePrinter(lhPrinter);
 						EndDocPrinter(lhPrinter);		// Conclude Doc . . .
 						ClosePrinter(lhPrinter);
+						}
 					}
 					else
 						throw new RawPrintingException("Could Not Start New Page in Print Document");
