@@ -177,9 +177,9 @@ namespace abstraction.tattva
                 lArrProps[i] = lProp1;
             }
 
-            bool lIncrement = true;
-            // Stops at the first unequal element. An array with an empty dimension still reads
-            // index zero, which throws.
+            bool lIncrement = pArr1.Length > 0;
+            // Stops at the first unequal element. An array with an empty dimension has no
+            // elements to compare.
             while (lIncrement && lResult != false)
             {
                 int[] lIndices = DimensionProperties.Indices(lArrProps);
