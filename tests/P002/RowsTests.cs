@@ -59,6 +59,7 @@ namespace Enterprise.Tests.P002
                 Assert.Equal("", lRavi.City);
                 lRavi.Age = 41;
                 lExe.Update(new[] { lRavi });
+                Assert.Equal(1, lExe.Update(typeof(Person), lRavi, lRavi));   // nothing changed
                 lExe.Delete(new[] { lAll.Single(p => p.Name == "Kiran") });
 
                 Assert.Equal("Bela,Asha", Names(lExe.ExecuteSelect(Select(lExe, new Condition(lCols["Age"], ConditionalOperator.LessThan, 35), "Age"))));

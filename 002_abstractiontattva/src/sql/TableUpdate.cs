@@ -103,6 +103,7 @@ namespace abstraction.tattva.sql
 			else
 			{
 				Object oOld = null, oNew = null;
+				bool changed = false;
 				iColumn[] cols = mTable.TableColumns.AllColumns;
 				
 				foreach (iColumn col in cols)
@@ -113,6 +114,17 @@ namespace abstraction.tattva.sql
 					if (col.Changed(oOld, oNew))
 					{
 						mSetValues.Add(new SetValue<TSA,TTA,TCA>(col, oNew));
+						changed = true;
+					}
+				}
+
+				// Nothing changed: set the current values so the SET list is never empty.
+				if (!changed)
+				{
+					iColumn[] setCols = mTable.TableColumns.NonKeyColumns.Length > 0 ? mTable.TableColumns.NonKeyColumns : cols;
+					foreach (iColumn col in setCols)
+					{
+						mSetValues.Add(new SetValue<TSA,TTA,TCA>(col, col.GetColumnValue(mNewObject)));
 					}
 				}
 
