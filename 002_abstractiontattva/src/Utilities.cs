@@ -257,6 +257,14 @@ namespace abstraction.tattva
         }
 
         /// <summary>
+        /// Escapes the LIKE wildcards and the escape character, so the value matches only itself.
+        /// </summary>
+        public static string EscapeLike(string pStr)
+        {
+            return pStr == null ? null : pStr.Replace("\\", "\\\\").Replace("_", "\\_").Replace("%", "\\%");
+        }
+
+        /// <summary>
         /// Copies the stream until Read returns zero. Closing happens only if the copy succeeds, so
         /// an exception leaves both streams open.
         /// </summary>

@@ -13,6 +13,15 @@ namespace Enterprise.Tests.P002
     {
         public Cat Cat { get; set; }
         public Item Item { get; set; }
+        public C_t C_t { get; set; }
+    }
+
+    /// <summary>"c_t" read as a LIKE pattern would match "cat" too</summary>
+    [MysqlTable(typeof(P002Shop))]
+    public class C_t
+    {
+        [MysqlPrimaryKeyColumn, Data(4)] public string Code { get; set; }
+        [MysqlColumn, Data(10, NullValue = "")] public string Note { get; set; }
     }
 
     [MysqlTable(typeof(P002Shop))]

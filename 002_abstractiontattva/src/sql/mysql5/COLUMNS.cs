@@ -254,10 +254,10 @@ namespace abstraction.tattva.sql.mysql5 {
                     var lQuery = lDbTable.Selector();
 
                     lQuery.Conditions.Add(new Condition(new FnLower(lDbTable.TableColumns[col_TABLE_SCHEMA]),
-                            ConditionalOperator.LK, new FnLower(new Literal(pTable.DbSchema.Name))));
+                            ConditionalOperator.LK, new FnLower(new Literal(Utilities.EscapeLike(pTable.DbSchema.Name)))));
 
                     lQuery.Conditions.Add(new Condition(new FnLower(lDbTable.TableColumns[col_TABLE_NAME]),
-                            ConditionalOperator.LK, new FnLower(new Literal(pTable.Name))));
+                            ConditionalOperator.LK, new FnLower(new Literal(Utilities.EscapeLike(pTable.Name)))));
 
                     return lQuery;
             }

@@ -29,7 +29,7 @@ namespace abstraction.tattva.sql.mysql5 {
 
         /// <summary>
         /// Selects the key rows for one table; both sides are lowered, so names match regardless of
-        /// case, but LIKE makes underscores and percent signs wildcards.
+        /// case, and escaped, so underscores and percent signs match only themselves.
         /// </summary>
         public static TableSelect<MysqlColumnAttribute, MysqlTableAttribute, MysqlSchemaAttribute> QueryColumnsForTable(
                 iDbTable<MysqlColumnAttribute, MysqlTableAttribute, MysqlSchemaAttribute> pTable)
@@ -38,10 +38,10 @@ namespace abstraction.tattva.sql.mysql5 {
                 var lQuery = lDbTable.Selector();
 
                 lQuery.Conditions.Add(new Condition(new FnLower(lDbTable.TableColumns[col_TABLE_SCHEMA]),
-                        ConditionalOperator.LK, new FnLower(new Literal(pTable.DbSchema.Name))));
+                        ConditionalOperator.LK, new FnLower(new Literal(Utilities.EscapeLike(pTable.DbSchema.Name)))));
 
                 lQuery.Conditions.Add(new Condition(new FnLower(lDbTable.TableColumns[col_TABLE_NAME]),
-                        ConditionalOperator.LK, new FnLower(new Literal(pTable.Name))));
+                        ConditionalOperator.LK, new FnLower(new Literal(Utilities.EscapeLike(pTable.Name)))));
 
                 return lQuery;
         }

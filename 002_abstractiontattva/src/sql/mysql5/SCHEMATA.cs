@@ -34,7 +34,7 @@ namespace abstraction.tattva.sql.mysql5 {
 
                         // The literal is lowered but the catalogue column is not, so a schema
                         // stored with upper-case letters will not match a name given in any case.
-                        lQuery.Conditions.Add(new Condition(new FnLower(new Literal(pSchema.Name)), ConditionalOperator.LK, lDbTable.TableColumns[colSCHEMA_NAME]));
+                        lQuery.Conditions.Add(new Condition(lDbTable.TableColumns[colSCHEMA_NAME], ConditionalOperator.LK, new FnLower(new Literal(Utilities.EscapeLike(pSchema.Name)))));
 
                         return lQuery;
                 }

@@ -35,13 +35,11 @@ namespace abstraction.tattva.sql.mysql5
                 var lDbTable = new MysqlTable(Type);
                 var lQuery = lDbTable.Selector();
 
-                // LIKE treats the supplied names as patterns, so an underscore or percent sign in
-                // a name matches other characters too.
                 lQuery.Conditions.Add(new Condition(new FnLower(lDbTable.TableColumns[col_TABLE_SCHEMA]),
-                        ConditionalOperator.LK, new FnLower(new Literal(pTable.DbSchema.Name))));
+                        ConditionalOperator.LK, new FnLower(new Literal(Utilities.EscapeLike(pTable.DbSchema.Name)))));
 
                 lQuery.Conditions.Add(new Condition(new FnLower(lDbTable.TableColumns[col_TABLE_NAME]), 
-                        ConditionalOperator.LK, new FnLower(new Literal(pTable.Name))));
+                        ConditionalOperator.LK, new FnLower(new Literal(Utilities.EscapeLike(pTable.Name)))));
 
                 return lQuery;
         }
