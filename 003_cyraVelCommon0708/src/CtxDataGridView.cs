@@ -33,10 +33,9 @@ namespace cyraVel.Common0708
         /// </remarks>
         protected override bool ProcessDataGridViewKey(System.Windows.Forms.KeyEventArgs e)
         {
-            // A bitwise test, so Return combined with modifiers such as Shift+Enter is also
-            // swallowed. Keys sharing those bits may match too, because Keys.Return is not a
-            // single flag.
-            if ((e.KeyData & Keys.Return) == Keys.Return)
+            // Only the key code is compared, so Return combined with modifiers such as
+            // Shift+Enter is also swallowed, while other keys reach the grid.
+            if ((e.KeyData & Keys.KeyCode) == Keys.Return)
             {
                 // Suppressing the key press stops the system beep, and returning true stops the
                 // grid from moving to the next row.

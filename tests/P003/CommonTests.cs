@@ -87,6 +87,21 @@ namespace Enterprise.Tests.P003
             Assert.IsType<DllNotFoundException>(lEmailError);
         }
 
+        private class Grid : CtxDataGridView
+        {
+            public bool Swallows(Keys pKey) { KeyEventArgs lArgs = new KeyEventArgs(pKey); ProcessDataGridViewKey(lArgs); return lArgs.SuppressKeyPress; }
+        }
+
+        [Fact]
+        public void GridSwallowsReturnButNotOtherKeys()
+        {
+            using (Grid lGrid = new Grid())
+            {
+                Assert.True(lGrid.Swallows(Keys.Shift | Keys.Return));
+                Assert.False(lGrid.Swallows(Keys.M));
+            }
+        }
+
         private static T Get<T>(Form pForm, string pName)
         {
             return (T)pForm.GetType().GetField(pName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(pForm);
