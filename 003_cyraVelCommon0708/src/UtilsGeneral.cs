@@ -215,7 +215,7 @@ namespace cyraVel.Common0708
             }
             else if (pExpectedType.Equals(TypeDateTime))
             {
-                lValue = UtilsDate.DateFormatUI_ddmmyyyy;
+                lValue = default(DateTime);
             }
             else if (pExpectedType.Equals(TypeLong))
             {
