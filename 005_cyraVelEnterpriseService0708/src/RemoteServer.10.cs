@@ -125,8 +125,8 @@ namespace cyraVel.EnterpriseService0708 {
             iTable vTbl = exe.GetTable(vTT);
             iSelect vSlt = exe.GetSelector(vTT);
             Conditions vCond = new Conditions(LogicalOperator.OR);
-            vCond.Add(new Condition(new FnSubstring(vTbl.TableColumns["P_Fix_Cd"], 0, "009".Length), ConditionalOperator.NotLike, "009"));
-            vCond.Add(new Condition(new FnSubstring(vTbl.TableColumns["P_Fix_Cd"], 0, "Fbt".Length), ConditionalOperator.NotLike, "Fbt"));
+            vCond.Add(new Condition(new FnSubstring(vTbl.TableColumns["P_Fix_Cd"], 0, "009".Length), ConditionalOperator.Like, "009"));
+            vCond.Add(new Condition(new FnSubstring(vTbl.TableColumns["P_Fix_Cd"], 0, "Fbt".Length), ConditionalOperator.Like, "Fbt"));
             vCond.Add(new Condition(vTbl.TableColumns["P_Fix_Cd"], ConditionalOperator.Equal, "082_AdvTax"));
             vCond.Add(new Condition(vTbl.TableColumns["P_Fix_Cd"], ConditionalOperator.Equal, "083_SaTax"));
             vSlt.Conditions.Add(vCond);

@@ -174,6 +174,7 @@ namespace Enterprise.Tests.P005
             Assert.Equal(66, S.TdsSal_Retrieve(K, lId, 6).TxTdsS.Single().Rs_Tax);
             Assert.Equal(55, S.CoDstrbtdProfRetrieve(K, lId, 5).TxDP.Single().Rs_Tax);
             Assert.Single(S.ChllnAllRetrieve(K), c => c.Cust_Id == lId && c.P_Fix_Cd == Parameter.pfcChllnTdsCurr);
+            Assert.DoesNotContain(S.ChllnAllRetrieve(K), c => c.Cust_Id == lId && c.P_Fix_Cd == "081_Others");
         }
 
         [Fact]
