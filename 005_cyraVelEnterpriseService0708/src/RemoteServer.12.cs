@@ -402,7 +402,7 @@ namespace cyraVel.EnterpriseService0708
 			lSelect.Conditions.Add(new Condition(lTbl.TableColumns["Party_Cd"], ConditionalOperator.Equal, new Literal(pPtyCd)));
 			Tds_MstParty[] lPartys = (Tds_MstParty[])exe.ExecuteSelect(lSelect);
 			sLogger.Debug("retrieved Parties : " + lPartys.Length);
-			return lPartys[0];
+			return lPartys.Length > 0 ? lPartys[0] : null;
 		}
 
 		public void PartySave(long pSessionKey, Tds_MstParty pPty)

@@ -194,6 +194,7 @@ namespace Enterprise.Tests.P005
             Assert.Equal("Renamed", S.TdsMstPartyRetrieve(K, lId, "P1").Party_Name);
             S.PartyDelete(K, lParty);
             Assert.Empty(S.TdsMstPartyRetrieve(K, lId));
+            Assert.Null(S.TdsMstPartyRetrieve(K, lId, "P1"));
         }
 
         [Fact]
