@@ -124,11 +124,16 @@ namespace cyraVel.EnterpriseService0708 {
         #region <remote backup and restore>
 
         public Byte[] Backup(BackupOptions pOptions) {
+            String lBkpBase = Path.GetFullPath(Constants.PathBackup + Path.DirectorySeparatorChar);
+            String lBkpName = Path.GetFullPath(Constants.PathBackup + Path.DirectorySeparatorChar + pOptions.mFilename);
+            if (!lBkpName.StartsWith(lBkpBase, StringComparison.OrdinalIgnoreCase) || lBkpName.Length <= lBkpBase.Length) {
+                throw new RemoteServerException("Exception Saving File", new IOException("File name is outside the backup folder: " + pOptions.mFilename));
+            }
+
             lock (mSsnMgr) {                
                 Server.Instance.Backup(pOptions);
             }
             
-            String lBkpName = Constants.PathBackup + Path.DirectorySeparatorChar + pOptions.mFilename;
             Byte[] lFileData = new Byte[0];
             FileStream lStream = null;
             try {
