@@ -450,10 +450,10 @@ namespace cyraVel.EnterpriseService0708
 				iUpdater updater = exe.GetUpdater (typeof(Mst_Staff));
 				updater.SetValues.Add (updater.Table.TableColumns ["Password"], mNewPwd);
 				AddCondition (updater.Conditions, updater.Table, "Staff_Cd", ConditionalOperator.Like,
-					mUsername);
+					abstraction.tattva.Utilities.EscapeLike (mUsername));
 				if (!mReset) {
 					AddCondition (updater.Conditions, updater.Table, "Password", 
-						ConditionalOperator.Like, mOldPwd);
+						ConditionalOperator.Like, abstraction.tattva.Utilities.EscapeLike (mOldPwd));
 				}
 				int res = exe.ExecuteInsUpdDel (updater);
 				switch (res) {

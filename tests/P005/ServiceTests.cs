@@ -118,6 +118,7 @@ namespace Enterprise.Tests.P005
             S.KillMySessions(K);
             Assert.True(S.UpdatePassword("ADMIN", "admin", "new1"));
             Assert.False(S.UpdatePassword("ADMIN", "admin", "new2"));
+            Assert.False(S.UpdatePassword("ADMIN", "new_", "new2"));
             S.ResetAdminPwd();
             S.Logout(K);
             Assert.Empty(S.GetUserSessions());
