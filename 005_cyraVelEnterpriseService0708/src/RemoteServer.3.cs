@@ -496,7 +496,7 @@ namespace cyraVel.EnterpriseService0708
         {
             iTable lTableBillMn = exe.GetTable(typeof(Bill_Mn));
             iSelect lSelect = exe.GetSelector(typeof(Bill_Mn));
-            AddInCondition(lTableBillMn, lSelect.Conditions, pOptions.CoCtr, "CoCtr", -1L);
+            AddInCondition(lTableBillMn, lSelect.Conditions, pOptions.CoCtr, "Co_Ctr", -1L);
             AddInCondition(lTableBillMn, lSelect.Conditions, pOptions.CustId, "Cust_Id", -1L);
             AddInCondition(lTableBillMn, lSelect.Conditions, pOptions.FinYear, "Bl_Fin_Yr", 0);
 
@@ -507,7 +507,7 @@ namespace cyraVel.EnterpriseService0708
         {
             iTable lTableRcptMn = exe.GetTable(typeof(Rcpt_Mn));
             iSelect lSelect = exe.GetSelector(typeof(Rcpt_Mn));
-            AddInCondition(lTableRcptMn, lSelect.Conditions, pOptions.CoCtr, "CoCtr", -1L);
+            AddInCondition(lTableRcptMn, lSelect.Conditions, pOptions.CoCtr, "Co_Ctr", -1L);
             AddInCondition(lTableRcptMn, lSelect.Conditions, pOptions.CustId, "Cust_Id", -1L);
             AddInCondition(lTableRcptMn, lSelect.Conditions, pOptions.FinYear, "RFin_Yr", 0);
 
@@ -519,7 +519,7 @@ namespace cyraVel.EnterpriseService0708
         {
             iTable lTableAdj = exe.GetTable(typeof(BylRcpt_Adj));
             iSelect lSelect = exe.GetSelector(typeof(BylRcpt_Adj));
-            AddInCondition(lTableAdj, lSelect.Conditions, pOptions.CoCtr, "CoCtr", -1L);
+            AddInCondition(lTableAdj, lSelect.Conditions, pOptions.CoCtr, "Co_Ctr", -1L);
             AddInCondition(lTableAdj, lSelect.Conditions, pOptions.FinYear, "Bl_Fin_Yr", 0);
             return (BylRcpt_Adj[])exe.ExecuteSelect(lSelect);
         }
