@@ -95,8 +95,8 @@ namespace cyraVel.EnterpriseService0708
 
                         tbl = exe.GetTable(Mst_Staff.Type);
                         sel = exe.GetSelector(Mst_Staff.Type);
-                        AddCondition(sel.Conditions, tbl, "Staff_Cd", ConditionalOperator.Like, pUsr);
-                        AddCondition(sel.Conditions, tbl, "Password", ConditionalOperator.Like, pPwd);
+                        AddCondition(sel.Conditions, tbl, "Staff_Cd", ConditionalOperator.Like, abstraction.tattva.Utilities.EscapeLike(pUsr));
+                        AddCondition(sel.Conditions, tbl, "Password", ConditionalOperator.Like, abstraction.tattva.Utilities.EscapeLike(pPwd));
 
                         Mst_Staff[] users = (Mst_Staff[])exe.ExecuteSelect(sel);
                         sLogger.Debug("retrieved users");

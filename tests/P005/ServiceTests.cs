@@ -111,6 +111,7 @@ namespace Enterprise.Tests.P005
         public void Job2_LoginSessionsAndPasswords()
         {
             Assert.Throws<AuthenticationException>(() => S.Login("ADMIN", "wrong"));
+            Assert.Throws<AuthenticationException>(() => S.Login("ADMIN", "ADMIN"));
             Assert.Throws<ClientCountExceededException>(() => S.Login("ADMIN", "admin"));
             LoginInfo[] lSessions = S.GetUserSessions();
             Assert.Equal(K, lSessions.Single().SessionKey);
@@ -119,6 +120,7 @@ namespace Enterprise.Tests.P005
             Assert.True(S.UpdatePassword("ADMIN", "admin", "new1"));
             Assert.False(S.UpdatePassword("ADMIN", "admin", "new2"));
             Assert.False(S.UpdatePassword("ADMIN", "new_", "new2"));
+            Assert.Throws<AuthenticationException>(() => S.Login("ADMIN", "new_"));
             S.ResetAdminPwd();
             S.Logout(K);
             Assert.Empty(S.GetUserSessions());
