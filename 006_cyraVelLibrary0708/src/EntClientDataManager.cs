@@ -164,11 +164,12 @@ namespace cyraVel.Library0708 {
             // The download goes to the temp folder with a "temp_" prefix. FileMode.Create below
             // overwrites an earlier copy with the same name.
             FileInfo lFileInfo = new FileInfo(Common0708.Constants.PathRepoTemp + Path.DirectorySeparatorChar + "temp_" + filename);
-            FileStream lFileStrm = new FileStream(lFileInfo.FullName, FileMode.Create, FileAccess.Write);
-            byte[] lBytes = RemoteServer.GetFileFromServer(filename);
-            lFileStrm.Write(lBytes, 0, lBytes.Length);
-            lFileStrm.Flush();
-            lFileStrm.Close();
+            using (FileStream lFileStrm = new FileStream(lFileInfo.FullName, FileMode.Create, FileAccess.Write)) {
+                byte[] lBytes = RemoteServer.GetFileFromServer(filename);
+                lFileStrm.Write(lBytes, 0, lBytes.Length);
+                lFileStrm.Flush();
+                lFileStrm.Close();
+            }
             // Refresh makes the returned FileInfo report the new length and existence, not what
             // was cached before the write.
             lFileInfo.Refresh();
@@ -963,11 +964,12 @@ namespace cyraVel.Library0708 {
         /// No session key is passed to the server.
         /// </summary>
         public void Backup(string lLocalFile) {
-            System.IO.FileStream lFileStrm = new FileStream(lLocalFile, FileMode.Create);
-            byte[] lBytes = RemoteServer.Backup(new BackupOptions());
-            lFileStrm.Write(lBytes, 0, lBytes.Length);
-            lFileStrm.Flush();
-            lFileStrm.Close();
+            using (System.IO.FileStream lFileStrm = new FileStream(lLocalFile, FileMode.Create)) {
+                byte[] lBytes = RemoteServer.Backup(new BackupOptions());
+                lFileStrm.Write(lBytes, 0, lBytes.Length);
+                lFileStrm.Flush();
+                lFileStrm.Close();
+            }
         }
         public void KillMySessions() {
             RemoteServer.KillMySessions(mLoginInfo.SessionKey);
