@@ -150,9 +150,10 @@ namespace cyraVel.Library0708
 					if (lReadyToProceed)
 						{
 						// CurrentClient changes only after the password check passes; a wrong
-						// entry still leaves mSelectedClient set.
+						// entry clears mSelectedClient again.
 						mClientInterface.CurrentClient = value;
 						}
+					else	mSelectedClient = null;
 					}
 				}
 			}
@@ -167,8 +168,8 @@ namespace cyraVel.Library0708
 				{
 				if (value!=null)
 					{
-					// Stored before the password prompt, so the getter returns this client whether
-					// or not the password matched.
+					// Stored before the password prompt and cleared again when the password does
+					// not match.
 					mSelectedPrevClient = value;
 					if (mSetClient)
 						{
@@ -180,7 +181,7 @@ namespace cyraVel.Library0708
 							inForm.TextBox.PasswordChar = '*';
 							inForm.ShowDialog();
 							lReadyToProceed = inForm.Input.Equals(value.RVak);
-							return;
+							if (!lReadyToProceed)	mSelectedPrevClient = null;
 							}
 						}
 					}
