@@ -91,6 +91,16 @@ namespace Enterprise.Tests.P006
             Assert.NotNull(lForm.SelectedParty);
             lForm.ShowDialog("P1");
             Assert.Same(lP1, lForm.SelectedParty);
+            DialogResult lAfterReset = DialogResult.Abort;
+            lForm = new FrmPartyList(ClientInterface(lData).Object);
+            lForm.Shown += delegate
+            {
+                ((Button)lForm.GetType().GetField("btnResetFilter", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(lForm)).PerformClick();
+                lAfterReset = lForm.DialogResult;
+                lForm.Close();
+            };
+            lForm.ShowDialog();
+            Assert.Equal(DialogResult.None, lAfterReset);   // resetting the filter leaves the dialog open
         }
     }
 }
