@@ -878,7 +878,7 @@ namespace cyraVel.Library0708
 
 		public double DblValue
 		{
-			get { return Convert.ToDouble(this.Tax_Value); }
+			get { return Convert.ToDouble(this.Tax_Value, System.Globalization.CultureInfo.InvariantCulture); }
 		} // DblValue
 		/// <summary>
 		/// Only valid for entries whose text is a plain whole number. "2.5", "7.5" or any

@@ -24,7 +24,10 @@ namespace Enterprise.Tests.P006
             Anx_Ifos_Mn lCert = new Anx_Ifos_Mn();
             lCert.Os_Nsc_Amt = 1000;
             lCert.Os_Date = new DateTime(2004, 5, 15);   // 6 rate groups, 2nd year: slab 62
-            Assert.Equal(88.3, lNsc.Interest(lCert), 2);
+            System.Globalization.CultureInfo lCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try { Assert.Equal(88.3, lNsc.Interest(lCert), 2); }   // factors read with '.' where ',' is the separator
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = lCulture; }
             lCert.Os_Date = new DateTime(2003, 2, 10);   // before the 1/3/2003 rates, 4th year: slab 54
             Assert.Equal(119.8, lNsc.Interest(lCert), 2);
         }
