@@ -1322,9 +1322,9 @@ namespace cyraVel.Library0708
             p = new Parameter
                 ("FV_102FnlCal_Sal", "Salary (Fnl)", null, null, "FnlCal_Sal", null, null, null, null, null); plist.Add(p);
             p = new Parameter
-                 ("FV_201FnlOrg_HPS", "S O P (Anx)", null, null, "FnlOrg_HPO", null, null, null, null, null); plist.Add(p);
+                 ("FV_201FnlOrg_HPS", "O H P (Anx)", null, null, "FnlOrg_HPO", null, null, null, null, null); plist.Add(p);
             p = new Parameter
-                 ("FV_202FnlOrg_HPO", "O H P (Anx)", null, null, "FnlOrg_HPS", null, null, null, null, null); plist.Add(p);
+                 ("FV_202FnlOrg_HPO", "S O P (Anx)", null, null, "FnlOrg_HPS", null, null, null, null, null); plist.Add(p);
             p = new Parameter
                  ("FV_203FnlCal_HP", "H P (Fnl)", null, null, "FnlCal_HP", null, null, null, null, null); plist.Add(p);
             p = new Parameter

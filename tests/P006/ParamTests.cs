@@ -13,6 +13,7 @@ namespace Enterprise.Tests.P006
             Assert.Equal(9, MasterParams.Instance["03PI"].Length);
             Assert.Equal("03PI01", MasterParams.Instance.GetByPFixCd("03PI_44AD_GR").P_Code);
             Assert.Null(MasterParams.Instance.GetByPFixCd("nothing"));
+            Assert.Equal("S O P (Anx)", MasterParams.Instance.GetByPFixCd("FnlOrg_HPS").P_Items);
         }
 
         [Fact]
