@@ -53,7 +53,7 @@ namespace cyraVel.Library0708
         /// Kept parallel to iValue and sDesc, so the same index gives a section, its code and its
         /// label. "153A" maps to 15.
         /// </summary>
-        public static string[] sSectn = new string[] { "139", "142", "148", "153", "153A" };
+        public static string[] sSectn = new string[] { "139", "139", "142", "148", "153A" };
         public static int[] iValue = new int[] { 11, 12, 13, 14, 15 };
         public static string[] sDesc = new string[] { "Vol.Before Due Date", "Vol.After Due Date", "Notice u/s 142(1)", "Notice u/s 148", "Notice u/s 153A" };
 
