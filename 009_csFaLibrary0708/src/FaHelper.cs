@@ -420,7 +420,10 @@ namespace cs_Fa.Library0708
                                     {
                                         pFaClyAcc.CrTotal += pFaClyTranOthr.Amount;
                                     }
-                                    pFaClyAcc.FaClyTransColl.Add(pFaClyTranMain);
+                                    if (!pFaClyAcc.FaClyTransColl.Contains(pFaClyTranMain))
+                                    {
+                                        pFaClyAcc.FaClyTransColl.Add(pFaClyTranMain);
+                                    }
                                 }
                             }
                         }

@@ -84,6 +84,7 @@ namespace Enterprise.Tests.P009
             Assert.Equal(1200d + 900 + 900, lFa.DicAccounts[11].ClosingBalance);
             Assert.Equal(200d, lFa.DicAccounts[16].DrTotal);
             Assert.Equal(-3d, lFa.DicAccounts[13].ClosingBalance);
+            Assert.Single(lFa.DicAccounts[13].FaClyTransColl);   // the bill's two cess lines, one voucher
         }
 
         [Fact]
