@@ -350,7 +350,7 @@ namespace cs_Fa.Library0708
 			aList.Add(aRow);
 			aRow = new Fa_Mst_Acc(297, 46, 271, "Sales Commission", null, 1, 10);
 			aList.Add(aRow);
-			aRow = new Fa_Mst_Acc(298, 46, 272, "Sales Discount", null, 271, 10);
+			aRow = new Fa_Mst_Acc(298, 46, 272, "Sales Discount", null, 1, 10);
 			aList.Add(aRow);
 			aRow = new Fa_Mst_Acc(299, 46, 273, "Sales Promotion Expenses", null, 1, 10);
 			aList.Add(aRow);
