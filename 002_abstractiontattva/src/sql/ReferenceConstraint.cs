@@ -36,7 +36,7 @@ namespace abstraction.tattva.sql
 			get { return mParentTable;}
 		}
 		
-		public Columns ParentColumns
+		public Columns ChildColumns
 		{
 			get { return mColumns; }
 		}
@@ -71,11 +71,11 @@ namespace abstraction.tattva.sql
 			StringBuilder sb = new StringBuilder();
 			Constants c = Constants.Value;
 			// Assumes at least one column, which the constructor always adds.
-			sb.Append(this.ParentColumns[0].Name);
-			for (int ndx = 1; ndx < this.ParentColumns.Count; ndx++)
+			sb.Append(this.ChildColumns[0].Name);
+			for (int ndx = 1; ndx < this.ChildColumns.Count; ndx++)
 			{
 				sb.Append(c.Comma);
-				sb.Append(this.ParentColumns[ndx].Name);
+				sb.Append(this.ChildColumns[ndx].Name);
 			}
 			return sb.ToString();
 		}

@@ -35,7 +35,7 @@ namespace abstraction.tattva.sql
 					}
 					else
 					{
-						refr.ParentColumns.Add(col);
+						refr.ChildColumns.Add(col);
 					}
 				}
 			}

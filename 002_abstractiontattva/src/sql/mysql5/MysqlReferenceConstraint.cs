@@ -9,7 +9,7 @@ namespace abstraction.tattva.sql.mysql5
 	[Serializable]
 	public class MysqlReferenceConstraint : ReferenceConstraint
 	{
-		public MysqlReferenceConstraint( iTable pChildTable, iColumn pColumn, iTable pTable) : base(pChildTable, pColumn, pTable)
+		public MysqlReferenceConstraint( iTable pChildTable, iColumn pColumn, iTable pParentTable) : base(pChildTable, pColumn, pParentTable)
 		{
 		}
 		
@@ -43,13 +43,13 @@ namespace abstraction.tattva.sql.mysql5
 			sb.Append(c.Space);
 			// Rules are taken from the first column only and indexed by enum value, so the order
 			// of ReferenceRules must match the enum.
-			sb.Append(c.ReferenceRules[(int)this.ParentColumns[0].ColumnAttr.RefRuleUpdate]);
+			sb.Append(c.ReferenceRules[(int)this.ChildColumns[0].ColumnAttr.RefRuleUpdate]);
 			sb.Append(c.Space);
 			sb.Append(c.On);
 			sb.Append(c.Space);
 			sb.Append(c.Delete);
 			sb.Append(c.Space);
-			sb.Append(c.ReferenceRules[(int)this.ParentColumns[0].ColumnAttr.RefRuleDelete]);
+			sb.Append(c.ReferenceRules[(int)this.ChildColumns[0].ColumnAttr.RefRuleDelete]);
 		}
 	}
 }
