@@ -100,7 +100,7 @@ namespace Enterprise.Tests.P005
         public ServiceTests(ServiceFixture pFixture) : base(pFixture) { }
 
         [Fact]
-        public void Job1_RegisterClientChecksVersionAndLicenceIsTrial()
+        public void RegisterClientChecksVersionAndLicenceIsTrial()
         {
             S.RegisterEnterpriseClient(typeof(cyraVel.EnterpriseService0708.Server).Assembly.GetName().Version.ToString());
             Assert.Throws<VersionMismatchException>(() => S.RegisterEnterpriseClient("0.0.0.1"));
@@ -108,7 +108,7 @@ namespace Enterprise.Tests.P005
         }
 
         [Fact]
-        public void Job2_LoginSessionsAndPasswords()
+        public void LoginSessionsAndPasswords()
         {
             Assert.Throws<AuthenticationException>(() => S.Login("ADMIN", "wrong"));
             Assert.Throws<AuthenticationException>(() => S.Login("ADMIN", "ADMIN"));
@@ -128,7 +128,7 @@ namespace Enterprise.Tests.P005
         }
 
         [Fact]
-        public void Job3_AuditTrailAndModuleLocks()
+        public void AuditTrailAndModuleLocks()
         {
             Session lSession = new Session();
             lSession.Tyme = DateTime.Now.Ticks; lSession.Staff_Id = 1; lSession.Action = "1P005";
@@ -145,7 +145,7 @@ namespace Enterprise.Tests.P005
         }
 
         [Fact]
-        public void Job4_GroupsStaffAndCategories()
+        public void GroupsStaffAndCategories()
         {
             Mst_Cly_Group lGroup = new Mst_Cly_Group();
             lGroup.Grp_Id = -1; lGroup.Grp_Code = "P005"; lGroup.Grp_Name = "Group P005";
@@ -168,7 +168,7 @@ namespace Enterprise.Tests.P005
         }
 
         [Fact]
-        public void Job5_ClientMaster()
+        public void ClientMaster()
         {
             long lId = NewClient("P0055");
             Mst_Cly_Off lClient = S.ClientRetrieve(K, lId);
@@ -194,7 +194,7 @@ namespace Enterprise.Tests.P005
         }
 
         [Fact]
-        public void Job6_Masters()
+        public void Masters()
         {
             Mst_Anx_Notes lNote = new Mst_Anx_Notes();
             lNote.Row_Id = -1; lNote.Anx_Module = 9; lNote.Anx_Note = "P005 note";
@@ -222,7 +222,7 @@ namespace Enterprise.Tests.P005
         }
 
         [Fact]
-        public void Job7_Queries()
+        public void Queries()
         {
             long lId = NewClient("P0057");
             DataTable lTable = S.ExecuteSelect(K, "select Cust_Nm from cs0708.Mst_Cly_Off where Cust_Cd = 'P0057'");
@@ -236,7 +236,7 @@ namespace Enterprise.Tests.P005
         }
 
         [Fact]
-        public void Job8_FilesKeptOnServer()
+        public void FilesKeptOnServer()
         {
             S.SaveFileWithServer("p005.txt", new byte[] { 1, 2, 3 }, true);
             Assert.Contains(S.GetFilesSavedWithServer(), f => f.Name == "p005.txt");
@@ -247,7 +247,7 @@ namespace Enterprise.Tests.P005
         }
 
         [Fact]
-        public void Job9_BackupRestoreAndClientFile()
+        public void BackupRestoreAndClientFile()
         {
             long lId = NewClient("P0059");
             byte[] lFile = S.FileBackup(K, lId);

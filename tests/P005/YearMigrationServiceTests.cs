@@ -34,7 +34,7 @@ namespace Enterprise.Tests.P005
         }
 
         [Fact]
-        public void Job18_MigrateOnePreviousYearClient()
+        public void MigrateOnePreviousYearClient()
         {
             PreviousYear(new Prev.Mst_Cly_Group { Grp_Id = 9180, Grp_Code = "YM18", Grp_Name = "Group YM18" },
                 new Prev.Mst_Cly_Off { Cust_Id = 9181, Cust_Cd = "YM181", Cust_Nm = "Old client", Grp_Id = 9180 },
@@ -49,7 +49,7 @@ namespace Enterprise.Tests.P005
         }
 
         [Fact]
-        public void Job18_ExportsForNextYear()
+        public void ExportsForNextYear()
         {
             long lId = NewClient("YM182");
             iEnterpriseRemoteFaServer lFa = (iEnterpriseRemoteFaServer)S;
