@@ -1,7 +1,7 @@
 #!/usr/bin/env bash
 # Builds the solution, starts a private MariaDB on 127.0.0.1, runs the xunit tests under Mono inside
 # xvfb-run and prints "N passed, N failed" as its last line. Extra arguments go to xunit.console
-# (e.g. -class Enterprise.Tests.RtfTests).
+# (e.g. -class Enterprise.Tests.P010.RtfTests).
 set -u
 cd "$(dirname "$0")"
 export MONO_IOMAP=all

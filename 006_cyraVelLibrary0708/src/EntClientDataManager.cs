@@ -167,8 +167,6 @@ namespace cyraVel.Library0708 {
             using (FileStream lFileStrm = new FileStream(lFileInfo.FullName, FileMode.Create, FileAccess.Write)) {
                 byte[] lBytes = RemoteServer.GetFileFromServer(filename);
                 lFileStrm.Write(lBytes, 0, lBytes.Length);
-                lFileStrm.Flush();
-                lFileStrm.Close();
             }
             // Refresh makes the returned FileInfo report the new length and existence, not what
             // was cached before the write.
@@ -967,8 +965,6 @@ namespace cyraVel.Library0708 {
             using (System.IO.FileStream lFileStrm = new FileStream(lLocalFile, FileMode.Create)) {
                 byte[] lBytes = RemoteServer.Backup(new BackupOptions());
                 lFileStrm.Write(lBytes, 0, lBytes.Length);
-                lFileStrm.Flush();
-                lFileStrm.Close();
             }
         }
         public void KillMySessions() {

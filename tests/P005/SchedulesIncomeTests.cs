@@ -127,7 +127,7 @@ namespace Enterprise.Tests.P005
             lSi.IndividualExpenses = new[] { new Anx_Cg_Othr { Cg_Desc = "Brokerage", Cg_Amt = 4 } };
             SpecInfo lSpec = new SpecInfo(1) { MainItems = new[] { lSi }, AnxNotes = Note("si note") };
             lSpec.SetDefaults(lId);
-            Anx_Cg_Mn lCg = new Anx_Cg_Mn { Cg_Name = "Land", Cg_Module = 2 };
+            Anx_Cg_Mn lCg = new Anx_Cg_Mn { Cg_Name = "Land", Cg_Module = iCGMode.Long_T };
             lCg.IndividualExpenses = new[] { new Anx_Cg_Othr { Cg_Desc = "Stamp", Cg_Amt = 6 } };
             CgInfo lCgInfo = new CgInfo(1) { MainItems = new[] { lCg }, AnxNotesSt = Note("st"), AnxNotesLt = Note("lt"), AnxNotesXi = Note("xi") };
             lCgInfo.SetNumbering(lId);

@@ -10,7 +10,7 @@ namespace abstraction.reporting.engines
     /// <summary>
     /// A "Report Engine" targetting the Comma Seperated Values format
     /// </summary>
-    /// The CVS format is designed to pass data between different spreadsheet
+    /// The CSV format is designed to pass data between different spreadsheet
     /// applications. Whilst it can be read by some programs, many will fail to
     /// parse it properly due to weak parsing.
     internal sealed class CsvEngine : ReportEngine
@@ -114,7 +114,7 @@ namespace abstraction.reporting.engines
         }
 
         /// <summary>
-        /// Output a iText as one or more CVS lines
+        /// Output a iText as one or more CSV lines
         /// </summary>
         /// <param name="it"></param>
         protected override void ITextProcessor(iText it)

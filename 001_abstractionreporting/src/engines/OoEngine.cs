@@ -409,7 +409,7 @@ namespace abstraction.reporting.engines
 								XTextField lPageNumberTxtField = (XTextField) xTextDocMultiSrvFactory.createInstance("com.sun.star.text.TextField.PageNumber");
 								XPropertySet lPageNumberProp = (XPropertySet) lPageNumberTxtField;
 								lPageNumberProp.setPropertyValue("SubType", new uno.Any(typeof(unoidl.com.sun.star.text.PageNumberType),PageNumberType.CURRENT));
-								lPageNumberProp.setPropertyValue("NumberingType", new uno.Any((short) unoidl.com.sun.star.style.NumberingType.ARABIC));
+								lPageNumberProp.setPropertyValue("NumberingType", new uno.Any(unoidl.com.sun.star.style.NumberingType.ARABIC));
 								((XText) lWriterCell).insertTextContent(lCellTextCursor, lPageNumberTxtField, false);
 							}
 							else

@@ -1075,7 +1075,6 @@ namespace abstraction.reporting.engines
 				bool skip = false;
 				ArrayList tcs = new ArrayList();
 				iCell cell = null;
-				object absorbed;
 				foreach( iCell ic in row.Cells )
 				{
 					if( !skip )
@@ -1083,7 +1082,7 @@ namespace abstraction.reporting.engines
 						cell = ic;
 						tcs.Add( ic );
 					}
-					else if( !sAbsorbed.TryGetValue( ic, out absorbed ) )
+					else if( !sAbsorbed.TryGetValue( ic, out _ ) )
 					{
 						// a repeated header comes here again: its cells are merged once only
 						cell.Merge( ic );
