@@ -32,16 +32,16 @@ namespace cyraVel.Library0708
         /// </summary>
         private int SortByBlockRateCtr(Anx_Bp_Dpr_Mn pFirst, Anx_Bp_Dpr_Mn pSecond)
         {
-            int num = pFirst.Block_No.CompareTo(pSecond.Block_No);
-            if (num == 0)
+            int lResult = pFirst.Block_No.CompareTo(pSecond.Block_No);
+            if (lResult == 0)
             {
-                num = pFirst.Dpr_Rate.CompareTo(pSecond.Dpr_Rate);
-                if (num == 0)
+                lResult = pFirst.Dpr_Rate.CompareTo(pSecond.Dpr_Rate);
+                if (lResult == 0)
                 {
-                    num = pFirst.Dpr_Ctr.CompareTo(pSecond.Dpr_Ctr);
+                    lResult = pFirst.Dpr_Ctr.CompareTo(pSecond.Dpr_Ctr);
                 }
             }
-            return num;
+            return lResult;
         }
     }
 }

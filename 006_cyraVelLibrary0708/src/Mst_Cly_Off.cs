@@ -1023,31 +1023,22 @@ namespace cyraVel.Library0708
         {
             get
             {
-                // 0x41 is 65. The cutoff is 1 April of (SYr - 65), and only a birth date strictly
-                // before it counts. With SYr = N, someone born 31 March of N-65 qualifies and
-                // someone born on 1 April of N-65 does not.
-                int num = 0x41;
-                DateTime time = new DateTime(Common0708.Constants.SYr - num, 4, 1);
+                // The cutoff is 1 April of (SYr - 65), and only a birth date strictly before it
+                // counts. With SYr = N, someone born 31 March of N-65 qualifies and someone born on
+                // 1 April of N-65 does not.
+                int lAge = 65;
+                DateTime lCutoff = new DateTime(Common0708.Constants.SYr - lAge, 4, 1);
                 // An unknown birth date (DateBad) never satisfies the date test on its own, so the
                 // unknown case must go through the Age_65YN fallback below.
-                bool flag = !this.Dt_Brth_Inco.Equals(UtilsDate.DateBad) && (this.Dt_Brth_Inco < time);
+                bool lBornBefore = !this.Dt_Brth_Inco.Equals(UtilsDate.DateBad) && (this.Dt_Brth_Inco < lCutoff);
                 // The Age_65YN flag is used only when no birth date is recorded. Once a real date
                 // is set, the flag is ignored even if it says 2 (yes).
-                bool flag2 = this.Dt_Brth_Inco.Equals(UtilsDate.DateBad) && (this.mAge_65YN == 2);
+                bool lFlaggedSenior = this.Dt_Brth_Inco.Equals(UtilsDate.DateBad) && (this.mAge_65YN == 2);
                 // Only status "I" with Res_Status other than 2 can be senior. Any other status or
                 // residence returns false whatever the date or flag says.
                 if ((this.mStatus == "I") && (this.mRes_Status != 2))
                 {
-                    bool flag3;
-                    if (!flag)
-                    {
-                        flag3 = flag2;
-                    }
-                    else
-                    {
-                        flag3 = true;
-                    }
-                    return flag3;
+                    return lBornBefore || lFlaggedSenior;
                 }
                 return false;
             }
@@ -1057,17 +1048,17 @@ namespace cyraVel.Library0708
         {
             get
             {
-                // 0x12 is 18. A minor is born strictly after 1 April of (SYr - 18). With SYr = N,
-                // a birth on 2 April of N-18 is a minor and a birth on 1 April of N-18 is not.
-                int num = 0x12;
-                DateTime time = new DateTime(Common0708.Constants.SYr - num, 4, 1);
+                // A minor is born strictly after 1 April of (SYr - 18). With SYr = N, a birth on
+                // 2 April of N-18 is a minor and a birth on 1 April of N-18 is not.
+                int lAge = 18;
+                DateTime lCutoff = new DateTime(Common0708.Constants.SYr - lAge, 4, 1);
                 // An unknown birth date always gives false here. Unlike IsSeniorCtzn, there is no
                 // flag fallback and no residence check.
-                bool flag = !this.Dt_Brth_Inco.Equals(UtilsDate.DateBad) && (time < this.Dt_Brth_Inco);
+                bool lBornAfter = !this.Dt_Brth_Inco.Equals(UtilsDate.DateBad) && (lCutoff < this.Dt_Brth_Inco);
                 // Only status "I" can be a minor.
                 if (this.mStatus == "I")
                 {
-                    return flag;
+                    return lBornAfter;
                 }
                 return false;
             }

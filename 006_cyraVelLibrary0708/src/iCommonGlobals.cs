@@ -188,21 +188,21 @@ namespace cyraVel.Library0708
          };
 
         /// <summary>
-        /// Any code not in the list becomes Residual (0x3e7). Residual is itself in the list, so it
-        /// maps to itself.
+        /// Any code not in the list becomes Residual. Residual is itself in the list, so it maps to
+        /// itself.
         /// </summary>
         public static int GetValidCode(int pCode)
         {
-            int num = 0x3e7;
+            int lCode = Residual;
             for (int i = 0; i < iValue.Length; i++)
             {
                 if (pCode == iValue[i])
                 {
-                    num = pCode;
+                    lCode = pCode;
                     break;
                 }
             }
-            return num;
+            return lCode;
         }
     }
 
@@ -287,25 +287,24 @@ namespace cyraVel.Library0708
         public static string[] sCgModes = new string[] { "Short Term", "Long Term", "Exempt Income" };
 
         /// <summary>
-        /// Modules not listed default to short term (1).
+        /// Modules not listed default to short term.
         /// </summary>
         public static int GetCgMode(eModules pModule)
         {
-            int num = 1;
             switch (pModule)
             {
                 case eModules.CgLT:
                 case eModules.CgLTN:
-                    return 2;
+                    return Long_T;
 
                 case eModules.CgXI:
                 case eModules.CgXIN:
-                    return 3;
+                    return Xmpt_Incm;
 
                 case eModules.BpSI:
-                    return 4;
+                    return Specu_Incm;
             }
-            return num;
+            return Short_T;
         }
     }
 

@@ -3,7 +3,7 @@ using System.Reflection;
 using cyraVel.Common0708;
 using cyraVel.Library0708;
 using cyraVel.Migrate0708;
-using size = cyraVel.Library.cs0607;
+using PrevYearSchema = cyraVel.Library.cs0607;
 
 using DataSet=System.Data.DataSet;
 using cs_Fa.Library0708;
@@ -68,9 +68,9 @@ namespace cyraVel.Migration
 						System.Console.WriteLine("   Integrity check over . . .\n");
 
 						// The previous year's schema is looked up through the cs0607 type (aliased
-						// as size). Without it there is nothing to copy, so the run ends before
+						// as PrevYearSchema). Without it there is nothing to copy, so the run ends before
 						// any data is moved.
-						if (! integrity.IsSchemaExist(typeof(size)))
+						if (! integrity.IsSchemaExist(typeof(PrevYearSchema)))
 						{
 							System.Console.WriteLine("The Database for Previous Year does NOT Exist. Exiting ...");
 							return;
