@@ -37,7 +37,7 @@ namespace cyraVel.EnterpriseService0708 {
             FileStream lStream = null;
             try {
                 FileMode lFileMode = pOverwrite ? FileMode.Create : FileMode.CreateNew;
-                String lFullName = RepoCommonFilePath(pName);
+                String lFullName = FolderFilePath(Constants.PathRepoCommon, "the common repository", pName);
                 lStream = new FileStream(lFullName, lFileMode);
                 lStream.Write(pFileData, 0, pFileData.Length);
             }catch(IOException lEx) {
@@ -58,7 +58,7 @@ namespace cyraVel.EnterpriseService0708 {
                 lContinue = mSsnMgr.isSessionValid(pSessionKey);
             }
             if (lContinue) {
-                FileInfo lFileInfo = new FileInfo(RepoCommonFilePath(sFileNm));
+                FileInfo lFileInfo = new FileInfo(FolderFilePath(Constants.PathRepoCommon, "the common repository", sFileNm));
                 try {
                     if (lFileInfo.Exists) {
                         lFileInfo.Delete();
@@ -89,11 +89,11 @@ namespace cyraVel.EnterpriseService0708 {
             return lFirst.Name.CompareTo(lSecond.Name);
         }
 
-        private static String RepoCommonFilePath(String pName) {
-            String lBase = Path.GetFullPath(Constants.PathRepoCommon + Path.DirectorySeparatorChar);
-            String lFull = Path.GetFullPath(Constants.PathRepoCommon + Path.DirectorySeparatorChar + pName);
+        private static String FolderFilePath(String pFolder, String pFolderDesc, String pName) {
+            String lBase = Path.GetFullPath(pFolder + Path.DirectorySeparatorChar);
+            String lFull = Path.GetFullPath(pFolder + Path.DirectorySeparatorChar + pName);
             if (!lFull.StartsWith(lBase, StringComparison.OrdinalIgnoreCase) || lFull.Length <= lBase.Length) {
-                throw new IOException("File name is outside the common repository: " + pName);
+                throw new IOException("File name is outside " + pFolderDesc + ": " + pName);
             }
             return lFull;
         }
@@ -102,7 +102,7 @@ namespace cyraVel.EnterpriseService0708 {
             Byte[] FileData = new Byte[0];
             FileStream lStream = null;
             try {                
-                String lSearchPattern = RepoCommonFilePath(pName);
+                String lSearchPattern = FolderFilePath(Constants.PathRepoCommon, "the common repository", pName);
                 FileInfo lFileInfo = new FileInfo(lSearchPattern);
                 FileData = new Byte[lFileInfo.Length];
                 lStream = new FileStream(lFileInfo.FullName, FileMode.Open);
@@ -124,10 +124,11 @@ namespace cyraVel.EnterpriseService0708 {
         #region <remote backup and restore>
 
         public Byte[] Backup(BackupOptions pOptions) {
-            String lBkpBase = Path.GetFullPath(Constants.PathBackup + Path.DirectorySeparatorChar);
-            String lBkpName = Path.GetFullPath(Constants.PathBackup + Path.DirectorySeparatorChar + pOptions.mFilename);
-            if (!lBkpName.StartsWith(lBkpBase, StringComparison.OrdinalIgnoreCase) || lBkpName.Length <= lBkpBase.Length) {
-                throw new RemoteServerException("Exception Saving File", new IOException("File name is outside the backup folder: " + pOptions.mFilename));
+            String lBkpName;
+            try {
+                lBkpName = FolderFilePath(Constants.PathBackup, "the backup folder", pOptions.mFilename);
+            } catch (IOException lEx) {
+                throw new RemoteServerException("Exception Saving File", lEx);
             }
 
             lock (mSsnMgr) {                
