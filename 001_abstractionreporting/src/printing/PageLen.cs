@@ -7,7 +7,7 @@ namespace abstraction.reporting.printing
 	{
 		// Method to send Page Length Print Commands directly to Port
 		[DllImport("winspool.Drv", EntryPoint="WritePrinter", CharSet=CharSet.Ansi, ExactSpelling=true, CallingConvention=CallingConvention.StdCall)]
-		private static extern Int64 WritePrinter(IntPtr hPrinter, IntPtr pData, Int32 buf, ref Int32 pcWritten );
+		private static extern Int32 WritePrinter(IntPtr hPrinter, IntPtr pData, Int32 buf, ref Int32 pcWritten );
 
 		// When the function is given an open printer handle and an array
 		// of bytes, the function sends those bytes to the print queue.
@@ -20,7 +20,7 @@ namespace abstraction.reporting.printing
 			IntPtr pBytes= Marshal.AllocHGlobal(pByteData.Length);
 			Marshal.Copy(pByteData, 0, pBytes, pByteData.Length);
 			// A zero result means the write failed; callers get the value and decide.
-			Int64 dwError=  WritePrinter(hPrinter, pBytes, pByteData.Length, ref dwWritten) & 0xFFFFFFFFL;
+			Int64 dwError=  WritePrinter(hPrinter, pBytes, pByteData.Length, ref dwWritten);
 			Marshal.FreeHGlobal(pBytes);
 			return dwError;
 		}
