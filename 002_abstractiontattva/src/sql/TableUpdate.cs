@@ -103,7 +103,6 @@ namespace abstraction.tattva.sql
 			else
 			{
 				Object oOld = null, oNew = null;
-				bool changed = false;
 				iColumn[] cols = mTable.TableColumns.AllColumns;
 				
 				foreach (iColumn col in cols)
@@ -114,12 +113,11 @@ namespace abstraction.tattva.sql
 					if (col.Changed(oOld, oNew))
 					{
 						mSetValues.Add(new SetValue<TSA,TTA,TCA>(col, oNew));
-						changed = true;
 					}
 				}
 
 				// Nothing changed: set the current values so the SET list is never empty.
-				if (!changed)
+				if (mSetValues.Count == 0)
 				{
 					iColumn[] setCols = mTable.TableColumns.NonKeyColumns.Length > 0 ? mTable.TableColumns.NonKeyColumns : cols;
 					foreach (iColumn col in setCols)
