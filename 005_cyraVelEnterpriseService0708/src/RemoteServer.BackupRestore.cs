@@ -33,7 +33,8 @@ namespace cyraVel.EnterpriseService0708 {
 
         #region <File Saving with Enterprise Service>
 
-        public void SaveFileWithServer(string pName, Byte[] pFileData, bool pOverwrite) {
+        public void SaveFileWithServer(long pSessionKey, string pName, Byte[] pFileData, bool pOverwrite) {
+            CheckSession(pSessionKey);
             FileStream lStream = null;
             try {
                 FileMode lFileMode = pOverwrite ? FileMode.Create : FileMode.CreateNew;
@@ -69,7 +70,8 @@ namespace cyraVel.EnterpriseService0708 {
             }
         }
 
-        public ServerFileInfo[] GetFilesSavedWithServer() {
+        public ServerFileInfo[] GetFilesSavedWithServer(long pSessionKey) {
+            CheckSession(pSessionKey);
             List<ServerFileInfo> lFilesInfo = new List<ServerFileInfo>();
             try {                
                 DirectoryInfo lDirInfo = new DirectoryInfo(Constants.PathRepoCommon);
@@ -89,6 +91,14 @@ namespace cyraVel.EnterpriseService0708 {
             return lFirst.Name.CompareTo(lSecond.Name);
         }
 
+        private void CheckSession(long pSessionKey) {
+            lock (mSsnMgr) {
+                if (!mSsnMgr.isSessionValid(pSessionKey)) {
+                    throw new InvalidSessionException();
+                }
+            }
+        }
+
         private static String FolderFilePath(String pFolder, String pFolderDesc, String pName) {
             String lBase = Path.GetFullPath(pFolder + Path.DirectorySeparatorChar);
             String lFull = Path.GetFullPath(pFolder + Path.DirectorySeparatorChar + pName);
@@ -98,7 +108,8 @@ namespace cyraVel.EnterpriseService0708 {
             return lFull;
         }
 
-        public Byte[] GetFileFromServer(String pName) {
+        public Byte[] GetFileFromServer(long pSessionKey, String pName) {
+            CheckSession(pSessionKey);
             Byte[] FileData = new Byte[0];
             FileStream lStream = null;
             try {                
@@ -123,7 +134,8 @@ namespace cyraVel.EnterpriseService0708 {
 
         #region <remote backup and restore>
 
-        public Byte[] Backup(BackupOptions pOptions) {
+        public Byte[] Backup(long pSessionKey, BackupOptions pOptions) {
+            CheckSession(pSessionKey);
             String lBkpName;
             try {
                 lBkpName = FolderFilePath(Constants.PathBackup, "the backup folder", pOptions.mFilename);
@@ -154,7 +166,8 @@ namespace cyraVel.EnterpriseService0708 {
             return lFileData;
         }
 
-        public void Restore(RestoreOptions pOptions, Byte[] pFileBytes) {
+        public void Restore(long pSessionKey, RestoreOptions pOptions, Byte[] pFileBytes) {
+            CheckSession(pSessionKey);
             lock (mSsnMgr) {
                 MemoryStream lStream = new MemoryStream(pFileBytes);
                 Server.Instance.Restore(pOptions, lStream);

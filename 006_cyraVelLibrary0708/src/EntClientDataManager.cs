@@ -130,7 +130,7 @@ namespace cyraVel.Library0708 {
             return RemoteServer.ExecuteSelect(this.mLoginInfo.SessionKey, pQuery);
         }
         public ServerFileInfo[] GetFilesSavedWithServer() {
-            return this.RemoteServer.GetFilesSavedWithServer();
+            return this.RemoteServer.GetFilesSavedWithServer(this.mLoginInfo.SessionKey);
         }
         /// <summary>
         /// Reads the whole local file into memory and sends it in one call. Memory use therefore
@@ -147,7 +147,7 @@ namespace cyraVel.Library0708 {
                 // A single Read is relied on to fill the buffer. The length comes from FileInfo
                 // just above.
                 lFs.Read(lBytes, 0, lBytes.Length);
-                RemoteServer.SaveFileWithServer(pFilename, lBytes, pOverwrite);
+                RemoteServer.SaveFileWithServer(this.mLoginInfo.SessionKey, pFilename, lBytes, pOverwrite);
             }
             finally {
                 // Close runs even when the upload throws. Its own errors are ignored, so the
@@ -165,7 +165,7 @@ namespace cyraVel.Library0708 {
             // overwrites an earlier copy with the same name.
             FileInfo lFileInfo = new FileInfo(Common0708.Constants.PathRepoTemp + Path.DirectorySeparatorChar + "temp_" + filename);
             using (FileStream lFileStrm = new FileStream(lFileInfo.FullName, FileMode.Create, FileAccess.Write)) {
-                byte[] lBytes = RemoteServer.GetFileFromServer(filename);
+                byte[] lBytes = RemoteServer.GetFileFromServer(this.mLoginInfo.SessionKey, filename);
                 lFileStrm.Write(lBytes, 0, lBytes.Length);
             }
             // Refresh makes the returned FileInfo report the new length and existence, not what
@@ -959,11 +959,10 @@ namespace cyraVel.Library0708 {
         #region Backup / Restore
         /// <summary>
         /// FileMode.Create truncates an existing file at this path before the backup is requested.
-        /// No session key is passed to the server.
         /// </summary>
         public void Backup(string lLocalFile) {
             using (System.IO.FileStream lFileStrm = new FileStream(lLocalFile, FileMode.Create)) {
-                byte[] lBytes = RemoteServer.Backup(new BackupOptions());
+                byte[] lBytes = RemoteServer.Backup(mLoginInfo.SessionKey, new BackupOptions());
                 lFileStrm.Write(lBytes, 0, lBytes.Length);
             }
         }
@@ -979,11 +978,8 @@ namespace cyraVel.Library0708 {
         public void FileRestore(FileRestoreOptions pOptions) {
             RemoteServer.FileRestore(mLoginInfo.SessionKey, pOptions);
         }
-        /// <summary>
-        /// The restore call sends no session key, only the options and the bytes.
-        /// </summary>
         public void Restore(RestoreOptions mRestoreOptions, byte[] lFileBytes) {
-            RemoteServer.Restore(mRestoreOptions, lFileBytes);
+            RemoteServer.Restore(mLoginInfo.SessionKey, mRestoreOptions, lFileBytes);
         }
         #endregion
         #region Mis

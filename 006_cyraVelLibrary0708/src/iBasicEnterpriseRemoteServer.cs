@@ -10,12 +10,12 @@ namespace cyraVel.Library0708 {
 	public interface iBasicEnterpriseRemoteServer {
 		LicensedClient GetLicenseData();
 		Array RetrieveAllData(long pSessionKey, Type pType);
-		void SaveFileWithServer(string pName, byte[] pFileData, bool pOverwrite);
+		void SaveFileWithServer(long pSessionKey, string pName, byte[] pFileData, bool pOverwrite);
 		void DeleteOpFileFromServer(long pSessionKey, string sFileNm);
-		ServerFileInfo[] GetFilesSavedWithServer();
-		byte[] GetFileFromServer(string pName);
-		byte[] Backup(BackupOptions pOptions);
-		void Restore(RestoreOptions pOptions, byte[] pFileBytes);
+		ServerFileInfo[] GetFilesSavedWithServer(long pSessionKey);
+		byte[] GetFileFromServer(long pSessionKey, string pName);
+		byte[] Backup(long pSessionKey, BackupOptions pOptions);
+		void Restore(long pSessionKey, RestoreOptions pOptions, byte[] pFileBytes);
 		byte[] FileBackup(long pSessionKey, long pCustId);
 		void FileRestore(long pSessionKey, FileRestoreOptions pOptions);
 	}

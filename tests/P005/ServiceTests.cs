@@ -57,7 +57,7 @@ namespace Enterprise.Tests.P005
         /// <summary>Stops the service as the README does; Server.Stop logs and writes the backup again.</summary>
         public void Dispose()
         {
-            string lBackup = Path.Combine(mBin, "Backup", "csMon.bk");
+            string lBackup = Path.Combine(mBin, "Backup", new BackupOptions().mFilename);
             File.Delete(lBackup);
             Process.Start("bash", "-c 'kill $(cat " + Path.Combine(mBin, "service.lock") + ")'").WaitForExit();
             if (!mService.WaitForExit(120000))
@@ -238,12 +238,15 @@ namespace Enterprise.Tests.P005
         [Fact]
         public void FilesKeptOnServer()
         {
-            S.SaveFileWithServer("p005.txt", new byte[] { 1, 2, 3 }, true);
-            Assert.Contains(S.GetFilesSavedWithServer(), f => f.Name == "p005.txt");
-            Assert.Equal(new byte[] { 1, 2, 3 }, S.GetFileFromServer("p005.txt"));
-            Assert.ThrowsAny<Exception>(() => S.SaveFileWithServer("../p005.txt", new byte[] { 1 }, true));
+            S.SaveFileWithServer(K, "p005.txt", new byte[] { 1, 2, 3 }, true);
+            Assert.Contains(S.GetFilesSavedWithServer(K), f => f.Name == "p005.txt");
+            Assert.Equal(new byte[] { 1, 2, 3 }, S.GetFileFromServer(K, "p005.txt"));
+            Assert.ThrowsAny<Exception>(() => S.SaveFileWithServer(K, "../p005.txt", new byte[] { 1 }, true));
+            Assert.Throws<InvalidSessionException>(() => S.SaveFileWithServer(-1, "p005.txt", new byte[] { 9 }, true));
+            Assert.Throws<InvalidSessionException>(() => S.GetFilesSavedWithServer(-1));
+            Assert.Throws<InvalidSessionException>(() => S.GetFileFromServer(-1, "p005.txt"));
             S.DeleteOpFileFromServer(K, "p005.txt");
-            Assert.DoesNotContain(S.GetFilesSavedWithServer(), f => f.Name == "p005.txt");
+            Assert.DoesNotContain(S.GetFilesSavedWithServer(K), f => f.Name == "p005.txt");
         }
 
         [Fact]
@@ -255,9 +258,11 @@ namespace Enterprise.Tests.P005
             long lNew = S.ClientsRetrieve(K).Single(c => c.Cust_Cd == "P0059N").Cust_Id;
             S.FileRestore(K, new FileRestoreOptions { Data = lFile, Overwrite = true, CustId = lNew, CustCd = "P0059N" });
             Assert.Equal("Client P0059", S.ClientRetrieve(K, lNew).Cust_Nm);
-            byte[] lBackup = S.Backup(new BackupOptions());
+            Assert.Throws<InvalidSessionException>(() => S.Backup(-1, new BackupOptions()));
+            byte[] lBackup = S.Backup(K, new BackupOptions());
             S.ClientDelete(K, S.ClientRetrieve(K, lId));
-            S.Restore(new RestoreOptions(), lBackup);
+            Assert.Throws<InvalidSessionException>(() => S.Restore(-1, new RestoreOptions(), lBackup));
+            S.Restore(K, new RestoreOptions(), lBackup);
             Assert.Empty(S.GetUserSessions());
             K = S.Login("ADMIN", "admin").SessionKey;
             Assert.Equal("Client P0059", S.ClientRetrieve(K, lId).Cust_Nm);
