@@ -109,6 +109,15 @@ namespace Enterprise.Tests.P002
                 lDump.Position = 0;
                 lExe.Restore(lDump);
                 Assert.Equal("Apple", ((Item[])lExe.ExecuteSelect(typeof(Item)))[0].Name);
+                // The password is not on the command line that other users can read.
+                File.Delete(lCfg.DatabaseHome + "/mysqldump.exe");
+                File.WriteAllText(lCfg.DatabaseHome + "/mysqldump.exe", "#!/bin/sh\necho \"$@\"\n");
+                Process.Start("chmod", "+x " + lCfg.DatabaseHome + "/mysqldump.exe").WaitForExit();
+                MemoryStream lArgs = new MemoryStream();
+                lExe.Backup(eBackupMode.Schema, lArgs, typeof(P002Shop));
+                string lCommandLine = Encoding.ASCII.GetString(lArgs.ToArray());
+                Assert.Contains("-u root", lCommandLine);
+                Assert.DoesNotContain(Db.Password, lCommandLine);
             }
         }
     }

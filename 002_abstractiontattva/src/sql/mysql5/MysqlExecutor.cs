@@ -634,9 +634,12 @@ namespace abstraction.tattva.sql.mysql5
             }
         }
 
-        static Process RunMySQLProcess(string app, string prm, bool input, bool output)
+        Process RunMySQLProcess(string app, string prm, bool input, bool output)
         {
             ProcessStartInfo lPSI = new ProcessStartInfo(app,prm);
+            // The password goes in the child's environment, where other users cannot read it as
+            // they can its command line.
+            lPSI.EnvironmentVariables["MYSQL_PWD"] = mDbConfig.Password;
             lPSI.WindowStyle = ProcessWindowStyle.Hidden;
             lPSI.CreateNoWindow = true;
             lPSI.RedirectStandardInput = input;
@@ -722,19 +725,13 @@ namespace abstraction.tattva.sql.mysql5
                 }
 
                 // For example, host "localhost", port 3306 and user "app" give "--host=localhost
-                // --port=3306 -u app". The password follows -p with no space, because mysql treats
-                // "-p" on its own as a request to prompt. The password is added only when a user
-                // name is set.
+                // --port=3306 -u app". The password is not among them: RunMySQLProcess passes it.
                 lPerms.Append("--port=" + mDbConfig.PortNo + " ");
 
                 // Appending the user name
                 if (!String.Empty.Equals(mDbConfig.Username))
                 {
                     lPerms.Append("-u " + mDbConfig.Username);
-                    if (!String.Empty.Equals(mDbConfig.Password))
-                    {
-                        lPerms.Append(" -p" + mDbConfig.Password);
-                    }
                 }
                 return lPerms.ToString();
             }
@@ -779,10 +776,6 @@ namespace abstraction.tattva.sql.mysql5
                 if (!String.Empty.Equals(mDbConfig.Username))
                 {
                     lPerms.Append("-u " + mDbConfig.Username);
-                    if (!String.Empty.Equals(mDbConfig.Password))
-                    {
-                        lPerms.Append(" -p" + mDbConfig.Password);
-                    }
                 }
                 return lPerms.ToString();
             }
