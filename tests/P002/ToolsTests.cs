@@ -4,6 +4,7 @@ using System.IO;
 using System.Text;
 using System.Windows.Forms;
 using abstraction.tattva.csv;
+using abstraction.tattva.oo;
 using abstraction.tattva.sql;
 using abstraction.tattva.winforms;
 using Xunit;
@@ -87,6 +88,18 @@ namespace Enterprise.Tests.P002
                 lCtrl.Bind(OrmTests.Config());
                 Assert.Equal(Db.Host + "|" + Db.Port, WinFormsUtils.FindControl("tbHost", lCtrl).Text + "|" + WinFormsUtils.FindControl("tbPortNo", lCtrl).Text);
                 Assert.Equal('*', ((TextBox)WinFormsUtils.FindControl("tbPassword", lCtrl)).PasswordChar);
+            }
+        }
+
+        [Fact]
+        public void OoPageCarriesTheInstallPath()
+        {
+            using (OoControl lCtrl = new OoControl())
+            {
+                OoConfig.Instance.TempFolder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "p002oo" + Guid.NewGuid()));
+                lCtrl.LoadFile(new FileInfo("report.odt"));
+                string lPage = File.ReadAllText(OoConfig.Instance.TempFolder.GetFiles("*.html")[0].FullName);
+                Assert.Contains("value=\"" + OoConfig.OpenOfficeHome + "\"", lPage);
             }
         }
 

@@ -14,12 +14,13 @@ namespace abstraction.tattva.oo
         private const string OO_HOME = "{OO_HOME}";
         private const string OO_SRC = "{OO_SRC}";
 
-        private static OoConfig mOoConfig = new OoConfig();
+        private static OoConfig mOoConfig;
         public static OoConfig Instance
         {
             get
             {
-                return mOoConfig;
+                // Made on first use, after sOpenOfficeHome below has its value.
+                return mOoConfig ?? (mOoConfig = new OoConfig());
             }
         }
 
