@@ -21,7 +21,7 @@ namespace cyraVel.Library0708
 		public const int Firm=4;
 		public const int I_Huf_Gt=6;
 		public const int I_Huf_Lt=8;
-		public const int CoSoc_LA=8;
+		public const int CoSoc_LA=10;
 		public static string[] sDesc = new string[]{"Company","Firm","I/Huf > 10 Lac","I/Huf upto 10 Lac","Cop.Socty/LA"};
 		public static int[] iValue = new int[]{Company,Firm,I_Huf_Gt,I_Huf_Lt,CoSoc_LA};
 	}

@@ -186,8 +186,9 @@ namespace Enterprise.Tests.P005
             lDdctr.SetCustId(lId);
             Twice(() => S.TdsMstDdctrSave(K, lId, lDdctr));
             Assert.Equal("Deductor", S.TdsMstDdctrRetrieve(K, lId).MstDedctr.RspnsblDdctr_Nm);
-            Tds_MstParty lParty = new Tds_MstParty { Cust_Id = lId, Party_Cd = "P1", Party_Name = "Party" };
+            Tds_MstParty lParty = new Tds_MstParty { Cust_Id = lId, Party_Cd = "P1", Party_Name = "Party", P_Status = PartyStatus.CoSoc_LA };
             S.PartySave(K, lParty);
+            Assert.Equal("Cop.Socty/LA", PartyStatus.sDesc[Array.IndexOf(PartyStatus.iValue, S.TdsMstPartyRetrieve(K, lId, "P1").P_Status)]);
             Assert.ThrowsAny<Exception>(() => S.PartySave(K, lParty));
             lParty.Party_Name = "Renamed";
             S.PartyUpdate(K, lParty);
