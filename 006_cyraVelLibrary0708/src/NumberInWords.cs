@@ -106,6 +106,7 @@ namespace cyraVel.Library0708
     {
         internal NumberInWords wholenum;
         internal NumberInWords decimals;
+        internal String decimalString = "And Paise";
 
         public NumberInWords WholeNum
         {
@@ -137,8 +138,9 @@ namespace cyraVel.Library0708
 
         public override String ToString()
         {
-            // Example: 1250.50 gives "One Thousand Two Hundred Fifty And Paise Fifty".
-            return this.ToString("And Paise");
+            // Example: 1250.50 gives "One Thousand Two Hundred Fifty And Paise Fifty", or the
+            // caller's joining text in place of "And Paise".
+            return this.ToString(this.decimalString);
         }
     }
 
@@ -216,6 +218,8 @@ namespace cyraVel.Library0708
             // ArgumentOutOfRangeException.
             Int64 numval = Convert.ToInt64( Math.Floor(value) );
             NumberInWordsDecimal nw = new NumberInWordsDecimal();
+            if (decimalString.Length > 0)
+                nw.decimalString = decimalString;
             nw.wholenum = NumberInWordsChlln.Figures2WordsIndian( numval );
             // The fraction is scaled to decimalPlaces digits and rounded by Convert.ToInt16. With
             // 2 places, .50 becomes 50 and is spoken as "Fifty".

@@ -40,6 +40,7 @@ namespace Enterprise.Tests.P006
                 NumberInWordsChlln.Figures2WordsIndian(12345678.5).ToString());
             Assert.Equal("Twelve Thousand Only", uITR.Get_TotIncmWords(12000));
             Assert.Equal("Thirteen", NumberInWordsChlln.Figures2WordsIndian(12.999).ToString());
+            Assert.Equal("Twelve Rupees And Cents Fifty", NumberInWordsChlln.Figures2WordsIndian(12.5, "Rupees And Cents").ToString());
         }
     }
 }
