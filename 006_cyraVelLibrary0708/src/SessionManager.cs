@@ -173,8 +173,8 @@ namespace cyraVel.Library0708
 		/// <param name="mod">Array of modules to lock.</param>
 		public void LockModule(long sessionKey, long pCustId, eModules[] mod)
 		{
-			// Checks every session against the requested modules, the caller's own session
-			// included. Shared modules never block.
+			// Checks every other session against the requested modules. Shared modules never
+			// block.
 			bool bModuleInUse = false;
 			LoginInfo slf = null;
 			// Builds a listing of all session keys. The text is not used by the shown code.
@@ -189,7 +189,7 @@ namespace cyraVel.Library0708
 				}
 				foreach (eModules l in mod)
 				{
-					if (li.CustId == pCustId && !IsSharedModule(l))
+					if (li.SessionKey != sessionKey && li.CustId == pCustId && !IsSharedModule(l))
 					{// If this module is being used by another session.
 						foreach (eModules locMod in li.LockedModules)
 						{

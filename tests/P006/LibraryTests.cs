@@ -28,6 +28,7 @@ namespace Enterprise.Tests.P006
             Assert.Same(lB, lSsns[lB.SessionKey]);
 
             lSsns.LockModule(lA.SessionKey, 5, new[] { eModules.SAL });
+            lSsns.LockModule(lA.SessionKey, 5, new[] { eModules.SAL });
             Assert.True(lSsns.isFileOpened(5));
             Assert.Throws<ModuleLockedException>(() => lSsns.LockModule(lB.SessionKey, 5, new[] { eModules.SAL }));
             lSsns.LockModule(lB.SessionKey, 6, new[] { eModules.SAL });
