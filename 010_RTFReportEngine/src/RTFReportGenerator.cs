@@ -106,8 +106,10 @@ namespace RTFReportEngine
                     /* Remove the text between `<\' and the next `<' */
                     keyEndWithoutPropStartIndex = localRTF.IndexOf(pPropDelimiter, keyStartIndex + pPropDelimiter.Length);
                     // Both delimiters are kept and the formatting between them is removed, e.g.
-                    // "x<\b <y" has "\b " removed and becomes "x<<y".
-                    localRTF = localRTF.Remove(keyStartIndex + 1, keyEndWithoutPropStartIndex - keyStartIndex - 1);
+                    // "x<\b <y" has "\b " removed and becomes "x<<y". A sign with no later partner,
+                    // or with text before it, is plain text and stays as it is.
+                    if (keyEndWithoutPropStartIndex > 0 && filterKey(localRTF.Substring(keyStartIndex + 1, keyEndWithoutPropStartIndex - keyStartIndex - 1)).Length == 0)
+                        localRTF = localRTF.Remove(keyStartIndex + 1, keyEndWithoutPropStartIndex - keyStartIndex - 1);
                 }
 
                 // Resumes one character past the match, the length of the property delimiter.
@@ -146,6 +148,8 @@ namespace RTFReportEngine
 
                 // Find the end delimiter.
                 keyEndIndex = localFilteredRTF.IndexOf(mDelimiterEnd, keyStartIndex + 2);
+                if (keyEndIndex < 0)
+                    break;  // An opening "<<" with no ">>" after it holds no key
                 // The 2s are the lengths of "<<" and ">>"; e.g. "<<{\b Name}>>" gives the raw key
                 // "{\b Name}", filtered to "Name".
                 tempKey = filterKey(localFilteredRTF.Substring(keyStartIndex + 2, keyEndIndex - keyStartIndex - 2));
@@ -186,13 +190,16 @@ namespace RTFReportEngine
                 if (keyStartIndex < 0)
                     break;
                 // The search starts two past the backslash, so a control word keeps at least one
-                // character, and the space that ends it is removed along with it.
+                // character, and the space that ends it is removed along with it. With no space
+                // after it, as in "\b0}", it runs to the end of the key.
                 keyEndIndex = localKeyString.IndexOf(" ",  keyStartIndex + 2);
+                if (keyEndIndex < 0)
+                    keyEndIndex = localKeyString.Length - 1;
 
                 // Remove 
                 localKeyString = localKeyString.Remove(keyStartIndex, keyEndIndex - keyStartIndex + 1);
-                // Resumes just after the point where the removed text began.
-                i = keyStartIndex + 1;
+                // Resumes where the removed text began, where the next control word may start.
+                i = keyStartIndex;
             }
 
             // Trims the leading and ending braces and spaces.
