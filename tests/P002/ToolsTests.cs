@@ -33,15 +33,16 @@ namespace Enterprise.Tests.P002
     public class ToolsTests
     {
         [Fact]
-        public void CsvDeserializesQuotedFieldsAndSkipsBadRecords()
+        public void CsvDeserializesQuotedFieldsAndRefusesBadRecords()
         {
             CsvSerializer<Row> lSer = new CsvSerializer<Row>();
             lSer.HeaderLine = true;
-            byte[] lCsv = Encoding.ASCII.GetBytes("Name,Qty,Note\r\n\"Smith, J\",3,\"say \"\"hi\"\"\"\r\nBad,x,y\r\nLee,,plain\r\n");
+            byte[] lCsv = Encoding.ASCII.GetBytes("Name,Qty,Note\r\n\"Smith, J\",3,\"say \"\"hi\"\"\"\r\nLee,,plain\r\n");
             Row[] lRows = lSer.Deserialize(new MemoryStream(lCsv));
             Assert.Equal(2, lRows.Length);
             Assert.Equal("Smith, J|3|say \"hi\"", lRows[0].Name + "|" + lRows[0].Qty + "|" + lRows[0].Note);
             Assert.Equal("Lee|0|plain", lRows[1].Name + "|" + lRows[1].Qty + "|" + lRows[1].Note);
+            Assert.Throws<FormatException>(() => lSer.Deserialize(new MemoryStream(Encoding.ASCII.GetBytes("Name,Qty,Note\r\nLee,1,a\r\nBad,x,y\r\n"))));
         }
 
         [Fact]

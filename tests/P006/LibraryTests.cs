@@ -79,8 +79,7 @@ namespace Enterprise.Tests.P006
         [Fact]
         public void CsvRowsBecomeTaxPaidRows()
         {
-            string lCsv = "BCIN 77,1500.5,Acme Ltd,1 Mall Road,Pune,27,411001,PNEA12345B,15/06/2007,50000,0,45,1545.5\r\n"
-                + "x,not a number\r\n";
+            string lCsv = "BCIN 77,1500.5,Acme Ltd,1 Mall Road,Pune,27,411001,PNEA12345B,15/06/2007,50000,0,45,1545.5\r\n";
             CsvSerializer<Anx_TPA_Csv_Tds> lSer = new CsvSerializer<Anx_TPA_Csv_Tds>();
             Anx_Tax_Pd_Ast[] lRows = Anx_TPA_Csv_Tds.AllData(lSer.Deserialize(new MemoryStream(Encoding.ASCII.GetBytes(lCsv))));
             Assert.Single(lRows);

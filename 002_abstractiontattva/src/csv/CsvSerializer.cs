@@ -120,12 +120,11 @@ namespace abstraction.tattva.csv
                         // format.
                         lCurrProp.GetSetMethod().Invoke(lCurrRecord, new object[] {Convert.ChangeType(lCurrRecordAtt, lCurrProp.PropertyType)});
                     }
-                    catch
+                    catch (Exception lEx)
                     {
-                        // A record with any field that cannot be converted is dropped whole,
-                        // without reporting an error.
-                        lDescending = true;
-                        break;
+                        // A field that cannot be converted stops the read with an error naming it,
+                        // so no record is lost without notice.
+                        throw new FormatException("CSV field " + lCurrProp.Name + " cannot be read from \"" + lCurrRecordAtt + "\"", lEx);
                     }
                 }
                 // Empty records are also dropped.
