@@ -99,7 +99,6 @@ namespace abstraction.tattva.csv
             while (lCsvReader.MoreRecords)
             {
                 T lCurrRecord = new T();
-                bool lDescending = false;
                 string[] lCurrRecordAtts = lCsvReader.ReadRecord();
                 // Extra fields and extra properties are ignored; missing trailing fields leave
                 // those properties at their defaults.
@@ -127,8 +126,8 @@ namespace abstraction.tattva.csv
                         throw new FormatException("CSV field " + lCurrProp.Name + " cannot be read from \"" + lCurrRecordAtt + "\"", lEx);
                     }
                 }
-                // Empty records are also dropped.
-                if (!lDescending && lCurrRecordAtts.Length > 0)
+                // Empty records are dropped.
+                if (lCurrRecordAtts.Length > 0)
                 {
                     lListResult.Add(lCurrRecord);
                 }
