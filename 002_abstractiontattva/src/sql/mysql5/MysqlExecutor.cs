@@ -638,8 +638,9 @@ namespace abstraction.tattva.sql.mysql5
         {
             ProcessStartInfo lPSI = new ProcessStartInfo(app,prm);
             // The password goes in the child's environment, where other users cannot read it as
-            // they can its command line.
-            lPSI.EnvironmentVariables["MYSQL_PWD"] = mDbConfig.Password;
+            // they can its command line. As -p was, it is given only when set.
+            if (!String.Empty.Equals(mDbConfig.Password))
+                lPSI.EnvironmentVariables["MYSQL_PWD"] = mDbConfig.Password;
             lPSI.WindowStyle = ProcessWindowStyle.Hidden;
             lPSI.CreateNoWindow = true;
             lPSI.RedirectStandardInput = input;
